@@ -1,0 +1,19 @@
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace MatSelectBusinessServer
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class IMatClassEvents_SinkHelper : IMatClassEvents
+    {
+        /// <summary>
+        /// Connection cookie for this sink; zero until one is recorded.
+        /// </summary>
+        public int m_dwCookie;
+
+        internal IMatClassEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+        }
+    }
+}

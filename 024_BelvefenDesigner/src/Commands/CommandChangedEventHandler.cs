@@ -1,0 +1,6 @@
+namespace Belvefen.Designer.Commands {
+  /// <summary>
+  /// Handler for events raised when a command changes.
+  /// </summary>
+  public delegate void CommandChangedEventHandler(object sender, CommandEventArgs args);
+}

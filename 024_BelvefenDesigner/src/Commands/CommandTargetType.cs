@@ -1,0 +1,10 @@
+namespace Belvefen.Designer.Commands {
+  /// <summary>
+  /// Backed by a byte; Designer selects the one-argument Command constructor in serialized code.
+  /// </summary>
+  public enum CommandTargetType : byte {
+    Host,
+    Designer,
+    State
+  }
+}

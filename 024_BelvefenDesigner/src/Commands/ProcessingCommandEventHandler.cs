@@ -1,0 +1,6 @@
+namespace Belvefen.Designer.Commands {
+  /// <summary>
+  /// Handler for events raised while a command is being processed.
+  /// </summary>
+  public delegate void ProcessingCommandEventHandler(object sender, ProcessingCommandEventArgs args);
+}

@@ -1,0 +1,6 @@
+namespace Belvefen.Designer {
+  /// <summary>
+  /// Handler for events carrying ContentEventArgs.
+  /// </summary>
+  public delegate void ContentEventHandler(object sender, ContentEventArgs args);
+}

@@ -1,0 +1,6 @@
+namespace Belvefen.Designer {
+  /// <summary>
+  /// Handler for events carrying DesignerEventArgs.
+  /// </summary>
+  public delegate void DesignerEventHandler(object sender, DesignerEventArgs args);
+}

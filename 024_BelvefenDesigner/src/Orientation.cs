@@ -1,0 +1,9 @@
+namespace Belvefen.Designer {
+  /// <summary>
+  /// Two directions used when aligning elements.
+  /// </summary>
+  public enum Orientation {
+    Horizontal,
+    Vertical
+  }
+}

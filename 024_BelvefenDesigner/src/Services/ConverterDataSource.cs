@@ -1,0 +1,11 @@
+namespace Belvefen.Designer.Services {
+  /// <summary>
+  /// Where converted data comes from; Invalid is the default value.
+  /// </summary>
+  public enum ConverterDataSource {
+    Invalid,
+    DesignerDrag,
+    FileDrag,
+    Clipboard
+  }
+}
