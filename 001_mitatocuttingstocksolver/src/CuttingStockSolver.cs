@@ -8,6 +8,8 @@ using mitato.cuttingstocksolver.datastructures;
 
 namespace mitato.cuttingstocksolver
 {
+    using mitato.datastructures.contracts;
+
     public class CuttingStockSolver : ICuttingStockSolver
     {
 
@@ -80,9 +82,10 @@ namespace mitato.cuttingstocksolver
                 }
             }
 
-            // Searches for cheaper whole-number bar counts. Any such plan is stored in
-            // BestCaseData, not in data, so the patterns below come from the rounded-up counts.
+            // Searches for cheaper whole-number bar counts; the cheapest plan found, stored in
+            // BestCaseData, gives the bar counts of the patterns below.
             FindIntegerSolution(data, 1);
+            if (BestCaseData != null) data.IStockUsedByPattern = BestCaseData.IStockUsedByPattern;
 
             CuttingStockResult result = new CuttingStockResult();
             result.PatternList = new List<IPattern>();
@@ -161,7 +164,10 @@ namespace mitato.cuttingstocksolver
                 }
 
             if (FindIntegerSolution_totCost(Casedata) < MinCost)
+            {
+                MinCost = FindIntegerSolution_totCost(Casedata);
                 copydata(Casedata, ref BestCaseData);
+            }
 
             // Bars are removed from a separate copy, so the counts of the caller's record are
             // unchanged by the search.
@@ -341,7 +347,7 @@ namespace mitato.cuttingstocksolver
         /// <summary>
         /// For each part made more often than required, this removes one bar at a time from the
         /// patterns that contain it. It lowers the used count of every part on that bar and stops
-        /// once used falls below required.
+        /// once used is no longer above required or the pattern has no bar left.
         /// </summary>
         internal static Tuple<List<ResultPart>, List<IPattern>> TransformationStep1(List<ResultPart> partList, List<IPattern> patternList)
         {
@@ -362,7 +368,7 @@ namespace mitato.cuttingstocksolver
                     if (!foundpart)
                         continue;
 
-                    while (part.QuantityUsed-part.QuantityRequired>=0)
+                    while (part.QuantityUsed-part.QuantityRequired>0 && pattern.StockNeeded>0)
                     {
                         pattern.StockNeeded -= 1;
 

@@ -198,8 +198,8 @@ namespace mitato.positioner
         }
 
         /// <summary>
-        /// Changes the point in place and returns the same instance. With no active grid the winner
-        /// can be the mounting area's own Location object, which this addition then also changes.
+        /// Changes the point in place and returns the same instance; candidates are new points, so
+        /// the mounting area's own Location is not changed.
         /// Without a reference point the result is the element's top-left origin as computed.
         /// </summary>
         internal static IPoint HandleAreaReferencePoint(IPoint validPosition, IArea elementBound)
@@ -795,7 +795,7 @@ namespace mitato.positioner
                 return true;
 
             // upper right of exclude is inside of layer
-            if (excludeBound.Location.X + excludeBound.Width < layerLocation.X + excludeBound.Width &&
+            if (excludeBound.Location.X + excludeBound.Width < layerLocation.X + layerWidth &&
                 excludeBound.Location.X + excludeBound.Width > layerLocation.X &&
                 excludeBound.Location.Y < layerLocation.Y + layerHeight &&
                 excludeBound.Location.Y > layerLocation.Y)
@@ -937,13 +937,13 @@ namespace mitato.positioner
         /// <summary>
         /// These are the four placements that put the element into each corner of the mounting
         /// bound. For example, area (0, 0) 100x50 and element 20x10 give (0, 0), (80, 0), (0, 40)
-        /// and (80, 40). The first entry is the area's own Location instance, not a copy.
+        /// and (80, 40). The first entry is a copy of the area's Location.
         /// </summary>
         internal static IEnumerable<IPoint> GetMountingBoundPositions(IArea elementBound, IArea mountingBound)
         {
             var mountingPositions = new List<IPoint>
             {
-                mountingBound.Location,
+                new Point { X = mountingBound.Location.X, Y = mountingBound.Location.Y },
                 new Point { X = mountingBound.Location.X + mountingBound.Width - elementBound.Width, Y = mountingBound.Location.Y },
                 new Point { X = mountingBound.Location.X, Y = mountingBound.Location.Y + mountingBound.Height - elementBound.Height },
                 new Point { X = mountingBound.Location.X + mountingBound.Width - elementBound.Width, Y = mountingBound.Location.Y + mountingBound.Height - elementBound.Height }

@@ -107,7 +107,7 @@ namespace mitato.positionvalidator
             {
                 return true;
             }
-            else if ((excludeBound.Location.X + excludeBound.Width) < (alignPosition.X + excludeBound.Width) && (excludeBound.Location.X + excludeBound.Width) > alignPosition.X && excludeBound.Location.Y < (alignPosition.Y + height) && excludeBound.Location.Y > alignPosition.Y)
+            else if ((excludeBound.Location.X + excludeBound.Width) < (alignPosition.X + width) && (excludeBound.Location.X + excludeBound.Width) > alignPosition.X && excludeBound.Location.Y < (alignPosition.Y + height) && excludeBound.Location.Y > alignPosition.Y)
             {
                 return true;
             }
