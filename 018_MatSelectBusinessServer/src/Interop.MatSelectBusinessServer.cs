@@ -80,6 +80,8 @@ namespace MatSelectBusinessServer
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         public virtual extern void GetErrorInformation(out MatSelectBusinessServer.TProcessType ProcessType, out MatSelectBusinessServer.TErrorClass ErrorClass, out MatSelectBusinessServer.TErrorCode ErrorCode, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string ErrorString);
+        
+        public virtual extern event IMatObjectCollectionEvents_OnCompleteEventHandler OnComplete;
     }
     
     /// <summary>

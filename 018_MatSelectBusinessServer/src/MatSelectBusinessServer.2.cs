@@ -111,6 +111,7 @@ namespace MatSelectBusinessServer
     {
         [DispId(2)]
         public virtual extern void Initialize();
+        public virtual extern event IMatBusinessEvents_OnInitializeEventHandler OnInitialize;
     }
 
     [ComImport, TypeLibType(2), Guid("4FC159CF-F117-40C4-9551-781915876502"), ClassInterface((short) 0), ComSourceInterfaces("MatSelectBusinessServer.IMatClassEvents\0\0")]
@@ -239,6 +240,10 @@ namespace MatSelectBusinessServer
         /// </summary>
         [DispId(0x1a)] [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetProductImageFilename([In] int OID);
+        public virtual extern event IMatDatabaseEvents_OnErrorEventHandler OnError;
+        public virtual extern event IMatDatabaseEvents_OnCreateEventHandler OnCreate;
+        public virtual extern event IMatDatabaseEvents_OnCloseEventHandler OnClose;
+        public virtual extern event IMatDatabaseEvents_AfterOpenEventHandler AfterOpen;
     }
 
     [ComImport, Guid("3D297D58-F427-41ED-84C1-826419888F08"), TypeLibType(2), ComSourceInterfaces("MatSelectBusinessServer.IMatObjectEvents\0\0"), ClassInterface((short) 0)]

@@ -63,7 +63,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Cleanup runs here; SuppressFinalize keeps the collector from running it again.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -129,7 +129,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Cleanup first, then suppression so it runs only once.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -297,7 +297,7 @@ namespace MatSelectBusinessServer {
         public void Dispose() {
             // Runs the Finalize cleanup now. SuppressFinalize then keeps the collector from
             // running it a second time. If Finalize throws, suppression is skipped.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -684,7 +684,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // The cleanup runs here, and suppression keeps the collector from repeating it.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -750,7 +750,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Suppression after cleanup keeps the finalizer from repeating it.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -816,7 +816,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Cleanup runs once here; the collector will not run it again.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -882,7 +882,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Cleanup runs here; suppression prevents a second run by the collector.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -1029,7 +1029,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Cleanup first, then suppression so the finalizer does not repeat it.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -1096,7 +1096,7 @@ namespace MatSelectBusinessServer {
         
         public void Dispose() {
             // Cleanup first, then suppression so the finalizer does not repeat it.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

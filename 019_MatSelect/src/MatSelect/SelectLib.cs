@@ -72,7 +72,7 @@ internal sealed partial class IGUIDragDropEvents_EventProvider : IGUIDragDropEve
 	/// </summary>
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -405,7 +405,7 @@ internal sealed partial class IGUIObjectCollectionEvents_EventProvider : IGUIObj
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -455,7 +455,7 @@ internal sealed partial class IGUIClassEvents_EventProvider : IGUIClassEvents_Ev
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -505,7 +505,7 @@ internal sealed partial class IGUICombinationEvents_EventProvider : IGUICombinat
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -621,7 +621,7 @@ internal sealed partial class IGUIDatabaseEvents_EventProvider : IGUIDatabaseEve
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -737,7 +737,7 @@ internal sealed partial class IGUIFormEvents_EventProvider : IGUIFormEvents_Even
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -787,7 +787,7 @@ internal sealed partial class IGUIAttributesEvents_EventProvider : IGUIAttribute
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
@@ -903,7 +903,7 @@ internal sealed partial class IGUIPreviewEvents_EventProvider : IGUIPreviewEvent
 
 	public void Dispose()
 	{
-		Finalize();
+		Cleanup();
 		GC.SuppressFinalize(this);
 	}
 }
