@@ -203,7 +203,8 @@ namespace MitaTo.MainServices
 
         public static string DefaultDatabasePath
         {
-            get { return defaultDatabasePath; }
+            // Until one is set, the first folder of the settings' database path list.
+            get { if (String.IsNullOrEmpty(defaultDatabasePath) && DatabasePathList.Count > 0) defaultDatabasePath = DatabasePathList[0]; return defaultDatabasePath; }
             set { defaultDatabasePath = value; }
         }
 
@@ -216,7 +217,12 @@ namespace MitaTo.MainServices
             get
             {
                 if (alternativeDatabasePaths == null)
-                    alternativeDatabasePaths = new List<string>();
+                {
+                    // The further folders of the settings' database path list.
+                    alternativeDatabasePaths = DatabasePathList;
+                    if (alternativeDatabasePaths.Count > 0)
+                        alternativeDatabasePaths.RemoveAt(0);
+                }
                 return alternativeDatabasePaths;
             }
         }

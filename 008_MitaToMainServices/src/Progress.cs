@@ -9,7 +9,11 @@ namespace MitaTo.MainServices
     public enum ProgressType
     {
         NormalProgress,
-        MarqueeProgress
+        MarqueeProgress,
+        Basic,
+        Generic,
+        Process,
+        Marquee
     }
 
     public enum ProgressEndMessageType

@@ -68,6 +68,7 @@ namespace MitaTo.MainServices {
     public static String DefaultSettingsFilename {
       get {
         String tempPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        Directory.CreateDirectory(tempPath);
         return Path.Combine(tempPath, "MatClass.Settings.xml");
       }
     }

@@ -6,9 +6,7 @@ using System.Drawing;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using MitaTo.MainServices;
-using MitaTo.MainServices.PropertyReaderService;
 using System.IO;
-using MatClass.CommonTerms;
 
 
 namespace MatClass.ClassificationSystem

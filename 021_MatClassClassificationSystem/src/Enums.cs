@@ -18,7 +18,15 @@ namespace MatClass.ClassificationSystem
   public enum ClassificationSystemMappingType
   {
     single = 0,
-    multiple = 1
+    multiple = 1,
+    /// <summary>
+    /// One group per material and system; the name the material code uses for single.
+    /// </summary>
+    OnlyOneMapping = single,
+    /// <summary>
+    /// Groups carry the material's own properties as features.
+    /// </summary>
+    MaterialProperties = 2
   }
 
   /// <summary>
@@ -122,6 +130,8 @@ namespace MatClass.ClassificationSystem
     dtSetInteger = 14,  // integer class
     dtSetNumeric = 15,  // numeric class
     dtRichText = 16,    // rich text
+    ValueUnit = 17,     // numeric value with a unit
+    Range = 18,         // numeric range
   }
 
   /// <summary>
