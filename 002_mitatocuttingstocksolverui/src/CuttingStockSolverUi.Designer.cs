@@ -210,7 +210,7 @@ namespace mitato.cuttingstocksolverui
             // orderReferenceTreeListColumn
             // 
             resources.ApplyResources(this.orderReferenceTreeListColumn, "orderReferenceTreeListColumn");
-            this.orderReferenceTreeListColumn.FieldName = "Bestell-Nr";
+            this.orderReferenceTreeListColumn.FieldName = "OrderReference";
             this.orderReferenceTreeListColumn.Name = "orderReferenceTreeListColumn";
             this.orderReferenceTreeListColumn.OptionsColumn.AllowEdit = false;
             // 
@@ -440,7 +440,7 @@ namespace mitato.cuttingstocksolverui
             // stockListCategoryGridColumn
             // 
             resources.ApplyResources(this.stockListCategoryGridColumn, "stockListCategoryGridColumn");
-            this.stockListCategoryGridColumn.FieldName = "listCategory";
+            this.stockListCategoryGridColumn.FieldName = "ListCategory";
             this.stockListCategoryGridColumn.Name = "stockListCategoryGridColumn";
             this.stockListCategoryGridColumn.OptionsColumn.AllowEdit = false;
             // 
