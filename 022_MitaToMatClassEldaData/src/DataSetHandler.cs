@@ -162,6 +162,15 @@ namespace MitaTo.MatClass.EldaData
 			return rawValue.ToString();
 		}
 
+		/// <summary>
+		/// Writes a number with exactly decimalPlaces digits after the separator before stripping
+		/// it, so 9.9 with two places gives "990" and reads back as 9,90.
+		/// </summary>
+		protected string ConvertToRawDecimalValue(object value, int decimalPlaces)
+		{
+			return ConvertToRawDecimalValue(Convert.ToDecimal(value).ToString("F" + decimalPlaces));
+		}
+
 		protected virtual string ConvertToDecimalValue(string rawValue, int decimalPlaces)
 		{
 			// Values shorter than the decimal places are returned unchanged, without a leading
@@ -231,11 +240,12 @@ namespace MitaTo.MatClass.EldaData
 		{
 			try
 			{
-				// The percentage is pushed to the application services only when a handler is
-				// subscribed; the event itself is not raised here.
+				// The percentage is pushed to the application services and the subscribers only
+				// when a handler is subscribed.
 				if (ProgressChanged != null)
 				{
 					ApplicationServices.ProgressPercentage = progressPercentage;
+					ProgressChanged(this, new ProcessingProgressEventArgs(progressPercentage));
 				}
 			}
 			catch

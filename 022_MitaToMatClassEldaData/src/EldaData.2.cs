@@ -80,7 +80,14 @@ namespace MitaTo.MatClass.EldaData {
         DataNorm40,
         DataNorm50,
         EldaNorm0196,
-        EldaNorm2000
+        EldaNorm2000,
+        CSV,
+        ECL,
+        EldaMaster,
+        Eldaten2005,
+        EldatenSelect,
+        PIX,
+        Eldatasoft
     }
 
     public enum FieldType {

@@ -521,6 +521,7 @@ namespace MitaTo.MatClass.EldaData
                     progressWindow.Close();
                     progressWindow = null;
                 }
+                MainServices.ApplicationServices.HideProgress();
 
                 bool errorFlag = false;
                 // Any single error item marks the whole import as failed.
@@ -558,7 +559,7 @@ namespace MitaTo.MatClass.EldaData
                 report.EndDataCollection();
                 dataReport = report;
 
-                MainServices.ApplicationServices.HideProgress();
+                if (progressWindow != null) { progressWindow.Close(); progressWindow = null; }
 
                 bool errorFlag = false;
                 foreach (IEldaDataReportItem reportItem in dataReport.ReportItems)

@@ -1,4 +1,3 @@
-using MitaTo.Exceptions;
 using DevExpress.Xpo;
 
 

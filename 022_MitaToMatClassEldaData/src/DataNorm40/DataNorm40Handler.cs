@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using MitaTo.MainServices;
-using MatClass.EldaData;
 
 namespace MitaTo.MatClass.EldaData.DataNorm40
 {
@@ -598,7 +597,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                 IncrementMaterialUpdatedCount();
             }
 
-            LogEvent(ReportItemType.Information, newMaterialCreated ? RM.GetString("NewMaterialCreated", material.MaterialID) : RM.GetString("MaterialUpdated", material.MaterialID));
+            LogEvent(ReportItemType.Info, newMaterialCreated ? RM.GetString("NewMaterialCreated", material.MaterialID) : RM.GetString("MaterialUpdated", material.MaterialID));
         }
 
         /// <summary>
@@ -1040,7 +1039,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
             dataValue = material.GetPropertyValue(record.FieldInfos[9].Name, dataFormat);
             // Decimal values are written without a separator, which reverses ConvertToDecimalValue
             // on import.
-            record.SetNumericValue(9, dataValue != null ? ConvertToRawDecimalValue(dataValue.ToString()) : null);
+            record.SetNumericValue(9, dataValue != null ? ConvertToRawDecimalValue(dataValue, record.FieldInfos[9].DecimalPlaces) : null);
 
             record.SetAlphaValue(10, ReplaceSpaceCharacter((string)material.GetPropertyValue(record.FieldInfos[10].Name, dataFormat)));
             record.SetAlphaValue(11, ReplaceSpaceCharacter((string)material.GetPropertyValue(record.FieldInfos[11].Name, dataFormat)));
@@ -1083,7 +1082,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
             record.SetNumericValue(7, dataValue != null ? dataValue.ToString() : null);
 
             dataValue = material.GetPropertyValue(record.FieldInfos[8].Name, dataFormat);
-            record.SetNumericValue(8, dataValue != null ? ConvertToRawDecimalValue(dataValue.ToString()) : null);
+            record.SetNumericValue(8, dataValue != null ? ConvertToRawDecimalValue(dataValue, record.FieldInfos[8].DecimalPlaces) : null);
 
             record.SetAlphaValue(9, ReplaceSpaceCharacter((string)material.GetPropertyValue(record.FieldInfos[9].Name, dataFormat)));
             record.SetAlphaValue(10, ReplaceSpaceCharacter((string)material.GetPropertyValue(record.FieldInfos[10].Name, dataFormat)));
@@ -1125,7 +1124,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
             if (!string.IsNullOrEmpty(dimensionText))
             {
                 StringBuilder dndRecordsD = new StringBuilder();
-                string[] rows = dimensionText.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                string[] rows = dimensionText.TrimEnd('\r', '\n').Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                 // A text block holds at most LongTextRowLimit (99) lines. Lines beyond that are
                 // not exported.
                 int rowLimit = rows.Length < LongTextRowLimit ? rows.Length : LongTextRowLimit;     // Max 99 rows within 1 text block
@@ -1169,6 +1168,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
         private string GenerateRecordsT(IEldaDataMaterial material, DataFormat dataFormat)
         {
             string longText = (string)material.GetPropertyValue("Langtext", dataFormat);
+            currentLongTextID = null;
 
             if (!string.IsNullOrEmpty(longText))
             {

@@ -751,7 +751,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
             property = material.GetPropertyValue(record.FieldInfos[8].Name, dataFormat);
             if (property != null)
             {
-                record.SetNumericValue(8, ConvertToRawDecimalValue(property.ToString()));
+                record.SetNumericValue(8, ConvertToRawDecimalValue(property, record.FieldInfos[8].DecimalPlaces));
             }
 
             record.SetAlphaValue(9, (string)material.GetPropertyValue(record.FieldInfos[9].Name, dataFormat));
@@ -780,7 +780,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
                 record.SetNumericValue(22, property.ToString());
             }
 
-            record.SetAlphaValue(23, (string)material.GetPropertyValue(record.FieldInfos[23].Name, dataFormat));
+            record.SetAlphaValue(23, currentLongTextID);
 
             property = material.GetPropertyValue(record.FieldInfos[24].Name, dataFormat);
             if (property != null)
@@ -820,7 +820,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
             if (!String.IsNullOrEmpty(dimensionsText))
             {
                 System.Text.StringBuilder builder = new System.Text.StringBuilder();
-                string[] dimensionsTextLines = dimensionsText.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                string[] dimensionsTextLines = dimensionsText.TrimEnd('\r', '\n').Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                 int n = (dimensionsTextLines.Length < LongTextRowLimit) ? dimensionsTextLines.Length : LongTextRowLimit;
 
                 for (int i = 0; i < n; i++)
@@ -897,6 +897,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
         string GenerateRecordsT(IEldaDataMaterial material, DataFormat dataFormat, ref long recordCounter)
         {
             string longText = (string)material.GetPropertyValue("Langtext", dataFormat);
+            currentLongTextID = null;
 
             if (!String.IsNullOrEmpty(longText))
             {

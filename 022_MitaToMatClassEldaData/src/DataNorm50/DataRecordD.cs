@@ -26,7 +26,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
 		{
 			new FieldInfo(1, "Satzartkennzeichen", FieldType.Alpha, 1, "D"),
 			new FieldInfo(2, "Verarbeitungskennzeichen", FieldType.Alpha, 1),
-			new FieldInfo(3, "Dimensionstextnummer", FieldType.Alpha, 15),
+			new FieldInfo(3, "Artikelnummer", FieldType.Alpha, 15),
 			new FieldInfo(4, "Zeilennummer", FieldType.Numeric, 2),
 			new FieldInfo(5, "Unterkennzeichen", FieldType.Numeric, 1),
 			new FieldInfo(6, "Textzeile", FieldType.Alpha, 40),

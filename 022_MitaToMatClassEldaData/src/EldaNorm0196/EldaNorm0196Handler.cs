@@ -425,7 +425,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                 IncrementMaterialCreatedCount();
             else
                 IncrementMaterialUpdatedCount();
-            LogEvent(ReportItemType.Information, RM.GetString(newMaterialCreated ? "NewMaterialCreated" : "MaterialUpdated", currentMaterial.MaterialID));
+            LogEvent(ReportItemType.Info, RM.GetString(newMaterialCreated ? "NewMaterialCreated" : "MaterialUpdated", currentMaterial.MaterialID));
         }
 
         private void ProcessRecordB(DataRecord record, DataFormat dataFormat)
@@ -925,8 +925,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
             DataRecordB recordB = new DataRecordB();
             object value;
 
-            // This uses the same EAN, manufacturer and wholesaler priority as the D record. Field
-            // 2 carries the number type separately.
+            // This uses the same EAN, manufacturer and wholesaler priority as the D record.
             string materialNumber = (string)material.GetPropertyValue("EAN", dataFormat);
             if (string.IsNullOrEmpty(materialNumber))
                 materialNumber = (string)material.GetPropertyValue("Hersteller-Artikelnummer", dataFormat);
@@ -934,8 +933,8 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                 materialNumber = (string)material.GetPropertyValue("Großhändler-Artikelnummer", dataFormat);
 
 
-            value = material.GetPropertyValue(recordB.FieldInfos[2].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(2, value.ToString());
+            // Field 2 names the kind of that number with the codes GetCurrentMaterial reads.
+            recordB.SetNumericValue(2, materialNumber == (string)material.GetPropertyValue("EAN", dataFormat) ? "1" : materialNumber == (string)material.GetPropertyValue("Hersteller-Artikelnummer", dataFormat) ? "2" : "3");
             recordB.SetAlphaValue(3, ReplaceSpaceCharacter(materialNumber));
             recordB.SetAlphaValue(4, ReplaceSpaceCharacter((string)material.GetPropertyValue(recordB.FieldInfos[4].Name, dataFormat)));
             value = material.GetPropertyValue(recordB.FieldInfos[5].Name, dataFormat);
@@ -958,7 +957,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
             value = material.GetPropertyValue(recordB.FieldInfos[15].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(15, value.ToString());
             value = material.GetPropertyValue(recordB.FieldInfos[16].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(16, ConvertToRawDecimalValue(value.ToString()));
+            if (value != null) recordB.SetNumericValue(16, ConvertToRawDecimalValue(value, recordB.FieldInfos[16].DecimalPlaces));
             value = material.GetPropertyValue(recordB.FieldInfos[17].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(17, value.ToString());
             value = material.GetPropertyValue(recordB.FieldInfos[18].Name, dataFormat);
@@ -966,26 +965,26 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
             value = material.GetPropertyValue(recordB.FieldInfos[19].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(19, value.ToString());
             value = material.GetPropertyValue(recordB.FieldInfos[20].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(20, ConvertToRawDecimalValue(value.ToString()));
+            if (value != null) recordB.SetNumericValue(20, ConvertToRawDecimalValue(value, recordB.FieldInfos[20].DecimalPlaces));
             recordB.SetAlphaValue(21, ReplaceSpaceCharacter((string)material.GetPropertyValue(recordB.FieldInfos[21].Name, dataFormat)));
             value = material.GetPropertyValue(recordB.FieldInfos[22].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(22, ((DateTime)value).ToString("ddMMyyyy"));
             recordB.SetAlphaValue(23, ReplaceSpaceCharacter((string)material.GetPropertyValue(recordB.FieldInfos[23].Name, dataFormat)));
             recordB.SetAlphaValue(24, ReplaceSpaceCharacter((string)material.GetPropertyValue(recordB.FieldInfos[24].Name, dataFormat)));
             value = material.GetPropertyValue(recordB.FieldInfos[25].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(25, ConvertToRawDecimalValue(value.ToString()));
+            if (value != null) recordB.SetNumericValue(25, ConvertToRawDecimalValue(value, recordB.FieldInfos[25].DecimalPlaces));
             value = material.GetPropertyValue(recordB.FieldInfos[26].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(26, value.ToString());
             value = material.GetPropertyValue(recordB.FieldInfos[27].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(27, ConvertToRawDecimalValue(value.ToString()));
+            if (value != null) recordB.SetNumericValue(27, ConvertToRawDecimalValue(value, Equals(material.GetPropertyValue(recordB.FieldInfos[26].Name, dataFormat), 2L) ? 4 : 3));
             value = material.GetPropertyValue(recordB.FieldInfos[28].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(28, value.ToString());
             value = material.GetPropertyValue(recordB.FieldInfos[29].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(29, ConvertToRawDecimalValue(value.ToString()));
+            if (value != null) recordB.SetNumericValue(29, ConvertToRawDecimalValue(value, Equals(material.GetPropertyValue(recordB.FieldInfos[28].Name, dataFormat), 2L) ? 4 : 3));
             value = material.GetPropertyValue(recordB.FieldInfos[30].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(30, value.ToString());
             value = material.GetPropertyValue(recordB.FieldInfos[31].Name, dataFormat);
-            if (value != null) recordB.SetNumericValue(31, ConvertToRawDecimalValue(value.ToString()));
+            if (value != null) recordB.SetNumericValue(31, ConvertToRawDecimalValue(value, Equals(material.GetPropertyValue(recordB.FieldInfos[30].Name, dataFormat), 2L) ? 4 : 3));
             value = material.GetPropertyValue(recordB.FieldInfos[32].Name, dataFormat);
             if (value != null) recordB.SetNumericValue(32, value.ToString());
             recordB.SetAlphaValue(33, ReplaceSpaceCharacter((string)material.GetPropertyValue(recordB.FieldInfos[33].Name, dataFormat)));
@@ -1060,7 +1059,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
             if (!string.IsNullOrEmpty(materialLongTextValue))
             {
                 StringBuilder rawData = new StringBuilder();
-                string[] lines = materialLongTextValue.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                string[] lines = materialLongTextValue.TrimEnd('\r', '\n').Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                 // At most 999 lines (LongTextRowLimit) are exported. Lines beyond that are
                 // dropped.
                 int linesCount = lines.Length < 999 ? lines.Length : 999;

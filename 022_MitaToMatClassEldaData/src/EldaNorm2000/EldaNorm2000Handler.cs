@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using MitaTo.Solution_Services;
 
 namespace MitaTo.MatClass.EldaData.EldaNorm2000
 {
@@ -434,17 +433,17 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 			{
 				// Convert the record to the necessary format and find the record in the database.
 
-				if (!String.IsNullOrEmpty(record.FieldValues[3]))
+				if (!String.IsNullOrEmpty(record.FieldValues[2]))
 				{
 					// EAN is filled.
-					materialNumber = record.FieldValues[3];
+					materialNumber = record.FieldValues[2];
 					material = materialDatabase.FindMaterial("EAN", materialNumber);
 				}
 
-				if (material == null && !String.IsNullOrEmpty(record.FieldValues[2]))
+				if (material == null && !String.IsNullOrEmpty(record.FieldValues[3]))
 				{
 					// Manufacturer article number is filled (and the material is still not found).
-					materialNumber = record.FieldValues[2];
+					materialNumber = record.FieldValues[3];
 					material = materialDatabase.FindMaterial("Hersteller-Artikelnummer", materialNumber);
 				}
 
@@ -538,12 +537,11 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 
 			if (!String.IsNullOrEmpty(record.FieldValues[6]))
 			{
-				float vatRate;
+				long vatRate;
 
-				// The '.' is turned into ',' before parsing with the current culture. For example,
-				// "19.00" becomes "19,00", which a comma-decimal culture reads as 19. The same
-				// conversion is used for every float field.
-				if (Single.TryParse(record.FieldValues[6].Replace('.', ','), out vatRate))
+				// The float fields turn '.' into ',' before parsing with the current culture. For
+				// example, "19.00" becomes "19,00", which a comma-decimal culture reads as 19.
+				if (Int64.TryParse(record.FieldValues[6], out vatRate))
 				{
 					material.SetPropertyValue(record.FieldInfos[6].Name, vatRate, dataFormat);
 				}
@@ -641,9 +639,9 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 
 			if (!String.IsNullOrEmpty(record.FieldValues[12]))
 			{
-				long lengthPerUnit;
+				float lengthPerUnit;
 
-				if (Int64.TryParse(record.FieldValues[12], out lengthPerUnit))
+				if (Single.TryParse(record.FieldValues[12].Replace('.', ','), out lengthPerUnit))
 				{
 					material.SetPropertyValue(record.FieldInfos[12].Name, lengthPerUnit, dataFormat);
 				}
@@ -1281,7 +1279,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 				// Text is split on "\r\n". Every line except the last is marked "2" for one line
 				// break, and the last line is marked "0". This mirrors how the T import rebuilds
 				// the text with AppendLine.
-				string[] lines = value.ToString().Split(new string[] {"\r\n"}, StringSplitOptions.None);
+				string[] lines = value.ToString().Split(new string[] {"\r\n", "\n"}, StringSplitOptions.None);
 
 				for (int i = 0; i < lines.Length; i++)
 				{
@@ -1296,10 +1294,10 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 
 
 			// Record 1 - use the tendering text.
-			value = material.GetPropertyValue("Langtext", dataFormat, new object[]{ "Dateiinhalt", "Ausschreibungstext" });
+			value = material.GetPropertyValue("Langtext", dataFormat, new object[]{ "Textart", "Ausschreibungstext" });
 			if (!String.IsNullOrEmpty(value as string))
 			{
-				string[] lines = value.ToString().Split(new string[] {"\r\n"}, StringSplitOptions.None);
+				string[] lines = value.ToString().Split(new string[] {"\r\n", "\n"}, StringSplitOptions.None);
 
 				for (int i = 0; i < lines.Length; i++)
 				{
@@ -1313,11 +1311,11 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 			}
 
 			// Record 2 - use the marketing text.
-			value = material.GetPropertyValue("Langtext", dataFormat, new object[] { "Dateiinhalt", "Marketingtext" });
+			value = material.GetPropertyValue("Langtext", dataFormat, new object[] { "Textart", "Marketingtext" });
 
 			if (!String.IsNullOrEmpty(value as string))
 			{
-				string[] lines = value.ToString().Split(new string[] {"\r\n"}, StringSplitOptions.None);
+				string[] lines = value.ToString().Split(new string[] {"\r\n", "\n"}, StringSplitOptions.None);
 
 				for (int i = 0; i < lines.Length; i++)
 				{
