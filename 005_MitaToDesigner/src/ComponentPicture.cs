@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
-using Belvefen.Drawing.Tools;
-using Belvefen.Drawing.Xml;
 
 namespace MitaTo.Designer
 {

@@ -1,6 +1,5 @@
 using System;
 using Belvefen.Drawing;
-using Belvefen.Drawing.UI;
 
 namespace MitaTo.Designer
 {

@@ -7,6 +7,7 @@ namespace MitaTo.Designer {
 	using System.Drawing.Imaging; // for PixelFormat;
 
 	using Belvefen.Drawing;
+	using Rectangle = System.Drawing.Rectangle;
 
 
 	/// <include file='doc\R.Console.Grid.uex' path='docs/doc[@for="Grid"]/*'/>
@@ -125,7 +126,7 @@ namespace MitaTo.Designer {
 			if(this.buffer != null) {
 				this.buffer.Dispose();
 				this.buffer = null;
-				this.bufferSize = Size.Empty;
+				this.bufferSize = System.Drawing.Size.Empty;
 			}
 			DisposeFont();
 		}

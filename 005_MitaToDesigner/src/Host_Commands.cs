@@ -11,9 +11,6 @@ namespace MitaTo.Designer
     using Belvefen.Drawing;
     using Belvefen.Drawing.Design;
     using Belvefen.Drawing.Serialization;
-    using Belvefen.Drawing.Serialization.JPEG;
-    using Belvefen.Drawing.Serialization.PNG;
-    using Belvefen.Drawing.Serialization.WMF;
 
 
     public partial class Host : Component, IExtenderProvider, ISupportInitialize

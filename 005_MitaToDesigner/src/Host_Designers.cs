@@ -14,6 +14,7 @@ namespace MitaTo.Designer
     using Belvefen.Drawing.Design;
     using Belvefen.Drawing.Serialization;
     using MitaTo.Designer.Services;
+    using MitaTo.Designer.Commands;
 
 
     [ProvideProperty("CommandArgument", typeof(IComponent))]

@@ -2,11 +2,7 @@ using System;
 using System.Drawing;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Design;
-using Belvefen.Drawing.Design.Collections;
-using Belvefen.Drawing.Design.ComponentModel;
 using Belvefen.Drawing.Styles;
-using Belvefen.Drawing.Tree;
-using Belvefen.Drawing.UI;
 
 using mitato.datastructures.contracts;
 

@@ -580,7 +580,8 @@ namespace MitaTo.Designer
 				this.Surface.Cursor = LoadCursorFromIco("Magnifying");
 
 			InvalidateCommands();
-			StateChanged( );
+			if ( StateChanged != null )
+				StateChanged( );
 		}
 
         /// <summary>

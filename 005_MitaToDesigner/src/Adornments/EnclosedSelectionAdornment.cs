@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
 
-using MitaTo.Snapper;
 
 namespace MitaTo.Designer.Adornments
 {
@@ -84,7 +83,7 @@ namespace MitaTo.Designer.Adornments
 
 			if (this.ContentElement == null) return;
 
-			FRectangle elementBounds = (FRectangle)this.Surface.ValidPixelBounds(this.ContentElement);
+			FRectangle elementBounds = (FRectangle)Surface.ValidPixelBounds(this.ContentElement);
 			// Widen by 2 pixels on each side so the frame clears the element's edge; a 10 by 10
 			// pixel area becomes 14 by 14.
 			elementBounds.Inflate(2, 2);

@@ -6,7 +6,6 @@ namespace MitaTo.Designer.Commands
 	using System.ComponentModel.Design;
 
 	using Belvefen.Drawing;
-	using Belvefen.Drawing.ComponentModel.Design;
 
 	/// <summary>
 	/// Represents a collection of <see cref="Command"/>s. Commands can be added 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using Belvefen.Drawing;
 using MitaTo.Designer.Services.Changes;
-using MitaTo.DataStructures;
 
 namespace MitaTo.Designer.Services
 {

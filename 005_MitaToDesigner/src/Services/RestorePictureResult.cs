@@ -1,4 +1,3 @@
-using MitaTo.Designer.BasicObjects;
 using MitaTo.Designer.Services;
 using Belvefen.Drawing;
 using Belvefen.Serialization;

@@ -14,8 +14,8 @@ namespace MitaTo.Designer.Services
         /// <param name="description">Description of the transaction</param>
         internal Transaction(Recorder recorder, string description)
         {
-            Belvefen.Drawing.Check.ArgumentNotNull((object)!(recorder == null), "Parent cannot be null.");
-            Belvefen.Drawing.Check.ArgumentDebug((object)((description != null) && (description != "")), "Invalid description.");
+            Belvefen.Drawing.Check.ArgumentNotNull(recorder, "Parent cannot be null.");
+            Belvefen.Drawing.Check.ArgumentDebug((description != null) && (description != ""), "Invalid description.");
             this.recorder = recorder;
             this.description = description;
         }

@@ -4,7 +4,7 @@ using MitaTo.Designer.Services.Changes;
 
 namespace MitaTo.Designer.Services
 {
-	public class ZOrderService : MitaTo.Designer.Service
+	public class ZOrderService : MitaTo.Designer.Services.Service
 	{
 		#region Command processing
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Design;
-using Belvefen.Drawing.UI;
 
 namespace MitaTo.Designer.States
 {

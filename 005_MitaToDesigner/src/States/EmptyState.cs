@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Belvefen.Drawing;
-using Belvefen.Drawing.UI;
 using Belvefen.Drawing.Design;
 using Belvefen.Drawing.Serialization;
 

@@ -204,7 +204,7 @@ namespace MitaTo.Designer.States
 			// New Aspect
 			if ( (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) != 0 )
 				if ( hasWidth && hasHeight )
-					Ops.ConstrainAspect(defaultAspect, anchor, ref moving);
+					CoordMath.ConstrainAspect(defaultAspect, anchor, ref moving);
 
 			return new FRectangle(moving, anchor);
 		}

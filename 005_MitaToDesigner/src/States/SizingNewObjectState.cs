@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Belvefen.Drawing;
-using Belvefen.Drawing.UI;
 using Belvefen.Drawing.Design;
 
 namespace MitaTo.Designer.States

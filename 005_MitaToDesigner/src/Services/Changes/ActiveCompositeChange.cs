@@ -1,5 +1,4 @@
 using Belvefen.Drawing;
-using Belvefen.Drawing.UI;
 using Belvefen.Drawing.Design;
 
 namespace MitaTo.Designer.Services.Changes

@@ -4,7 +4,6 @@ using System;
 
 using Belvefen.Drawing;
 
-using MitaTo.Services;
 
 #endregion
 

@@ -1,4 +1,4 @@
-namespace Belvefen.Designer.States {
+namespace MitaTo.Designer.States {
   /// <summary>
   /// Input that activates a state; Unspecified is the default, byte-sized.
   /// </summary>

@@ -1,4 +1,4 @@
-namespace Belvefen.Designer {
+namespace MitaTo.Designer {
   /// <summary>
   /// Two directions used when aligning elements.
   /// </summary>

@@ -1,4 +1,4 @@
-namespace Belvefen.Designer {
+namespace MitaTo.Designer {
   /// <summary>
   /// Handler for events carrying ContentEventArgs.
   /// </summary>

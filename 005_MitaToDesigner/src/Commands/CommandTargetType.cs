@@ -1,4 +1,4 @@
-namespace Belvefen.Designer.Commands {
+namespace MitaTo.Designer.Commands {
   /// <summary>
   /// Backed by a byte; Designer selects the one-argument Command constructor in serialized code.
   /// </summary>

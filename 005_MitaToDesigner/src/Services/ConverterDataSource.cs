@@ -1,4 +1,4 @@
-namespace Belvefen.Designer.Services {
+namespace MitaTo.Designer.Services {
   /// <summary>
   /// Where converted data comes from; Invalid is the default value.
   /// </summary>

@@ -1,4 +1,4 @@
-namespace Belvefen.Designer.Commands {
+namespace MitaTo.Designer.Commands {
   /// <summary>
   /// Handler for events raised while a command is being processed.
   /// </summary>

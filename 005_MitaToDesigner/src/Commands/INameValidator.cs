@@ -1,4 +1,4 @@
-namespace Belvefen.Designer.Commands {
+namespace MitaTo.Designer.Commands {
   /// <summary>
   /// Validates a name.
   /// </summary>

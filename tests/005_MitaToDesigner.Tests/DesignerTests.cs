@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Belvefen.Drawing;
+using MitaTo.Designer;
+using MitaTo.Designer.Services;
+using MitaTo.Designer.States;
+using mitato.datastructures;
+using mitato.datastructures.contracts;
+using Xunit;
+using Rectangle = Belvefen.Drawing.Rectangle;
+using DsPoint = mitato.datastructures.Point;
+
+namespace MitaTo.Designer.Tests
+{
+	public class DesignerTests
+	{
+		// As a host does it: designers start in the pointer (selection) mode.
+		static Host NewHost(out PictureDesigner designer, string file = null)
+		{
+			var host = new Host();
+			host.DesignerCreated += (s, e) =>
+			{
+				if (file != null)
+					e.Designer.SerializationService = new FileSerializationService(file);
+				e.Designer.RibbonItem = new RibbonItem { IsPointer = true };
+			};
+			designer = host.CreateDesigner();
+			return host;
+		}
+
+		static Picture Module(float x, float y)
+		{
+			var module = new Picture { Name = "Module" };
+			module.Elements.Add(new Rectangle(0, 0, 40, 60));
+			module.Location = new Vector(x, y);
+			return module;
+		}
+
+		static void Run(Host host, string command)
+		{
+			host.ProcessCommand(host.Commands[command], null);
+		}
+
+		[Fact]
+		public void AddElementUndoRedo()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			var rectangle = new Rectangle(10, 10, 40, 20);
+
+			designer.Recorder.ElementsAdd(rectangle);
+			Assert.True(designer.Content.Elements.Contains(rectangle));
+			Assert.True(designer.ContentHasChanged);
+
+			Run(host, "EditUndo");
+			Assert.False(designer.Content.Elements.Contains(rectangle));
+			Assert.False(designer.ContentHasChanged);
+
+			Run(host, "EditRedo");
+			Assert.True(designer.Content.Elements.Contains(rectangle));
+		}
+
+		[Fact]
+		public void ElementDraggedOntoMountingAreaIsSnapped()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			Picture module = Module(10, 10);
+			designer.Content.Elements.Add(module);
+			var rail = new MountingArea
+			{
+				Name = "Rail",
+				Area = new Area { Location = new DsPoint { X = 0, Y = 200 }, Width = 600, Height = 100, AreaType = AreaType.Rectangle },
+				Grid = new mitato.datastructures.Grid { Active = true, SnapIncrementX = 10, SnapIncrementY = 10 }
+			};
+			designer.GetMountingElement += p => designer.OnSetMountingElement(new MountingElement
+			{
+				Element = p,
+				MountingBounds = new List<IArea> { new Area { Location = new DsPoint { X = 10, Y = 10 }, Width = 40, Height = 60, Layer = "" } }
+			});
+			designer.GetMountingAreas += p => designer.OnSetMountingAreas(new[] { rail });
+			designer.GetExcludeAreas += p => designer.OnSetExcludeAreas(null);
+			var results = new List<System.Tuple<Vector, IMountingArea>>();
+			designer.SetMountingAreaResult += (position, element, area) => results.Add(Tuple.Create(position, area));
+			designer.Selector.Replace(module);
+
+			// Enter the canvas where the module is, rest over the rail, drop there.
+			var moving = (MovingState)designer.States["Moving"];
+			Control canvas = designer.Surface.Control;
+			System.Drawing.Point from = canvas.PointToScreen(System.Drawing.Point.Round(module.GetParentToDeviceMatrix().TransformPoint(new Vector(12, 12))));
+			System.Drawing.Point over = System.Drawing.Point.Round(module.GetParentToDeviceMatrix().TransformPoint(new Vector(133, 233)));
+			var data = new DataObject();
+			moving.DragEnter(new DragEventArgs(data, 1, from.X, from.Y, DragDropEffects.Move, DragDropEffects.None));
+			moving.ClientIdleDragOver(new DragEventArgs(data, 1, over.X, over.Y, DragDropEffects.Move, DragDropEffects.None), designer);
+			moving.ClientDragDrop(new DragEventArgs(data, 1, over.X, over.Y, DragDropEffects.Move, DragDropEffects.None), designer);
+
+			var result = Assert.Single(results);
+			Assert.Same(rail, result.Item2);
+			Assert.Equal(130f, result.Item1.X);
+			Assert.Equal(230f, result.Item1.Y);
+		}
+
+		[Fact]
+		public void SavedPictureOpensWithTheSameElements()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "designer-test-" + Guid.NewGuid().ToString("N") + ".vgdotnet");
+			try
+			{
+				Host host = NewHost(out PictureDesigner designer, path);
+				designer.Recorder.ElementsAdd(Module(20, 30));
+				designer.Recorder.ElementsAdd(new Rectangle(100, 50, 80, 40) { Name = "Box" });
+
+				Run(host, "FileSave");
+				Assert.False(designer.ContentHasChanged);
+
+				PictureDesigner opened = host.CreateDesignerFromFile();
+				Assert.NotNull(opened);
+				Assert.NotSame(designer, opened);
+				Assert.Equal(2, opened.Content.Elements.Count);
+				Assert.IsType<Picture>(opened.Content.Elements[0]);
+				Assert.Equal(new Vector(20, 30), opened.Content.Elements[0].Location);
+				Assert.Equal("Box", opened.Content.Elements[1].Name);
+				Assert.Equal(new FRectangle(100, 50, 80, 40), opened.Content.Elements[1].Bounds);
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void CopiedElementIsPastedAsANewElement()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			var box = new Rectangle(100, 50, 80, 40) { Name = "Box" };
+			designer.Recorder.ElementsAdd(box);
+			designer.Selector.Replace(box);
+
+			Run(host, "EditCopy");
+			Run(host, "EditPaste");
+
+			Assert.Equal(2, designer.Content.Elements.Count);
+			Element pasted = designer.Content.Elements[1];
+			Assert.NotSame(box, pasted);
+			Assert.IsType<Rectangle>(pasted);
+			Assert.Equal(box.Bounds, pasted.Bounds);
+			Assert.NotEqual("Box", pasted.Name);
+			Assert.True(designer.Selector.IsSelected(pasted));
+
+			Run(host, "EditUndo");
+			Assert.Equal(1, designer.Content.Elements.Count);
+		}
+	}
+
+	/// <summary>
+	/// Saves to and opens from one file instead of showing the file dialogs.
+	/// </summary>
+	public class FileSerializationService : SerializationService
+	{
+		readonly string path;
+
+		public FileSerializationService(string path)
+		{
+			this.path = path;
+		}
+
+		protected override Stream OpenForWrite(string completePath, out string newName)
+		{
+			newName = Path.GetFileNameWithoutExtension(path);
+			return File.Create(path);
+		}
+
+		protected override Stream OpenForRead(out string name)
+		{
+			name = Path.GetFileNameWithoutExtension(path);
+			return File.OpenRead(path);
+		}
+	}
+}
