@@ -51,7 +51,7 @@ namespace mitato.newelementpositioner
 	        
 	        properties.MaxWidth = designer.Surface.Width/4;
 	    	properties.MaxHeight = designer.Surface.Height/3;
-	    	properties.PreviewPosition = Position.top_right;
+	    	properties.PreviewPosition = Position.TopRight;
 	        
 	        return properties;
 	    }
@@ -63,9 +63,9 @@ namespace mitato.newelementpositioner
 	        PreviewBackground background = new PreviewBackground();
 	        background.Width = properties.MaxWidth;
 	        background.Height = properties.MaxHeight;
-	        // Only top_right is placed; for any other position the backdrop keeps its default
+	        // Only TopRight is placed; for any other position the backdrop keeps its default
 	        // location.
-	        if (properties.PreviewPosition == Position.top_right)
+	        if (properties.PreviewPosition == Position.TopRight)
 	        	background.Location = new Vector(designer.Surface.Width-background.Width, 0);
 	        
 	        // Scaling comes before moving because MovePicture centres using the scaled width.
@@ -110,7 +110,7 @@ namespace mitato.newelementpositioner
 	    
 	    internal EngineeringElementPicture MovePicture(EngineeringElementPicture picture, Picture background, Position previewPosition)
 	    {
-	        if (previewPosition == Position.top_right )
+	        if (previewPosition == Position.TopRight )
 	            picture.Location = new Vector(background.CenterX - picture.Width/2, 0);
 	        
 	        return picture;

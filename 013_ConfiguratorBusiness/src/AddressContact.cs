@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
-using MatClass.Core;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using Drawing3d;
 
 namespace Configurator.Business
 {

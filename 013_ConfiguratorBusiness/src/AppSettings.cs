@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
-using Configurator.Data.Properties;
 
 namespace Configurator.Business
 {

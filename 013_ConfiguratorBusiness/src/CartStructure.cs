@@ -9,6 +9,11 @@ namespace Configurator.Business
 	[LicenseProvider(typeof(ConfiguratorLicenseProvider))]
 	public class CartStructure
 	{
+		/// <summary>
+		/// When set, the surcharges use the percentages and material bases of earlier versions.
+		/// </summary>
+		public static bool consider_old_percentages = false;
+
 		public CartStructure()
 		{
 			LicenseManager.Validate(typeof(CartStructure));

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.ComponentModel;
 using DevExpress.Data;
-using MatClass.Core;
 using MatClass.Material;
 
 namespace Configurator.Business

@@ -6,7 +6,6 @@ using System.IO;
 using System.ComponentModel;
 using System.Globalization;
 using System.Threading;
-using MatClass.Enterprise;
 using MatClass.Material;
 using DevExpress.Xpo;
 using System.Windows.Forms;
@@ -485,7 +484,7 @@ namespace Configurator.Business
 				if (placement.SubView > 0) WriteAttribute(aWriter, "SubView", placement.SubView);
 				if (placement.Layer != string.Empty) WriteAttribute(aWriter, "Layer", placement.Layer);
 
-				if (placement.PresentationType != PresentationType.None)
+				if (placement.PresentationType != ElementPresentationType.None)
 					WriteAttribute(aWriter, "PresentationType", placement.PresentationType.ToString().ToLower());
 
 				if (placement.X >= 0) WriteAttribute(aWriter, "X", placement.X.ToString(new CultureInfo(1033)));

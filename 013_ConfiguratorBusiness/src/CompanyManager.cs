@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
-using Configurator.Pictures.General;
 using DevExpress.Xpo;
 using Microsoft.Win32;
 

@@ -177,9 +177,8 @@ namespace Configurator.Business
 
         public static string GetProjectDatabaseFilename(string projectName, string saveLocation)
         {
-            // ProjectFileExtension returns "*.amp", so this name is the project name followed by
-            // "*.amp", wildcard included.
-            string filename = projectName + ProjectFileExtension ;
+            // ProjectFileExtension is the pattern "*.amp"; the file name takes its extension.
+            string filename = projectName + Path.GetExtension(ProjectFileExtension) ;
             return Path.Combine(saveLocation, filename) ;
         }
 
@@ -358,7 +357,7 @@ namespace Configurator.Business
             // XPO picks the Access provider from the XpoProvider key; the file name is added after
             // it.
             string connectionString = 
-                String.Format("XpoProvider=mdb;{0}",
+                String.Format("XpoProvider=MSAccess;Data Source={0}",
                               databaseFilename);
             return connectionString ;
         }
@@ -892,6 +891,9 @@ namespace Configurator.Business
         public static Session CreateProjectDatabase(string projectName, string saveLocation)
         {
             string filename = GetProjectDatabaseFilename(projectName, saveLocation);
+            // A new project database starts as a copy of the template database, if one is set.
+            if (!string.IsNullOrEmpty(TemplateProjectDatabaseFilename) && File.Exists(TemplateProjectDatabaseFilename))
+                CheckDatabase(filename, TemplateProjectDatabaseFilename);
             Session session = new Session();
             session.ConnectionString = GetSessionConnectionString(filename);
 
@@ -1034,7 +1036,7 @@ namespace Configurator.Business
             // would share that temporary file.
             string oldFilename = @"Provider=Microsoft.Jet.OLEDB.4.0;Data source=" + filename + @";Jet OLEDB:Database Password=DATABASE_PASSWORD";
             string runtimePath = Application.StartupPath + @"\Configurator.amj";
-            string newFilename = @"Provider=Microsoft.Jet.OLEDB.4.0;Data source=" + runtimePath + @";Jet OLEDB:Database WriteMaterialPassword=DATABASE_PASSWORD";
+            string newFilename = @"Provider=Microsoft.Jet.OLEDB.4.0;Data source=" + runtimePath + @";Jet OLEDB:Database Password=DATABASE_PASSWORD";
 
             try
             {
@@ -1131,6 +1133,21 @@ namespace Configurator.Business
             Session.DefaultSession.ConnectionString = GetSessionConnectionString(databaseFilename);
             return true;
         }
+
+        /// <summary>
+        /// The folder (below the user's local application data) that holds the settings.
+        /// </summary>
+        public static string DefaultLocalLocation
+        {
+            get { return CompanyManager.DefaultPathName; }
+        }
+
+        /// <summary>
+        /// Number formats of the office exports.
+        /// </summary>
+        public const string FormatCurrency = "#,##0.00";
+        public const string FormatCurrencyShort = "0.00";
+        public const string FormatWeight = "#,##0.000";
 
         public static string DefaultApplicationDataLocation
         {

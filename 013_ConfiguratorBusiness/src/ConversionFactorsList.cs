@@ -2,8 +2,6 @@ using System;
 using System.Globalization;
 using System.Threading;
 using DevExpress.Xpo;
-using Configurator.Properties;
-using Configurator.Properties.Persist.BusinessLayerStorage;
 namespace Configurator.Business
 {
 	/// <summary>

@@ -6,7 +6,6 @@ namespace Configurator.Business
     using System.Collections.Generic;
     using System.Windows.Forms;
     using System.ComponentModel;
-    using Configurator.Pictures.General;
 
     [LicenseProvider(typeof(ComponentLicenseProvider))]
     public class CuttingStockPart

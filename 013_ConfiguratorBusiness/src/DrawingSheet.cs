@@ -4,7 +4,6 @@ using Configurator.Business.AssemblyPlan;
 using System.Collections.Generic;
 using System.Reflection;
 using Configurator.Business.Properties;
-using Configurator.Pictures.General;
 #endregion usage
 
 

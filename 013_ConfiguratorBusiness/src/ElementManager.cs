@@ -1,5 +1,3 @@
-using Configurator.Properties;
-using Configurator.Properties.Persist.BusinessLayerStorage;
 
 namespace Configurator.Business
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using enAkQMNOeibTindkDj;
 using MatClass.Material;
-using Resources;
 
 namespace Configurator.Business
 {
@@ -213,18 +212,18 @@ namespace Configurator.Business
 					// Integer truncation drops any part of a 25 unit step, so a height of 124
 					// gives 4 units, not 5.
 					int units = (int)( height / 25f );
-					int field = units / 5;
+					int @field = units / 5;
 					int rest = units % 5;
 					// A partial group of five units still occupies a field, so the field number
 					// rounds up whenever a remainder exists.
 					if( rest > 0 )
-						field++;
+						@field++;
 
-					string field_text = field.ToString();
+					string field_text = @field.ToString();
 					// Fields up to 9 get a prefix so that the field text has a fixed width for
 					// one-digit numbers.
-					if( field <= 9 )
-						field_text = eNIdU1fskLnTOdi2eq.esMf7wiKr(68022) + field.ToString();
+					if( @field <= 9 )
+						field_text = eNIdU1fskLnTOdi2eq.esMf7wiKr(68022) + @field.ToString();
 
 					string rest_text = string.Empty;
 					// The rest digit is only appended when non-zero, so a module ending exactly on

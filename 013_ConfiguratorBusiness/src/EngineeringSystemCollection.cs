@@ -79,11 +79,12 @@ namespace Configurator.Business
                 engineeringSystem.ShowBarPreview = false;
 
                 // Identification keeps the original casing of "d", while Name is lower-cased.
-                // Example: company "Acme" and id "Rail1" give "Acme Rail1" with Name "rail1".
+                // Example: company "Acme" and id "Rail1" give "Acme.Rail1" with Name "rail1"; the picture plug-in
+                // "Configurator.Pictures.Acme.Rail1.dll" is keyed and its PictureServices named the same way.
                 if ( string.IsNullOrEmpty( engineeringSystem.Company ) )
                     engineeringSystem.Identification = id;
                 else
-                    engineeringSystem.Identification = string.Format( "{0} {1}", engineeringSystem.Company, id );
+                    engineeringSystem.Identification = string.Format( "{0}.{1}", engineeringSystem.Company, id );
 				
                 engineeringSystem.Version = XmlManager.GetAttributeValue(systemNode, "h");
                 engineeringSystem.Position = XmlManager.GetAttributeIntValue(systemNode, "i", engineeringSystem.Position);
@@ -106,11 +107,11 @@ namespace Configurator.Business
 
                 if (systemDescriptionNode != null)
                 {
-                    string title = XmlManager.GetAttributeValue(systemDescriptionNode, "s");
-                    string text = XmlManager.GetAttributeValue(systemDescriptionNode, "t");
-                    string iconFilename = XmlManager.GetAttributeValue(systemDescriptionNode, "u");
+                    string language = XmlManager.GetAttributeValue(systemDescriptionNode, "s");
+                    string alternativeLanguage = XmlManager.GetAttributeValue(systemDescriptionNode, "t");
+                    string url = XmlManager.GetAttributeValue(systemDescriptionNode, "u");
 
-                    Newsfeed newsFeed = new Newsfeed(engineeringSystem.Name, engineeringSystem.Description, title, text, iconFilename);
+                    Newsfeed newsFeed = new Newsfeed(engineeringSystem.Name, engineeringSystem.Description, language, alternativeLanguage, url);
                     newsFeed.FeedType = NewsFeedType.SystemNewsFeed;
                     engineeringSystem.Newsfeeds.Add(newsFeed);
                 }
@@ -631,13 +632,13 @@ namespace Configurator.Business
 
                 foreach (XmlNode newsfeedNode in newsfeedNodeList)
                 {
-                    string title = XmlManager.GetAttributeValue(newsfeedNode, "as");
-                    string text = XmlManager.GetAttributeValue(newsfeedNode, "at");
-                    string iconFilename = XmlManager.GetAttributeValue(newsfeedNode, "au");
+                    string language = XmlManager.GetAttributeValue(newsfeedNode, "as");
+                    string alternativeLanguage = XmlManager.GetAttributeValue(newsfeedNode, "at");
+                    string url = XmlManager.GetAttributeValue(newsfeedNode, "au");
 
                     // Newsfeeds are added on every load without a duplicate check. The same file
                     // loaded twice adds them twice.
-                    Newsfeed newsFeed = CompanyManager.AddNewsfeed(companyKey, companyName, title, text, iconFilename);
+                    Newsfeed newsFeed = CompanyManager.AddNewsfeed(companyKey, companyName, language, alternativeLanguage, url);
                     newsFeed.FeedType = NewsFeedType.CompanyNewsFeed;
                 }
 

@@ -376,6 +376,7 @@ namespace Configurator.Business
 
             string fullName = string.Format("Configurator.Pictures.{0}.PictureServices", systemDescriptionName);
             Type type = picturesAssembly.GetType(fullName);
+            if (type == null) return null;
             MethodInfo methodInfo = type.GetMethod("GetPicture");
 
             if (methodInfo == null) return null;
@@ -399,6 +400,7 @@ namespace Configurator.Business
 
             string fullName = string.Format("Configurator.Pictures.{0}.PictureServices", identification);
             Type type = picturesAssembly.GetType(fullName);
+            if (type == null) return null;
             MethodInfo methodInfo = type.GetMethod("GetAccessoryPicture");
 
             if (methodInfo == null) return null;

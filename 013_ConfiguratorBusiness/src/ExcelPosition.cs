@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace Configurator.Business
 {
-    [LicenseProvider(typeof(License.RichLicenseProvider))]
+    [LicenseProvider(typeof(RichLicenseProvider))]
     public class ExcelPosition
     {
         private int row;

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using System.Drawing;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Resources;
 using Belvefen.Drawing.Styles;
-using Configurator.Pictures.General;
 using System.Xml.Serialization;
 using WW.Math;
 using WW.Cad.IO;

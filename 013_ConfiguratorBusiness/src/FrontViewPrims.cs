@@ -11,6 +11,7 @@ namespace Configurator.Business
     /// </summary>
     public class FrontViewProps : XPObject
     {
+        public FrontViewProps(Session session) : base(session) { }
 
         [Aggregated]
         public Prim_Attrib Current_pa;
@@ -105,31 +106,31 @@ namespace Configurator.Business
             Normal_pa.fill = false;
             Normal_pa.pen_width = 0.3f;
             Normal_pa.font = new Font("GOST type A", 8.0f);
-            Normal_pa.align = Text_Align.LeftBottom;
-            Normal_pa.text_dir = Text_Dir.Horiz;
+            Normal_pa.align = Text_Align.al_left_bottom;
+            Normal_pa.text_dir = Text_Dir.td_horizontal;
 
             // Highlight shares the door-handle colour, so changing that setting moves both.
             Highlight_pa.color = section_door_handle_color;
             Highlight_pa.fill = false;
             Highlight_pa.pen_width = 0.3f;
             Highlight_pa.font = new Font("GOST type A", 8.0f);
-            Highlight_pa.align = Text_Align.LeftBottom;
-            Highlight_pa.text_dir = Text_Dir.Horiz;
+            Highlight_pa.align = Text_Align.al_left_bottom;
+            Highlight_pa.text_dir = Text_Dir.td_horizontal;
 
             Current_measure_pa.color = Color.Black;
             Current_measure_pa.fill = false;
             Current_measure_pa.pen_width = 0.100f;
             Current_measure_pa.font = new Font("GOST type A", 10.0f);
-            Current_measure_pa.align = Text_Align.LeftBottom;
-            Current_measure_pa.text_dir = Text_Dir.Horiz;
+            Current_measure_pa.align = Text_Align.al_left_bottom;
+            Current_measure_pa.text_dir = Text_Dir.td_horizontal;
 
             // Section, door, module and blind outlines all use the same section colour.
             Section_pa.color = section_color;
             Section_pa.fill = false;
             Section_pa.pen_width = 0.300f;
             Section_pa.font = new Font("GOST type A", 10.0f);
-            Section_pa.align = Text_Align.LeftBottom;
-            Section_pa.text_dir = Text_Dir.Horiz;
+            Section_pa.align = Text_Align.al_left_bottom;
+            Section_pa.text_dir = Text_Dir.td_horizontal;
 
             Section_name_pa.color = Color.Black;
             Section_name_pa.fill = false;
@@ -137,29 +138,29 @@ namespace Configurator.Business
             // Section names are the only bold style, at 14 pt against the 8 to 10 pt used
             // elsewhere.
             Section_name_pa.font = new Font("GOST type A", 14.0f, FontStyle.Bold);
-            Section_name_pa.align = Text_Align.CenterCenter;
-            Section_name_pa.text_dir = Text_Dir.Horiz;
+            Section_name_pa.align = Text_Align.al_middle_middle;
+            Section_name_pa.text_dir = Text_Dir.td_horizontal;
 
             Section_descr_pa.color = Color.Black;
             Section_descr_pa.fill = false;
             Section_descr_pa.pen_width = 0.300f;
             Section_descr_pa.font = new Font("GOST type A", 10.0f);
-            Section_descr_pa.align = Text_Align.CenterCenter;
-            Section_descr_pa.text_dir = Text_Dir.Horiz;
+            Section_descr_pa.align = Text_Align.al_middle_middle;
+            Section_descr_pa.text_dir = Text_Dir.td_horizontal;
 
             Section_door_pa.color = section_color;
             Section_door_pa.fill = false;
             Section_door_pa.pen_width = 0.300f;
             Section_door_pa.font = new Font("GOST type A", 10.0f);
-            Section_door_pa.align = Text_Align.LeftBottom;
-            Section_door_pa.text_dir = Text_Dir.Horiz;
+            Section_door_pa.align = Text_Align.al_left_bottom;
+            Section_door_pa.text_dir = Text_Dir.td_horizontal;
 
             Section_door_handle_pa.color = section_door_handle_color;
             Section_door_handle_pa.fill = false;
             Section_door_handle_pa.pen_width = 0.300f;
             Section_door_handle_pa.font = new Font("GOST type A", 10.0f);
-            Section_door_handle_pa.align = Text_Align.LeftBottom;
-            Section_door_handle_pa.text_dir = Text_Dir.Horiz;
+            Section_door_handle_pa.align = Text_Align.al_left_bottom;
+            Section_door_handle_pa.text_dir = Text_Dir.td_horizontal;
 
             // The plinth colour doubles as the single colour returned by all the colour getters
             // below while fax mode is on, so changing it changes every outline in that mode.
@@ -167,36 +168,36 @@ namespace Configurator.Business
             Section_plinth_pa.fill = false;
             Section_plinth_pa.pen_width = 0.300f;
             Section_plinth_pa.font = new Font("GOST type A", 10.0f);
-            Section_plinth_pa.align = Text_Align.LeftBottom;
-            Section_plinth_pa.text_dir = Text_Dir.Horiz;
+            Section_plinth_pa.align = Text_Align.al_left_bottom;
+            Section_plinth_pa.text_dir = Text_Dir.td_horizontal;
 
             Module_pa.color = section_color;
             Module_pa.fill = false;
             Module_pa.pen_width = 0.300f;
             Module_pa.font = new Font("GOST type A", 10.0f);
-            Module_pa.align = Text_Align.LeftBottom;
-            Module_pa.text_dir = Text_Dir.Horiz;
+            Module_pa.align = Text_Align.al_left_bottom;
+            Module_pa.text_dir = Text_Dir.td_horizontal;
 
             Module_name_pa.color = Color.Black;
             Module_name_pa.fill = false;
             Module_name_pa.pen_width = 0.300f;
             Module_name_pa.font = new Font("GOST type A", 10.0f);
-            Module_name_pa.align = Text_Align.CenterCenter;
-            Module_name_pa.text_dir = Text_Dir.Horiz;
+            Module_name_pa.align = Text_Align.al_middle_middle;
+            Module_name_pa.text_dir = Text_Dir.td_horizontal;
 
             Module_descr_pa.color = Color.Black;
             Module_descr_pa.fill = false;
             Module_descr_pa.pen_width = 0.300f;
             Module_descr_pa.font = new Font("GOST type A", 8.0f);
-            Module_descr_pa.align = Text_Align.CenterCenter;
-            Module_descr_pa.text_dir = Text_Dir.Horiz;
+            Module_descr_pa.align = Text_Align.al_middle_middle;
+            Module_descr_pa.text_dir = Text_Dir.td_horizontal;
 
             Blind_pa.color = section_color;
             Blind_pa.fill = false;
             Blind_pa.pen_width = 0.300f;
             Blind_pa.font = new Font("GOST type A", 10.0f);
-            Blind_pa.align = Text_Align.LeftBottom;
-            Blind_pa.text_dir = Text_Dir.Horiz;
+            Blind_pa.align = Text_Align.al_left_bottom;
+            Blind_pa.text_dir = Text_Dir.td_horizontal;
 
             // Defaults always leave fax mode off, whatever the stored value was.
             fax_mode = false;
@@ -330,8 +331,8 @@ namespace Configurator.Business
             pa.fill = false;
             pa.pen_width = 0.300f;
             pa.font = new Font("GOST type A", 12.0f);
-            pa.align = Text_Align.LeftBottom;
-            pa.text_dir = Text_Dir.Horiz;
+            pa.align = Text_Align.al_left_bottom;
+            pa.text_dir = Text_Dir.td_horizontal;
 
             Prim_Rect form_rect = (Prim_Rect)FrontViewFactory.CreatePrimitive(Session, "Prim_Rect");
             form_rect.pa = pa.Clone();
@@ -399,7 +400,7 @@ namespace Configurator.Business
             text_lastname.pa = pa.Clone();
             // Right-aligned at x 405 so the name ends 5 in from the frame's right edge, opposite
             // the label that starts at 365.
-            text_lastname.pa.align = Text_Align.RightBottom;
+            text_lastname.pa.align = Text_Align.al_right_bottom;
             text_lastname.ref_point = new PointF(405.0f, 267.5f);
             text_lastname.size = new SizeF(0.0f, 0.0f);
             text_lastname.text = "$(OrderedBy.LastName)";
@@ -416,7 +417,7 @@ namespace Configurator.Business
 
             Prim_Text text1_lastname = (Prim_Text)FrontViewFactory.CreatePrimitive(Session, "Prim_Text");
             text1_lastname.pa = pa.Clone();
-            text1_lastname.pa.align = Text_Align.RightBottom;
+            text1_lastname.pa.align = Text_Align.al_right_bottom;
             text1_lastname.ref_point = new PointF(405.0f, 272.5f);
             text1_lastname.size = new SizeF(0.0f, 0.0f);
             text1_lastname.text = "$(OrderedTo.LastName)";
@@ -449,7 +450,7 @@ namespace Configurator.Business
 
             Prim_Text text6 = (Prim_Text)FrontViewFactory.CreatePrimitive(Session, "Prim_Text");
             text6.pa = pa.Clone();
-            text6.pa.align = Text_Align.RightBottom;
+            text6.pa.align = Text_Align.al_right_bottom;
             text6.ref_point = new PointF(405.0f, 282.5f);
             text6.size = new SizeF(0.0f, 0.0f);
             // Token replaced with the sheet number, so the same title block can be used on every

@@ -1170,5 +1170,32 @@ namespace Configurator.Business
 
             return target;
         }
+    
+        /// <summary>
+        /// The licence check of the business classes: the framework's check of the type's licence
+        /// provider.
+        /// </summary>
+        public static License Validate(Type type)
+        {
+            return System.ComponentModel.LicenseManager.Validate(type, null);
+        }
+
+        public static License Validate(Type type, object instance)
+        {
+            return System.ComponentModel.LicenseManager.Validate(type, instance);
+        }
+
+        /// <summary>
+        /// The feature of the trial colour settings (colours from the settings file).
+        /// </summary>
+        public static readonly string fTrialColorsSettings = "trialcolorssettings";
+
+        /// <summary>
+        /// True if the licence's feature set names the feature.
+        /// </summary>
+        public bool IsFeatureEnabled(string feature)
+        {
+            return !string.IsNullOrEmpty(feature) && this.FeatureSet.Contains(feature.ToLower());
+        }
     }
 }

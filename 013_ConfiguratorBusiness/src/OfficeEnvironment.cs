@@ -155,7 +155,7 @@ namespace Configurator.Business
             {
                 excelCell.Value = currencyValue;
 
-                SetProperty(excelCell, "Style", new object[] { ConfiguratorDatabase.FormatCurrency });
+                excelCell.Style.NumberFormat = ConfiguratorDatabase.FormatCurrency;
 
                 bConverted = true;
             }
@@ -169,7 +169,7 @@ namespace Configurator.Business
             try
             {
                 excelCell.Value = currencyValue.ToString();
-                SetProperty(excelCell, "Style", new object[] { ConfiguratorDatabase.FormatCurrencyShort });
+                excelCell.Style.NumberFormat = ConfiguratorDatabase.FormatCurrencyShort;
             }
             catch (Exception )
             {
@@ -186,7 +186,7 @@ namespace Configurator.Business
             try
             {
                 ExcelCell excelCell = worksheet.Cells[row, column];
-                SetProperty(excelCell, "Style", new object[] { ConfiguratorDatabase.FormatWeight });
+                excelCell.Style.NumberFormat = ConfiguratorDatabase.FormatWeight;
 
             }
             catch (Exception )
@@ -204,7 +204,7 @@ namespace Configurator.Business
             {
                 ExcelCell excelCell = worksheet.Cells[row, column];
                 excelCell.Value = weightValue;
-                SetProperty(excelCell, "Style", new object[] { ConfiguratorDatabase.FormatWeight });
+                excelCell.Style.NumberFormat = ConfiguratorDatabase.FormatWeight;
             }
             catch (Exception)
             {

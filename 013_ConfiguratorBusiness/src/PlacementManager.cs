@@ -1,5 +1,4 @@
 using System;
-using Document;
 using System.ComponentModel;
 
 namespace Configurator.Business {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace Configurator.Business
 {
-    [LicenseProvider(typeof(License.RichLicenseProvider))]
+    [LicenseProvider(typeof(RichLicenseProvider))]
 	public partial class Prim : XPObject
     {
         /// <summary>
@@ -164,7 +164,7 @@ namespace Configurator.Business
         }
     }
 
-    [LicenseProvider(typeof(License.RichLicenseProvider))]
+    [LicenseProvider(typeof(RichLicenseProvider))]
     public class Prim_Ellipse : Prim
     {
         public Prim_Ellipse(Session session) 
@@ -187,7 +187,7 @@ namespace Configurator.Business
         }
     }
 
-    [LicenseProvider(typeof(License.RichLicenseProvider))]
+    [LicenseProvider(typeof(RichLicenseProvider))]
     public class Prim_Bitmap : Prim
     {
         private string _file_name;

@@ -18,7 +18,7 @@ namespace Configurator.Business
             LicenseManager.Validate(typeof(Prim_Measure));
             Validations.ValidationManager.OnAssemblyLoading();
             type = Prim_Type.Measure;
-            _dir = Measure_Dir.Horiz;
+            _dir = Measure_Dir.md_horizontal;
         }
 
         public Prim_Measure(DevExpress.Xpo.Session session, Prim_Measure prim_measure)

@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.Xml;
-using MatClass.Core;
-using Drawing3d;
 
 namespace Configurator.Business
 {

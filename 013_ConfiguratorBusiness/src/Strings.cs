@@ -3,6 +3,7 @@ namespace Configurator.Business {
 	/// содержит метод расширения string.Substring, который не возвращает ошибку при некоректных индексах
 	/// </summary>
 	public static class Strings {
+		public const string STR_IM_SECURE_COLUMN = "The value lies beyond column 255 and cannot be shown in all Excel versions.";
 		
 		public static string TrySubstring(this string str, int startIndex, int length) {
 

@@ -6,7 +6,7 @@ namespace Configurator.Business
     /// <summary>
     /// Description of SurchargeService.
     /// </summary>
-    [LicenseProvider(typeof(License.RichLicenseProvider))]
+    [LicenseProvider(typeof(RichLicenseProvider))]
     public class SurchargeService
     {
         private string surchargeCode;

@@ -4,7 +4,6 @@ namespace Configurator.Business
     using System.ComponentModel;
     using System.Drawing;
 
-    using MatClass.Common;
 
     using MitaTo.LicenseManager;
     using MitaTo.LicenseManager.Api.Types;

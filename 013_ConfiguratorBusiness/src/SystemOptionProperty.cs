@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Configurator.Properties;
 namespace Configurator.Business
 {
 	/// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using MatClass.Core;
-using Drawing3d;
 
 namespace Configurator.Business
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Collections;
-using Configurator.Properties;
 namespace Configurator.Business
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Configurator.Properties;
 namespace Configurator.Business
 {
 	/// <summary>

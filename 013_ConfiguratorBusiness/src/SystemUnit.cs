@@ -13,6 +13,11 @@ namespace Configurator.Business
 	[LicenseProvider(typeof(Configurator.Manager.LicenseProvider))]
 	public class SystemUnit
 	{
+		/// <summary>
+		/// The property of a unit that holds the number of rows its components are placed in.
+		/// </summary>
+		public const string RowPositionCountPropertyName = "rowpositioncount";
+
 		private System.String name;
 		///<summary>
 		/// Kurzbeschreibung des elektrotechnischen oder auch des versorgungstechnischem Gerätes, in den ein 

@@ -43,6 +43,19 @@ namespace Configurator.Business
     [LicenseProvider(typeof(TranslatorLicenseProvider))]
     public class Translator
     {
+        /// <summary>
+        /// The language of the fallback texts.
+        /// </summary>
+        public const string EnglishTwoLetterISOLanguageName = "en";
+
+        /// <summary>
+        /// The text of a numbered message, translated.
+        /// </summary>
+        public static string GetString(int textId)
+        {
+            return Translate(textId.ToString());
+        }
+
         private static Assembly mainAssembly;
         static string ResourceManagerBaseName
         {

@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using System.ComponentModel;
-using Configurator.Business.Business.XPO;
 
 namespace Configurator.Business
 {

@@ -855,7 +855,7 @@ namespace Configurator.Business
             get
             {
                 if (units == null)
-                    units = new SystemUnitCollection();
+                    units = new SystemUnitCollection(this);
 
                 return units;
             }

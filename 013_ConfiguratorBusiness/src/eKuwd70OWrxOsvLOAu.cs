@@ -3,7 +3,6 @@ using Man07l7JKpUuqQaCVgo89.eM0KvqzqAwvH5hIm9H0CpV;
 using System.ComponentModel;
 using LicenseProviderType = enBrpmBbv7U5gw30f4.edqtHdpeSS3Us4b4wa;
 using ProtectionRuntime = eD5d9lVdeWGLvIEgrL.eZxxRt2FfSPJ0QYxNb;
-using DataAccess;
 using System.Collections;
 using System.Collections.Generic;
 

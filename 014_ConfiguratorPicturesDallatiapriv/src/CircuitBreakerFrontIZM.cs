@@ -2,15 +2,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 {
     using Configurator.Business.AssemblyPlan;
     using Belvefen.Drawing;
-    using Belvefen.Drawing.Actions;
-    using Belvefen.Drawing.Common;
-    using Belvefen.Drawing.Common.EventData;
-    using Belvefen.Drawing.Common.Foundation;
-    using Belvefen.Drawing.Dom;
-    using Belvefen.Drawing.Filters;
-    using Belvefen.Drawing.Layout;
     using Belvefen.Drawing.Styles;
-    using Belvefen.Drawing.Util;
 
     /// <summary>
     /// Draws one of four breaker front drawings, chosen by SwitchType and MountingType. Changing

@@ -9,6 +9,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 	using Belvefen.Drawing;
 	using Belvefen.Drawing.Styles;
 	using Configurator.Business.AssemblyPlan;
+	using Rectangle = Belvefen.Drawing.Rectangle;
 	
 	
 	/// <summary>

@@ -1,4 +1,3 @@
-using Mitato.DataStructures;
 
 using Belvefen.Drawing;
 

@@ -10,6 +10,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
     using Belvefen.Drawing;
     using Belvefen.Drawing.Styles;
     using mitato.datastructures.contracts;
+    using Area = mitato.datastructures.Area;
 
 
     public class privaRenXFField : EngineeringElementPicture
@@ -1453,7 +1454,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
 
             // When more than one module child matches, the last one in ChildElements wins.
-            foreach (var childElement in this.EngineeringElement.ChildElements)
+            foreach (EngineeringElement childElement in this.EngineeringElement.ChildElements)
             {
                 if (childElement.Is("XFCircuitBreakerModule"))
                 {
@@ -1548,7 +1549,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
         {
            
 
-            foreach (var childElement in this.EngineeringElement.ChildElements)
+            foreach (EngineeringElement childElement in this.EngineeringElement.ChildElements)
             {
                 if (childElement.Picture != null)
                 { 

@@ -5,7 +5,7 @@ using Configurator.Business.AssemblyPlan;
 using Configurator.Pictures.Dallatia.privaRen.Pictures;
 
 namespace Configurator.Pictures.Dallatia.privaRen {
-    public class ConfiguratorPictureServices {
+    public class PictureServices {
         public static EngineeringElementPicture GetPicture(EngineeringElement element) {
 
             if(element == null) {
@@ -70,10 +70,9 @@ namespace Configurator.Pictures.Dallatia.privaRen {
             if(element.Is("PowerSection")) {
                 return(new privaRenXPFieldNew(element));
             }
-            // PowerModuleInc, PowerModule and CouplingModule all share XPPowerModulNew.
             if (element.Is("PowerModuleInc"))
             {
-                return (new XPPowerModulNew(element));
+                return (new XPPowerModulIncNew(element));
             }
             if (element.Is("PowerModule"))
             {
@@ -85,7 +84,7 @@ namespace Configurator.Pictures.Dallatia.privaRen {
             }
             if (element.Is("CouplingModule"))
             {
-                return (new XPPowerModulNew(element));
+                return (new XPCouplingModulIncNew(element));
             }
                 #region XF-Field
                 //----------------Infield-----------------------

@@ -1,11 +1,6 @@
 using Configurator.Business;
-using Configurator.Business.Drawing;
-using Configurator.Business.ModuleWidth;
 using Belvefen.Drawing;
-using Configurator.Business.BreakersTable;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.ConnectionAreaWidth;
-using Configurator.Pictures.Dallatia.Wall;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

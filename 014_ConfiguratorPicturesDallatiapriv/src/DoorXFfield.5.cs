@@ -1,11 +1,6 @@
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Pictures.Rectangles;
-using Belvefen.Drawing.Pictures.Polylines;
-using Configurator.Business.Import;
-using Belvefen.Drawing.Pictures.PolylineFigures;
-using Belvefen.Drawing.Pictures.PolylineFigures.FigureFaces;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -1,18 +1,6 @@
-using MitaTo.DataStructures;
 using Configurator.Business;
 using Belvefen.Drawing;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.Controls;
-using Configurator.Business.Controls.Attributes;
-using Configurator.Business.Controls.Designer;
-using Configurator.Business.Framework.DataStructures;
-using Configurator.Business.Framework.Diagnostic;
-using Configurator.Business.Framework.Drawing;
-using Configurator.Business.Framework.Drawing.Generators;
-using Configurator.Business.Framework.Drawing.HMI;
-using Configurator.Business.Framework.Drawing.Link;
-using Configurator.Business.Framework.Net.Http.Json;
-using Configurator.Business.Framework.Utilites;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

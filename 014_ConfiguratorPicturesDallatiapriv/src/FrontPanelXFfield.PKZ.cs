@@ -1,7 +1,6 @@
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 using Belvefen.Drawing;
-using Configurator.Business.Toolkit;
 using Belvefen.Drawing.Styles;
 
 namespace Configurator.Pictures.Dallatia.privaRen

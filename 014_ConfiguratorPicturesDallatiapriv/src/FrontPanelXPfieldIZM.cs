@@ -9,7 +9,6 @@ namespace Configurator.Pictures.Dallatia.privaRen
 {
 	using System;
 	using Belvefen.Drawing;
-	using Belvefen.Drawing.Charting;
 	using Style = Belvefen.Drawing.Styles.Style;
 	using Belvefen.Drawing.Styles;
 

@@ -2,20 +2,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.Graphic;
-using Configurator.Business.ServicesDefinition;
 using Belvefen;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
-using Bitmap = Belvefen.Drawing.Bitmap;
 using Ellipse = Belvefen.Drawing.Ellipse;
-using Font = Belvefen.Drawing.Font;
 using Group = Belvefen.Drawing.Group;
-using Line = Belvefen.Drawing.Line;
-using Path = Belvefen.Drawing.Path;
 using Rectangle = Belvefen.Drawing.Rectangle;
-using Text = Belvefen.Drawing.Text;
-using TextBox = Belvefen.Drawing.TextBox;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -1,11 +1,7 @@
-using Oblevex.Graph352;
 
 using Configurator.Business;
-using Configurator.Business.Protocol;
-using Configurator.Business.PicturePlan;
 
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.AssemblyPlan.Pictures;
 
 using Belvefen.Drawing;
 

@@ -5,6 +5,7 @@ using mitato.datastructures.contracts;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
 using Configurator.Business.AssemblyPlan;
+using Rectangle = Belvefen.Drawing.Rectangle;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {    

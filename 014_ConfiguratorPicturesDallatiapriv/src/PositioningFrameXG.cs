@@ -4,6 +4,7 @@ using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 using mitato.datastructures.contracts;
 using mitato.datastructures;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -1,7 +1,6 @@
 #region Using Directives
 using Belvefen.Drawing.Styles;
 using System.Drawing;
-using Configurator.Business.BusinessObjects;
 using Configurator.Business.AssemblyPlan;
 #endregion
 

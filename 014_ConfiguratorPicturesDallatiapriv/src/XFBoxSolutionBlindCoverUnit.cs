@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.Validation;
 using System.Drawing;
 using Configurator.Business;
 

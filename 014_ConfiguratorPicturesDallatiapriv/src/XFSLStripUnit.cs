@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
-using Belvefen.Drawing.Animation;
-using Belvefen.Drawing.IO;
 using Belvefen.Drawing.Styles;
 using Belvefen.Drawing;
 

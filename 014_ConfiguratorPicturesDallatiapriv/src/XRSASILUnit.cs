@@ -7,6 +7,7 @@ using mitato.datastructures;
 using mitato.datastructures.contracts;
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
+using Rectangle = Belvefen.Drawing.Rectangle;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

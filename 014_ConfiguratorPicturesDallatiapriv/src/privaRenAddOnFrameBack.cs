@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Drawings;
-using Belvefen.Drawing.Shapes;
 using Belvefen.Drawing.Styles;
 using Configurator.Business.AssemblyPlan;
 

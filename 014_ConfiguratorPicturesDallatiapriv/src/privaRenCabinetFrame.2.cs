@@ -2,7 +2,6 @@ using Configurator.Business.AssemblyPlan;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
 using System.Drawing;
-using Configurator.Business.Enumerations;
 namespace Configurator.Pictures.Dallatia.privaRen
 {
     public partial class privaRenCabinetFrame : BoundsPicture

@@ -1,6 +1,5 @@
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.Components;
 using Belvefen.Drawing;
 
 namespace Configurator.Pictures.Dallatia.privaRen

@@ -2,9 +2,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using Belvefen.Drawing;
-using Belvefen.Drawing.Blocks;
 using Belvefen.Drawing.Styles;
-using Belvefen.Drawing.Shapes;
 
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;

@@ -1,6 +1,5 @@
 namespace Configurator.Pictures.Dallatia.privaRen
 {
-    using Configurator.Business.ArticleDatas;
     using Configurator.Business.AssemblyPlan;
     using Belvefen.Drawing;
 

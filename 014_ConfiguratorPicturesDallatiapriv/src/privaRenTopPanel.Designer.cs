@@ -1,6 +1,5 @@
 using Belvefen.Drawing.Styles;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Paths;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

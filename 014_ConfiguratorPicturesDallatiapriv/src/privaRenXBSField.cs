@@ -5,6 +5,8 @@ using Belvefen.Drawing.Styles;
 using Configurator.Business;
 using mitato.datastructures;
 using mitato.datastructures.contracts;
+using Rectangle = Belvefen.Drawing.Rectangle;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

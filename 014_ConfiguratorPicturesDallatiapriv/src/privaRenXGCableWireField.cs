@@ -439,7 +439,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             // at X 0 with width 675 puts this section at X 675.
             xPos = pos.X + EngineeringElement.Left.Picture.Size.Width;
             // A corner field neighbour adds a 100 unit gap, so the example above becomes X 775.
-            if (EngineeringElement.Left.Picture is Pictures.Dallatia.privaRen.privaRenCornerField)
+            if (EngineeringElement.Left.Picture is privaRenCornerField)
             {
 				xPos = xPos + 100;
 			}

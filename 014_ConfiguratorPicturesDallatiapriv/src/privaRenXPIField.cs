@@ -4,6 +4,8 @@ using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 using mitato.datastructures.contracts;
 using mitato.datastructures;
+using Rectangle = Belvefen.Drawing.Rectangle;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -10,6 +10,7 @@ using mitato.datastructures.contracts;
 using Configurator.Business.AssemblyPlan;
 using Rectangle = Belvefen.Drawing.Rectangle;
 using Point = mitato.datastructures.Point;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen {
 	/// <summary>

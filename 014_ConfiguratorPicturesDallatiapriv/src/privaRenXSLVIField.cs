@@ -8,6 +8,8 @@ using Configurator.Business.AssemblyPlan;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
 using Point=mitato.datastructures.Point;
+using Rectangle = Belvefen.Drawing.Rectangle;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -9,6 +9,8 @@ using mitato.datastructures.contracts;
 
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
+using Rectangle = Belvefen.Drawing.Rectangle;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -7,6 +7,7 @@ using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
+using Area = mitato.datastructures.Area;
 
 namespace Configurator.Pictures.Dallatia.privaRen
 {

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using ProPlan.Services;
-using ProPlan.Services.ProPlanClasses;
 
 namespace MatClass.Material
 {

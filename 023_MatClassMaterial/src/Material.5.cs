@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
-using MatClass.EldaData;
 using MitaTo.MatClass.EldaData;
 
 using System.Drawing;
@@ -995,7 +994,7 @@ namespace MatClass.Material
         
         private void SetValueByPosition(string atributeName, object attributeValue)
         {
-            string systemName = this.GetSystemNameByPropertyName(atributeName);
+            string systemName = GetSystemNameByPropertyName(atributeName);
             this.SetValueByPosition(systemName, atributeName, attributeValue);
         }
 

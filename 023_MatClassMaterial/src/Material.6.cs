@@ -19,189 +19,14 @@ using MitaTo.MatClass.EldaData;
 
 namespace MatClass.Material
 {
-    public class Material : XPObject, IEldaDataMaterial
+    public partial class Material : XPObject, IEldaDataMaterial
     {
-        [Association("MaterialListMaterials")]
-        public MaterialList Owner;
-
         #region class properties
-
-        public string ID { get; set; }
-        public string TypeReference { get; set; }
-        public string CompanySpecificTypeReference { get; set; }
-
-        public string IdentReference { get; set; }
-
-        public string OrderReference { get; set; }
-        public string MaterialNumberERP { get; set; }
-        public string EAN { get; set; }
-        public string GTIN { get; set; }
-        public string CustomsTariffNumber { get; set; }
-        public string CountryOfOrigin { get; set; }
-
-        public string AlternativeOrderReference { get; set; }
-        public string Priority { get; set; }
-        public string ProductHierarchy { get; set; }
-
-        public int QuantityPerOrderUnit { get; set; }
-        public int OrderQuantityMin { get; set; }
-        public int OrderQuantityInterval { get; set; }
-        public float PowerLoss { get; set; }
-
-        public DateTime PricesValidStartDate { get; set; }
-        public DateTime PricesValidEndDate { get; set; }
-        public decimal UnmodifiedListPrice { get; set; }
-        public bool IsListPriceFixed { get; set; }
-        public decimal TransferPrice { get; set; }
-
-        public string DiscountGroup { get; set; }
-        public string MaterialGroup { get; set; }
-
-        public string MainMaterialGroup { get; set; }
-
-        public bool HasSupplierSpecificPrices { get; set; }
-
-        public int QuantityPerListPrice { get; set; }
-        public decimal UnmodifiedNetPrice { get; set; }
-        public bool IsNetPriceFixed { get; set; }
-
-        public int QuantityPerNetPrice { get; set; }
-
-        public string Manufacturer { get; set; }
-        public string StateERP { get; set; }
-        public string DiscontinuedFlag { get; set; }
- 
-        public string Supplier { get; set; }
-        public string FixedSupplier { get; set; }
-
-        public string StorageFlag { get; set; }
-
-        public float MountingTime { get; set; }
-
-        public string Branch { get; set; }
-        public string Department { get; set; }
-
-        public float NetWeight { get; set; }
-        public float GrossWeight { get; set; }
-        public float TareWeight { get; set; }
-        public float CopperWeight { get; set; }
-        public float AluminiumWeight { get; set; }
-        public float SilverWeight { get; set; }
-        public float BrassWeight { get; set; }
-
-        public string SurchargeCodeMetal { get; set; }
-        public string SurchargeCodeCu { get; set; }
-        public string SurchargeCodeAl { get; set; }
-        public string SurchargeCodeAg { get; set; }
-
-        public string UserDefinedData1 { get; set; }
-        public string UserDefinedData2 { get; set; }
-        public string UserDefinedData3 { get; set; }
-        public string UserDefinedData4 { get; set; }
-
-        public string TempData { get; set; }
-
-        public float EnvelopeSizeDepth { get; set; }
-        public float EnvelopeSizeWidth { get; set; }
-        public float EnvelopeSizeHeight { get; set; }
-
-        public string PropertyValues { get; set; }
-
-        public string CombinationData { get; set; }
-
-        public string Keywords { get; set; }
-        public string GroupMappings { get; set; }
-
-        /// <summary>
-        /// Parses GroupMappings of the form "system:groupA, groupB;system2:groupC" into system name
-        /// -&gt; trimmed group names. For example, "ETIM:EC001, EC002;X:G1" gives ETIM -&gt;
-        /// [EC001, EC002] and X -&gt; [G1].
-        /// </summary>
-        public Dictionary<string, List<string>> GroupMappingList
-        {
-            get
-            {
-                Dictionary<string, List<string>> groupMappings = new Dictionary<string,List<string>>();
-
-                string[] groupMappingGroups = GroupMappings.Split(';');
-                foreach (string key in groupMappingGroups)
-                {
-                    // A segment is used only if it has exactly one colon; empty segments and ones
-                    // with no colon or several colons are skipped.
-                    string[] groupMappingValues = key.Split(':');
-                    if (groupMappingValues.Length == 2)
-                    {
-                        string name = groupMappingValues[0];
-
-                        List<string> values = new List<string>();
-                        // Group names are trimmed of spaces only, so tabs or line breaks stay part
-                        // of the name.
-                        string[] groups = groupMappingValues[1].Split(',');
-                        foreach (string value in groups)
-                            values.Add(value.Trim(' '));
-
-                        // If a system name appears twice, the later segment replaces the earlier
-                        // group list rather than merging with it.
-                        if (groupMappings.ContainsKey(name))
-                            groupMappings[name] = values;
-                        else
-                            groupMappings.Add(name, values);
-                    }
-                }
-
-                return groupMappings;
-            }
-        }
-
-        public string ShortDescription { get; set; }
-        public string LongDescription { get; set; }
-
-        private string imageName;
         public string ImageName
         {
             get { return imageName; }
             set { imageName = value; }
         }
-
-        /// <summary>
-        /// Never returns null. It falls back to the stock resource when there is no name, no image
-        /// with that name, or the found image has no owner.
-        /// </summary>
-        public Bitmap Image
-        {
-            get
-            {
-                // just a fallback...
-                if (ImageName == null) return Properties.Resources.ImageStock;
-                if (ImageName == string.Empty) return Properties.Resources.ImageStock;
-
-                // get image for material list
-                XPCollection materialImages = new XPCollection(this.Session, typeof(MaterialImage), new BinaryOperator("Name", ImageName));
-                // Image names are matched by name alone; when several MaterialImage rows share a
-                // name, the first one the collection returns is used.
-                if (materialImages.Count > 0)
-                {
-                    MaterialImage materialImage = materialImages[0] as MaterialImage;
-
-                    // check if this image is really contained in this list
-                    if (materialImage == null)
-                        return Properties.Resources.ImageStock;
-                    if (materialImage.Owner == null)
-                        return Properties.Resources.ImageStock;
-                    
-                    // ohh... i would like to show that image
-                    return materialImage.Image;
-                }
-
-                // return a fallback...
-                return Properties.Resources.ImageStock;
-            }
-        }
-
-        public string ImageFilename { get; set; }
-        public string DataSheetLink { get; set; }
-
-        public string DrawingNumber { get; set; }
         #endregion
 
         /// <summary>
@@ -621,6 +446,7 @@ namespace MatClass.Material
             MaterialCombinationItem material = combination.CreateCombinationItem(null);
             material.DatabaseID = this.Owner.ID;
             material.MaterialID = this.ID;
+            combination.Save();
 
 
             // return new combination

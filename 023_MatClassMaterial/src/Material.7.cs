@@ -3,7 +3,6 @@ using DevExpress.Xpo;
 
 using System.Windows.Forms;
 using DevExpress.Xpo.DB;
-using DevExpress.Xpo.DB.Exceptions;
 using MitaTo.MatClass.EldaData;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -512,7 +511,7 @@ namespace MatClass.Material
 		public void CleanSymbolData(string propertyName)
 		{
 
-			string systemName = this.GetSystemNameByPropertyName(propertyName);
+			string systemName = GetSystemNameByPropertyName(propertyName);
 
 			// For "ProPlan:XMM61" this uses the system "ProPlan" and the property "XMM61",
 			// replacing the looked-up system name.

@@ -1,15 +1,10 @@
 using System;
 using System.Drawing;
 using DevExpress.Xpo;
-using MatClass.EldaData;
 using System.Drawing.Drawing2D;
 using MitaTo.TranslateServices;
 using System.CodeDom.Compiler;
-using MitaTo.ScriptServices;
-using MitaTo.MainServices.Conversion;
 using MatClass.ScriptServices;
-using MatClass.Translation;
-using MatClass.Classification;
 
 
 

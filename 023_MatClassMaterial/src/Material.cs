@@ -11,7 +11,6 @@ using MitaTo.TranslateServices;
 using MitaTo.MatClass.EldaData;
 
 using MatClass.ScriptServices;
-using ProPlan.API;
 using ProPlan.Services;
 
 namespace MatClass.Material

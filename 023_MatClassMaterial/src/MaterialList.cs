@@ -77,7 +77,7 @@ namespace MatClass.Material {
 		private bool   fileReadOnly                                = false;
 		private bool   readOnly                                    = false;
 		                                                           
-		public  static MitaTo.ImportServices.ImportMode                      ImportMode  = ImportMode.ImportModeNone;
+		public  static MitaTo.ImportServices.ImportMode                      ImportMode  = ImportMode.Unknown;
 		public  static bool                                          ImportSetNewMaterialIdentReference = false;
 
 		public MaterialList(Session session) : base(session) {
@@ -1403,12 +1403,12 @@ namespace MatClass.Material {
 			// ImportMode decides what happens with each row: Update skips rows with no matching
 			// material, New skips rows whose material already exists, and any other mode creates
 			// or updates.
-			if (material == null && MaterialList.ImportMode == ImportMode.ImportModeUpdate) {
+			if (material == null && MaterialList.ImportMode == ImportMode.UpdateOnly) {
 				string resultText = @"Material nicht gefunden";
 				ResultServices.AddResult(ResultType.Warning, resultText, identificationAttributeName, materialAttributeValue);
 				return false;
 			}
-			if (material != null && MaterialList.ImportMode == ImportMode.ImportModeNew) {
+			if (material != null && MaterialList.ImportMode == ImportMode.CreateOnly) {
 				string resultText = @"Material bereits vorhanden";
 				ResultServices.AddResult(ResultType.Warning, resultText, identificationAttributeName, materialAttributeValue);
 				return false;

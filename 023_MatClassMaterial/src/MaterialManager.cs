@@ -15,7 +15,6 @@ using MatClass.Material.Properties;
 
 using MatClass.ClassificationSystem;
 
-using MatClass.EldaData;
 
 using MatClass.ScriptServices;
 

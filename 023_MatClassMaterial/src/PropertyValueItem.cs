@@ -1,4 +1,3 @@
-using MatClass.EldaData;
 using DevExpress.Xpo;
 
 using MatClass.ScriptServices;

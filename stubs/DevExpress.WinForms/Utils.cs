@@ -86,6 +86,11 @@ namespace DevExpress.Utils
         public string FormatString { get; set; } = "";
         public FormatType FormatType { get; set; }
 
+        public string GetDisplayText(object value)
+        {
+            return Format(value);
+        }
+
         internal string Format(object value)
         {
             if (value == null || value == DBNull.Value) return "";

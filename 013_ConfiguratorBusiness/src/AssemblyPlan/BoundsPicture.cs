@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using Belvefen.Drawing;
 using System.Resources;
-using Configurator.Pictures.General;
 using mitato.datastructures;
 
 namespace Configurator.Business.AssemblyPlan

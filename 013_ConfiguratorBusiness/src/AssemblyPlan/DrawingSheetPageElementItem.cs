@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Pictures.General;
 
 namespace Configurator.Business.AssemblyPlan
 {

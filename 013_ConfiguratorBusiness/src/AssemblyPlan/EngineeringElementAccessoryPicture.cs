@@ -2,7 +2,6 @@ using Belvefen.Drawing;
 using System.Windows.Forms;
 using mitato.datastructures;
 using mitato.datastructures.contracts;
-using Configurator.Pictures.General;
 using System.ComponentModel;
 using App.Licensing;
 

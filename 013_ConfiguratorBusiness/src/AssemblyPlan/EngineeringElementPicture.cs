@@ -6,6 +6,7 @@ using mitato.datastructures;
 using mitato.datastructures.contracts;
 using System.ComponentModel;
 using App.Licensing;
+using Rectangle = Belvefen.Drawing.Rectangle;
 
 namespace Configurator.Business.AssemblyPlan
 {
@@ -328,7 +329,7 @@ namespace Configurator.Business.AssemblyPlan
 
             
             FRectangle rect = PictureViewContext.GetRelativeBounds(this);
-            IArea area = new Area()
+            IArea area = new mitato.datastructures.Area()
             {
                 AreaType = AreaType.Bounds,
                 Height = rect.Height,

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Graphics;
 using System.Data.SqlClient;
 using Belvefen.Drawing.Styles;
 using System.Drawing;
 using System.ComponentModel;
-using Belvefen.Drawing.Draw;
 
 namespace Configurator.Business.AssemblyPlan {
   /// <summary>

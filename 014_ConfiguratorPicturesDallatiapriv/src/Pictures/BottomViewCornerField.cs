@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Shapes;
 using Belvefen.Drawing.Styles;
 
 namespace Configurator.Pictures.Dallatia.privaRen.Pictures

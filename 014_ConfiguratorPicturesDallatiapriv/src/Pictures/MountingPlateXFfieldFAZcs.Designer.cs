@@ -4,6 +4,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
     using Belvefen.Drawing.Styles;
     using System.Collections.Generic;
     using System.Drawing;
+    using Rectangle = Belvefen.Drawing.Rectangle;
 
     public partial class MountingPlateXFfieldFAZcs
     {

@@ -2,6 +2,7 @@ using Configurator.Business.AssemblyPlan;
 using Belvefen.Drawing;
 using Belvefen.Drawing.Styles;
 using System.Drawing;
+using Rectangle = Belvefen.Drawing.Rectangle;
 
 namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 {

@@ -2,7 +2,6 @@
 using System;
 using Belvefen.Drawing.Styles;
 using System.Drawing;
-using Configurator.Business.BusinessObjects;
 using Configurator.Business.AssemblyPlan;
 #endregion
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Orthogonal;
-using Belvefen.Drawing.Complex;
 using Belvefen.Drawing.Styles;
 using System.Drawing;
 

@@ -3,12 +3,7 @@
 using System;
 using System.Drawing;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Common;
-using Belvefen.Drawing.Interaction;
-using Belvefen.Drawing.Layout;
 using Belvefen.Drawing.Styles;
-using Belvefen.Drawing.Primitives;
-using Belvefen.Drawing.Text;
 
 #endregion
 

@@ -1,7 +1,5 @@
 using Configurator.Business.AssemblyPlan;
-using Belvefen.Drawing.Interfaces;
 using Configurator.Business;
-using Configurator.Business.Domain.DataStructures;
 
 namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 {

@@ -1,12 +1,7 @@
 using System.Drawing;
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.EngineeringCriteria;
-using Configurator.Drawing.DataAccess;
-using Configurator.Pictures.Dallatia.CommonElements;
 using Belvefen.Drawing;
-using Belvefen.Drawing.Tools;
-using Color = Belvefen.Drawing.Color;
 using Rectangle = Belvefen.Drawing.Rectangle;
 
 namespace Configurator.Pictures.Dallatia.privaRen.Pictures

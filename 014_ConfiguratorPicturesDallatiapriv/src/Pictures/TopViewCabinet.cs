@@ -1,5 +1,4 @@
 using Configurator.Business.AssemblyPlan;
-using Configurator.Business.Utility;
 using Belvefen.Drawing;
 
 namespace Configurator.Pictures.Dallatia.privaRen.Pictures

@@ -16,7 +16,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
             this.mountingPlateXFfieldFAZcs1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.MountingPlateXFfieldFAZcs();
             this.frontPanelXFfieldFAZ1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.FrontPanelXFfieldFAZ();
             this.frontPanelXFfieldClosed1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.FrontPanelXFfieldClosed();
-            this.mountingPlateXFfieldEmpty1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.MountingPlateXFfieldEmpty();
+            this.mountingPlateXFfieldEmpty1 = new Configurator.Pictures.Dallatia.privaRen.MountingPlateXFfieldEmpty();
             ((System.ComponentModel.ISupportInitialize)this.mountingPlateXFfieldFAZcs1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.frontPanelXFfieldFAZ1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.frontPanelXFfieldClosed1).BeginInit();

@@ -12,9 +12,9 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 
         private void InitializeComponent()
         {
-            this.xfCircuitBreakerUnitPlugInModule1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.XFCircuitBreakerUnitPlugInModule();
-            this.xfCircuitBreakerUnitBoxSolution1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.XFCircuitBreakerUnitBoxSolution();
-            this.xfCicuitBreakerUnitFixMounted1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.XFCicuitBreakerUnitFixMounted();
+            this.xfCircuitBreakerUnitPlugInModule1 = new Configurator.Pictures.Dallatia.privaRen.XFCircuitBreakerUnitPlugInModule();
+            this.xfCircuitBreakerUnitBoxSolution1 = new Configurator.Pictures.Dallatia.privaRen.XFCircuitBreakerUnitBoxSolution();
+            this.xfCicuitBreakerUnitFixMounted1 = new Configurator.Pictures.Dallatia.privaRen.XFCicuitBreakerUnitFixMounted();
             ((System.ComponentModel.ISupportInitialize)this.xfCircuitBreakerUnitPlugInModule1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.xfCircuitBreakerUnitBoxSolution1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.xfCicuitBreakerUnitFixMounted1).BeginInit();

@@ -1,8 +1,4 @@
 using Belvefen.Drawing;
-using Belvefen.Drawing.Graphs;
-using Belvefen.Drawing.Logos;
-using Belvefen.Drawing.Tables;
-using Belvefen.Drawing.Helpers;
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 
@@ -16,7 +12,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 	{
 		private void InitializeComponent()
 		{
-			this.mountingPlateXFfieldEmpty1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.MountingPlateXFfieldEmpty();
+			this.mountingPlateXFfieldEmpty1 = new Configurator.Pictures.Dallatia.privaRen.MountingPlateXFfieldEmpty();
 			this.frontPanelXFfieldMeasurementEquipment1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.FrontPanelXFfieldMeasurementEquipment();
 			((System.ComponentModel.ISupportInitialize)(this.mountingPlateXFfieldEmpty1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.frontPanelXFfieldMeasurementEquipment1)).BeginInit();

@@ -1,7 +1,4 @@
 using Belvefen.Drawing;
-using Belvefen.Drawing.Graphs;
-using Belvefen.Drawing.Logos;
-using Belvefen.Drawing.Tables;
 using Configurator.Business;
 using Configurator.Business.AssemblyPlan;
 
@@ -95,7 +92,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 
 		private void InitializeComponent()
 		{
-			this.mountingPlateXFfieldEmpty1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.MountingPlateXFfieldEmpty();
+			this.mountingPlateXFfieldEmpty1 = new Configurator.Pictures.Dallatia.privaRen.MountingPlateXFfieldEmpty();
 			this.frontPanelXFfieldClosed1 = new Configurator.Pictures.Dallatia.privaRen.Pictures.FrontPanelXFfieldClosed();
 			((System.ComponentModel.ISupportInitialize)(this.mountingPlateXFfieldEmpty1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.frontPanelXFfieldClosed1)).BeginInit();

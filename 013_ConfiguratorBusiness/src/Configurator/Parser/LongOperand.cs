@@ -3,6 +3,7 @@ using System.ComponentModel;
 
 using Configurator.Business;
 using App.Licensing;
+using LicenseManager = System.ComponentModel.LicenseManager;
 
 namespace Configurator.Parser
 {

@@ -6,6 +6,7 @@ namespace Configurator.Parser
 
     using Configurator.Business;
     using App.Licensing;
+    using LicenseManager = System.ComponentModel.LicenseManager;
 
     // We inherit from IEnumerable here so that
     // we can use the foreach construct to iterate
@@ -164,6 +165,7 @@ namespace Configurator.Parser
 
     using Configurator.Business;
     using App.Licensing;
+    using LicenseManager = System.ComponentModel.LicenseManager;
 
     /// <summary>
     /// Represents an Reverse Polish Notation evaluator.

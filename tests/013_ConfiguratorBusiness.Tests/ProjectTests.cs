@@ -1,0 +1,43 @@
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.IO;
+using Xunit;
+
+namespace Configurator.Business.Tests
+{
+    public class ProjectTests
+    {
+        public ProjectTests()
+        {
+            System.ComponentModel.LicenseManager.CurrentContext = new DesigntimeLicenseContext();
+        }
+
+        [Fact]
+        public void CreateSaveAndOpenProject()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "c013-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                EngineeringProject project = EngineeringFactory.CreateProject("Board 1", folder, null);
+                Assert.NotNull(project);
+                Assert.Equal(Path.Combine(folder, "Board 1.amp"), project.Filename);
+                project.Name = "Board 1";
+                project.Description = "Test board";
+                project.Save();
+                project.Session.Disconnect();
+
+                EngineeringProject opened = ConfiguratorDatabase.GetProject(project.Filename);
+                Assert.Equal("Board 1", opened.Name);
+                Assert.Equal("Test board", opened.Description);
+                Assert.Equal(project.Filename, opened.Filename);
+                Assert.NotNull(opened.FVProps);
+                Assert.NotNull(opened.FVProps.Section_pa);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using Belvefen.Drawing;
+using Configurator.Business;
+using Configurator.Business.AssemblyPlan;
+using DevExpress.Xpo;
+using Xunit;
+
+namespace Configurator.Pictures.Dallatia.privaRen.Tests
+{
+    public class PictureServicesTests
+    {
+        readonly Session session = new Session();
+
+        public PictureServicesTests()
+        {
+            System.ComponentModel.LicenseManager.CurrentContext = new DesigntimeLicenseContext();
+            PictureViewContext.BuildInParent = null;
+            PictureViewContext.ClearViewLayerList();
+        }
+
+        EngineeringSection Section(string unit, float width = 600)
+        {
+            EngineeringSection section = EngineeringSection.Factory(session);
+            section.SystemUnitName = unit;
+            Set(section, "SectionWidth", width.ToString());
+            Set(section, "SectionHeight", "2000");
+            return section;
+        }
+
+        EngineeringModule Module(string unit, EngineeringSection section)
+        {
+            EngineeringModule module = EngineeringModule.Factory(session);
+            module.SystemUnitName = unit;
+            module.Section = section;
+            return module;
+        }
+
+        void Set(EngineeringElement element, string name, string value)
+        {
+            element.Properties.Add(new EngineeringProperty(session, name) { StringValue = value });
+        }
+
+        static void ShowLayers(string direction)
+        {
+            PictureViewContext.ClearViewLayerList();
+            foreach (ViewLayerItem item in PictureServices.GetViewLayerList(direction))
+                PictureViewContext.AddViewLayer(item);
+        }
+
+        /// <summary>Pixels drawn inside the picture's bounds.</summary>
+        static int Ink(Picture picture)
+        {
+            FRectangle bounds = picture.Bounds;
+            Assert.True(bounds.Width > 0 && bounds.Height > 0);
+            const float scale = 0.25f;
+            int width = (int)(bounds.Width * scale) + 1, height = (int)(bounds.Height * scale) + 1;
+            using (Bitmap bitmap = new Bitmap(width, height))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                graphics.ScaleTransform(scale, scale);
+                graphics.TranslateTransform(-bounds.X, -bounds.Y);
+                picture.Draw(graphics);
+                int ink = 0;
+                for (int x = 0; x < width; x++)
+                    for (int y = 0; y < height; y++)
+                        if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) ink++;
+                return ink;
+            }
+        }
+
+        [Theory]
+        [InlineData("PowerSection", typeof(privaRenXPFieldNew))]
+        [InlineData("PowerSectionCoupling", typeof(privaRenXPCouplingFieldNew))]
+        [InlineData("XFSection", typeof(privaRenXFField))]
+        [InlineData("BSSection", typeof(privaRenXBSField))]
+        [InlineData("SLVSection", typeof(privaRenXSLVField))]
+        [InlineData("SLVISection", typeof(privaRenXSLVIField))]
+        [InlineData("PISection", typeof(privaRenXPIField))]
+        [InlineData("SSLHSection", typeof(privaRenXSSLH))]
+        [InlineData("SSLVSection", typeof(privaRenXSSLVField))]
+        [InlineData("XWSection", typeof(privaRenXWFieldNew))]
+        [InlineData("XGSection", typeof(privaRenXGField))]
+        [InlineData("XGCableWireSection", typeof(privaRenXGCableWireField))]
+        [InlineData("CornerSection", typeof(privaRenCornerField))]
+        public void SectionPicturesAreDrawnInFrontAndTopView(string unit, Type frontType)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringElementPicture front = PictureServices.GetPicture(Section(unit));
+            Assert.IsType(frontType, front);
+            Assert.True(Ink(front) > 0);
+
+            PictureViewContext.CurrentDirection = PictureViewDirection.Top;
+            ShowLayers("top");
+            EngineeringElementPicture top = PictureServices.GetPicture(Section(unit));
+            Assert.IsType(unit == "CornerSection" ? typeof(TopViewCornerField) : typeof(Pictures.TopViewCabinet), top);
+            Assert.True(Ink(top) > 0);
+        }
+
+        [Fact]
+        public void EnclosureOfASectionFollowsTheSectionWidth()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringElementPicture narrow = PictureServices.GetPicture(Section("XGSection", 425));
+            EngineeringElementPicture wide = PictureServices.GetPicture(Section("XGSection", 800));
+            Assert.Equal(425f, narrow.Bounds.Width, 0);
+            Assert.Equal(800f, wide.Bounds.Width, 0);
+        }
+
+        [Fact]
+        public void ModulePicturesDependOnTheirSection()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            EngineeringSection xf = Section("XFSection");
+            EngineeringSection bs = Section("BSSection");
+
+            Assert.IsType<Pictures.XFFuseAfflictedUnit>(PictureServices.GetPicture(Module("XFSwitchDisconnectorModule", xf)));
+            Assert.IsType<Pictures.XFInstallationUnit>(PictureServices.GetPicture(Module("XFInstallationDeviceModule", xf)));
+            Assert.IsType<Pictures.XFMeasurementEquipmentUnit>(PictureServices.GetPicture(Module("XFMeasurementDeviceModule", xf)));
+            Assert.IsType<Pictures.XFReserveUnit>(PictureServices.GetPicture(Module("XFEmptyModule", xf)));
+            Assert.IsType<XFCircuitBreakerComplete>(PictureServices.GetPicture(Module("XFSwitchDisconnectorModule", bs)));
+            Assert.IsType<XFCircuitBreakerComplete>(PictureServices.GetPicture(Module("XFEmptyModule", bs)));
+            Assert.Null(PictureServices.GetPicture(Module("XFMeasurementDeviceModule", bs)));
+            // The circuit breaker module is matched before the section is looked at.
+            Assert.IsType<XFCircuitBreakerComplete>(PictureServices.GetPicture(Module("XFCircuitBreakerModule", xf)));
+
+            // A module not yet placed is drawn as if it sat in the section it is being built into.
+            PictureViewContext.BuildInParent = xf;
+            Assert.IsType<Pictures.XFReserveUnit>(PictureServices.GetPicture(Module("XFEmptyModule", null)));
+        }
+
+        [Fact]
+        public void PowerModulesGetThePictureOfTheirKind()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            EngineeringSection xp = Section("PowerSection");
+            Assert.IsType<XPPowerModulIncNew>(PictureServices.GetPicture(Module("PowerModuleInc", xp)));
+            Assert.IsType<XPPowerModulNew>(PictureServices.GetPicture(Module("PowerModule", xp)));
+            Assert.IsType<XPCouplingModulIncNew>(PictureServices.GetPicture(Module("CouplingModule", xp)));
+        }
+
+        [Fact]
+        public void NoPictureForUnknownKindsOtherViewsOrNoElement()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            Assert.Null(PictureServices.GetPicture(null));
+            Assert.Null(PictureServices.GetPicture(Section("DistributionBoard")));
+            // The top view draws sections only.
+            PictureViewContext.CurrentDirection = PictureViewDirection.Top;
+            Assert.Null(PictureServices.GetPicture(Module("PowerModule", Section("PowerSection"))));
+            PictureViewContext.CurrentDirection = PictureViewDirection.Bottom;
+            Assert.Null(PictureServices.GetPicture(Section("XFSection")));
+            PictureViewContext.CurrentDirection = PictureViewDirection.Unknown;
+            Assert.Null(PictureServices.GetPicture(Section("XFSection")));
+        }
+
+        [Fact]
+        public void LayerListsFollowTheViewName()
+        {
+            Assert.Equal(new[] { "door", "panels", "components", "mountingframe", "busbars", "enclosure" },
+                PictureServices.GetViewLayerList("FRONT").Select(item => item.Name));
+            Assert.Equal(new[] { "door", "panels", "enclosure", "singleLine" },
+                PictureServices.GetViewLayerList("top").Select(item => item.Name));
+            Assert.Empty(PictureServices.GetViewLayerList("bottom"));
+        }
+
+        [Fact]
+        public void ConfiguratorFindsThePluginUnderItsSystemKey()
+        {
+            // The configurator takes the key from the last two parts of the file name and looks
+            // for Configurator.Pictures.<key>.PictureServices in it.
+            string file = typeof(PictureServices).Assembly.Location;
+            typeof(EngineeringSystemsManager).GetMethod("LoadPictureAssemblyFromPath", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { file });
+
+            Assert.True(EngineeringSystemsManager.IsPicturesAssemblyAvailable("Dallatia.privaRen"));
+            MethodInfo getPicture = EngineeringSystemsManager.GetPictureServicesMethodInfo("Dallatia.privaRen", "GetPicture");
+            Assert.Equal(typeof(PictureServices).GetMethod("GetPicture"), getPicture);
+        }
+    }
+}
