@@ -112,7 +112,8 @@ namespace Configurator.Preview
 	{
 		Front,
 		Top,
-		Bottom
+		Bottom,
+		Left
 	}
 
 	public enum Show_Mode
@@ -121,7 +122,9 @@ namespace Configurator.Preview
 		Busbar,
 		Door,
 		Blind,
-		Module
+		Module,
+		Normal,
+		None
 	}
 
 	/// <summary>
@@ -144,7 +147,9 @@ namespace Configurator.Preview
 		None,
 		Drag,
 		BeginDrag,
-		Resize
+		Resize,
+		Normal,
+		Device
 	}
 }
 namespace IntelliLock.Licensing

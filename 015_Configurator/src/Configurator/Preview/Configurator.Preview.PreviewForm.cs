@@ -14,7 +14,6 @@ namespace Configurator.Preview
 
     using Configurator.Business;
     using DevExpress.XtraEditors;
-    using DXFExport;
 
 
     public partial class PreviewForm : Form
@@ -231,7 +230,7 @@ namespace Configurator.Preview
             }
             prim.start_point = new PointF(xw, yw);
             prim.xprim.sheet = vs.print_page_nr;
-            prim.xprim.show_dir = vs.show_dir;
+            prim.xprim.show_dir = (Prim_Show_Dir)vs.show_dir;
             prim.xprim.Owner = owner;
             // The owner must already have been assigned before AddPrim, because the delete path
             // later reaches the owner through xprim.Owner.
@@ -252,9 +251,9 @@ namespace Configurator.Preview
             // The menu position picks the measure direction: index 0 is visible, index 1 is
             // horizontal. Any other index keeps the direction the factory created.
             if (m.Index == 0)
-                ((Prim_Measure)edit_prim.xprim).dir = Measure_Dir.Visible;
+                ((Prim_Measure)edit_prim.xprim).dir = Measure_Dir.md_vertical;
             else if (m.Index == 1)
-                ((Prim_Measure)edit_prim.xprim).dir = Measure_Dir.Horizontal;
+                ((Prim_Measure)edit_prim.xprim).dir = Measure_Dir.md_horizontal;
             InitGraphicPrim(edit_prim);
             DoOperation(Action_Type.Resize);
         }
@@ -307,10 +306,10 @@ namespace Configurator.Preview
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     FileInfo file_info = new FileInfo(openFileDialog.FileName);
-                    // The picked image is copied into the Bitmaps folder beside the executable and
+                    // The picked image is copied into the image3d folder beside the executable (where Draw reads it) and
                     // referenced by file name only. A file of the same name is overwritten. If the
                     // copy fails, the primitive is still created with that name after the message.
-                    String bitmap_file = Application.StartupPath + @"\Bitmaps\" + file_info.Name;
+                    String bitmap_file = System.Windows.Forms.Application.StartupPath + "/image3d/" + file_info.Name;
                     try
                     {
                         file_info.CopyTo(bitmap_file, true);
@@ -484,7 +483,7 @@ namespace Configurator.Preview
             context_menu.MenuItems.Clear();
             // The whole front view has no edit, copy, delete or property items; those apply only
             // to individual components.
-            if (highlighted_graph.GetType() != typeof(GR_FrontView))
+            if (highlighted_graph.GetType() != typeof(GR_Project))
             {
                 // Edit is wired to the paste handler, which raises focus change and then
                 // paste-from-clipboard.
@@ -526,9 +525,9 @@ namespace Configurator.Preview
             if (IsEditingEnabled() && (highlighted_graph is GR_DistributionBoard ||
                                        highlighted_graph is GR_Section ||
                                        highlighted_graph is GR_Module) ||
-                highlighted_graph.GetType() == typeof(GR_FrontView) && vs.print_preview)
+                highlighted_graph.GetType() == typeof(GR_Project) && vs.print_preview)
                 InitImageContextMenu();
-            if (highlighted_graph.GetType() == typeof(GR_FrontView) && vs.print_preview)
+            if (highlighted_graph.GetType() == typeof(GR_Project) && vs.print_preview)
             {
                 // Page size reset, load and save are offered only on the first print page, so the
                 // custom page size is edited from page 0.
@@ -539,13 +538,13 @@ namespace Configurator.Preview
                     context_menu.MenuItems.Add(Translator.Translate("Salva dimensioni personalizzate"), new EventHandler(pop_menu_savepagesize_Click));
                 }
                 var pop_turn = context_menu.MenuItems.Add(Translator.Translate("Rigira quadro"), new EventHandler(pop_menu_turn_Fronts_Click));
-                pop_turn.Enabled = IsUsageModeNormalOrTest;
+                pop_turn.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
                 var pop_mirror = context_menu.MenuItems.Add(Translator.Translate("Specchia quadro"), new EventHandler(pop_menu_mirror_Fronts_Click));
-                pop_mirror.Enabled = IsUsageModeNormalOrTest;
+                pop_mirror.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
                 var pop_exploded = context_menu.MenuItems.Add(Translator.Translate("Vista disassemblata"), new EventHandler(pop_menu_redefine_blocks_seq_Click));
-                pop_exploded.Enabled = IsUsageModeNormalOrTest;
+                pop_exploded.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
                 var pop_Overlay = context_menu.MenuItems.Add(Translator.Translate("Sovrapposizione ON/OFF"), new EventHandler(pop_menu_Overlay_Click));
-                pop_Overlay.Enabled = IsUsageModeNormalOrTest;
+                pop_Overlay.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
             }
             Point point = new Point(x, y);
             context_menu.Show(panel2, point);
@@ -594,13 +593,13 @@ namespace Configurator.Preview
                     context_menu.MenuItems.Add(Translator.Translate("Salva dimensioni personalizzate"), new EventHandler(pop_menu_savepagesize_Click));
                 }
                 var MenuItem_turn = context_menu.MenuItems.Add(Translator.Translate("Rigira quadro"), new EventHandler(pop_menu_turn_Fronts_Click));
-                MenuItem_turn.Enabled = IsUsageModeNormalOrTest;
+                MenuItem_turn.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
                 var MenuItem_mirror = context_menu.MenuItems.Add(Translator.Translate("Specchia quadro"), new EventHandler(pop_menu_mirror_Fronts_Click));
-                MenuItem_mirror.Enabled = IsUsageModeNormalOrTest;
+                MenuItem_mirror.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
                 var MenuItem_exploded = context_menu.MenuItems.Add(Translator.Translate("Vista disassemblata"), new EventHandler(pop_menu_redefine_blocks_seq_Click));
-                MenuItem_exploded.Enabled = IsUsageModeNormalOrTest;
+                MenuItem_exploded.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
                 var MenuItem_Overlay = context_menu.MenuItems.Add(Translator.Translate("Sovrapposizione ON/OFF"), new EventHandler(pop_menu_Overlay_Click));
-                MenuItem_Overlay.Enabled = IsUsageModeNormalOrTest;
+                MenuItem_Overlay.Enabled = Configurator.Business.LicenseManager.Instance.IsUsageModeTestOrNormal;
             }
 
             Point point = new Point(x, y);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using PdfSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
-using DXF;
 using Configurator.Business;
 
 namespace Configurator.Preview

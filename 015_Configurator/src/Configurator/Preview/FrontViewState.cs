@@ -100,7 +100,7 @@ namespace Configurator.Preview
         private int _alpha_value;
         private int _alpha_count = 0;
 
-        private ArrayList _primitives;
+        private ArrayList _primitives = new ArrayList();
         private GR_Prim _highlighted_prim;
         private Image _logo;
 
@@ -441,6 +441,7 @@ namespace Configurator.Preview
 
         public EngineeringProject proj
         {
+            set { _proj = value; }
             get { return _proj; }
         }
 

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using Configurator.Business;
-using xCAD;
 
 namespace Configurator.Preview
 {
@@ -14,7 +13,7 @@ namespace Configurator.Preview
 	{
 		public GR_Busbar( EngineeringElement xobj ) : base( xobj )
 		{
-			LicenseManager.Validate( typeof( GR_Busbar ) );
+			System.ComponentModel.LicenseManager.Validate( typeof( GR_Busbar ) );
 		}
 
 		public EngineeringMainBusbar Xbusbar

@@ -143,7 +143,7 @@ namespace Configurator.Preview
 					hole1.Offset(HoleSystemCenter-gr-gr/2, HoleYSystemCenter-gr/2);
 					if(!dr.vs.proj.FVProps.fax_mode)dr.FillRectangle(color, hole1);
 					else dr.Rectangle(color,pen_width,hole1);
-					dr.Text(Color.Black, 12, Text_Align.Center, "1H", new PointF(HoleSystemCenter-gr,HoleYSystemCenter));
+					dr.Text(Color.Black, 12, Text_Align.al_middle_middle, "1H", new PointF(HoleSystemCenter-gr,HoleYSystemCenter));
 				}
 			}
 			else if(Xmodule.IsSystemUnit("5230") && Xmodule.CheckCondition("1RM2") || (Xmodule.IsSystemUnit("5240") || Xmodule.IsSystemUnit("5250_BL")
@@ -382,26 +382,26 @@ namespace Configurator.Preview
 				{
 					if(xobj.IsSystemUnit("3509") || (xobj.IsSystemUnit("3114") && xobj.CheckCondition("NSHV")))
 					{
-						d.Text(c, f, Text_Align.FitCenter, Text_Dir.Rise, xobj.ShortLocationDescription+"  "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
-						d.Text(c, f1, Text_Align.TopCenter, Text_Dir.Rise, xobj.Description, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
+						d.Text(c, f, Text_Align.al_middle_middle, Text_Dir.td_vertical, xobj.ShortLocationDescription+"  "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
+						d.Text(c, f1, Text_Align.al_middle_top, Text_Dir.td_vertical, xobj.Description, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
 					}
 					else
 					{
 						// The overload taking rect.Width bounds the text to the module width. Its
 						// measured output w or h is not used further.
-						w=0;d.Text(c,f, Text_Align.FitCenter, rect.Width, out w, xobj.ShortLocationDescription+"   "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
-						h=0;d.Text(c,f1, Text_Align.TopCenter, rect.Width, out h, xobj.Description, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
+						w=0;d.Text(c,f, Text_Align.al_middle_middle, rect.Width, out w, xobj.ShortLocationDescription+"   "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
+						h=0;d.Text(c,f1, Text_Align.al_middle_top, rect.Width, out h, xobj.Description, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
 					}
 				}
 				else
 				{
 					if(xobj.IsSystemUnit("3214") || (xobj.IsSystemUnit("3114") && xobj.CheckCondition("SHV") ))
 					{	
-						d.Text(c, f, Text_Align.Center, Text_Dir.Rise, xobj.ShortLocationDescription+"  "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));				
+						d.Text(c, f, Text_Align.al_middle_middle, Text_Dir.td_vertical, xobj.ShortLocationDescription+"  "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));				
 					}
 					else 
 					{
-						w=0;d.Text(c,f, Text_Align.Center, rect.Width, out w, xobj.ShortLocationDescription+"   "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
+						w=0;d.Text(c,f, Text_Align.al_middle_middle, rect.Width, out w, xobj.ShortLocationDescription+"   "+xobj.Name, new PointF(rect.X+rect.Width/2f, rect.Y+rect.Height/2f));
 					}
 				}
 			}

@@ -54,7 +54,7 @@ namespace Configurator.Preview
 
 		public GR_Object(EngineeringElement xobj)
 		{
-			LicenseManager.Validate(typeof(GR_Object));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Object));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 
@@ -75,7 +75,7 @@ namespace Configurator.Preview
 		/// </summary>
 		public GR_Object(GR_Object g)
 		{
-			LicenseManager.Validate(typeof(GR_Object));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Object));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 
@@ -132,7 +132,7 @@ namespace Configurator.Preview
 					EngineeringSection s = (EngineeringSection) this.xobj;
 					// For a section with a middle CRAG_WEITE area, the width of that area is
 					// excluded. For example, Dx 600 with an area of 100 gives 500.
-					FunctionArea f = s.GetFunktionArea(FunctionArea_Type.CRAG_WEITE, FunctionArea_N.MIDDLE);
+					FunctionArea f = s.GetFunktionArea(FunctionArea_Type.CRAG_WEITE, (int)FunctionArea_N.MIDDLE);
 					if (f != null)
 						return xobj.A.Dx - f.A.Dx;
 				}
@@ -154,21 +154,21 @@ namespace Configurator.Preview
 			}
 		}
 		/// <summary>
-		/// This always returns null. CopyGraph dereferences it, so CopyGraph throws unless a
-		/// subclass overrides it.
+		/// The graph of the element's parent and of its left and right neighbours (null when
+		/// there is none).
 		/// </summary>
 		public GR_Object parent
 		{
 			get
 			{
-				return null;
+				return xobj.Parent == null ? null : (GR_Object)xobj.Parent.Gro;
 			}
 		}
 		public GR_Object prev
 		{
 			get
 			{
-				return null;
+				return xobj.Left == null ? null : (GR_Object)xobj.Left.Gro;
 			}
 		}
 
@@ -176,7 +176,7 @@ namespace Configurator.Preview
 		{
 			get
 			{
-				return null;
+				return xobj.Right == null ? null : (GR_Object)xobj.Right.Gro;
 			}
 		}
 		public bool is_distance

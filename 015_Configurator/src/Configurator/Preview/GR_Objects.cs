@@ -32,7 +32,7 @@ namespace Configurator.Preview
 		/// </summary>
 		public GR_Prim(Prim xprim)
 		{
-			LicenseManager.Validate(typeof(GR_Prim));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 
@@ -41,7 +41,7 @@ namespace Configurator.Preview
 		}
 		public GR_Prim(GR_Prim prim)
 		{
-			LicenseManager.Validate(typeof(GR_Prim));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 
@@ -103,13 +103,13 @@ namespace Configurator.Preview
 	{
 		public GR_Prim_Rect(Prim xprim) : base(xprim)
 		{
-			LicenseManager.Validate(typeof(GR_Prim_Rect));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim_Rect));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 		}
 		public GR_Prim_Rect(GR_Prim_Rect prim_rect) : base(prim_rect)
 		{
-			LicenseManager.Validate(typeof(GR_Prim_Rect));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim_Rect));
 		
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 		}
@@ -153,13 +153,13 @@ namespace Configurator.Preview
 	{
 		public GR_Prim_Line(Prim xprim) : base(xprim)
 		{
-			LicenseManager.Validate(typeof(GR_Prim_Line));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim_Line));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 		}
 		public GR_Prim_Line(GR_Prim_Line prim_line) : base(prim_line)
 		{
-			LicenseManager.Validate(typeof(GR_Prim_Line));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim_Line));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 		}
@@ -188,7 +188,7 @@ namespace Configurator.Preview
 		float end_x = 0.0f;
 		public GR_DistributionBoard(EngineeringElement xobj) : base(xobj)
 		{
-			LicenseManager.Validate(typeof(GR_DistributionBoard));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_DistributionBoard));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 		}
@@ -219,11 +219,11 @@ namespace Configurator.Preview
 				vv = r.Height + 10;
 			
 			float dy1 = 0.0f;
-			d.Text(color, font_bold, Text_Align.CENTER, r.Width, out dy1, xobj.Name, new PointF(r.X + (r.Width / 2), r.Y + vv + 4));
+			d.Text(color, font_bold, Text_Align.al_middle_middle, r.Width, out dy1, xobj.Name, new PointF(r.X + (r.Width / 2), r.Y + vv + 4));
 			float dy2 = 0.0f;
 			// The description is placed one unit below the name, using the height the name text
 			// actually took up.
-			d.Text(color, font_italic, Text_Align.CENTER, r.Width, out dy2, xobj.Description, new PointF(r.X + (r.Width / 2), r.Y + vv + 4 + dy1 + 1));
+			d.Text(color, font_italic, Text_Align.al_middle_middle, r.Width, out dy2, xobj.Description, new PointF(r.X + (r.Width / 2), r.Y + vv + 4 + dy1 + 1));
 		}
 		protected override void Show(Graphics gr, FrontViewState vs, float x, float y, bool highlight)
 		{
@@ -321,7 +321,7 @@ namespace Configurator.Preview
 		public static float const_point_to_mm = 0.3527778f;
 		public Util_Geometry()
 		{
-			LicenseManager.Validate(typeof(Util_Geometry));
+			System.ComponentModel.LicenseManager.Validate(typeof(Util_Geometry));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 		}

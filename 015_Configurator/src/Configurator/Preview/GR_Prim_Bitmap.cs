@@ -10,6 +10,9 @@ namespace Configurator.Preview
 	[LicenseProviderAttribute()]
 	public class GR_Prim_Bitmap : GR_Prim
 	{
+		// Demo mode (no licence): bitmap primitives are not drawn.
+		private bool DEMO;
+		private void Licence() { DEMO = !global::Licensing.LicenseDecision.IsGranted; }
 
 		//,.......................................................
 		public GR_Prim_Bitmap(Prim xprim)

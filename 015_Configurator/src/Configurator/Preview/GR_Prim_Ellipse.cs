@@ -13,14 +13,14 @@ namespace Configurator.Preview {
 			Prim xprim
 			)
 			: base(xprim) {
-			LicenseManager.Validate(typeof(GR_Prim_Ellipse));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim_Ellipse));
 			
 			_LicenseProvider.Check();
 		}
 
 		public GR_Prim_Ellipse(GR_Prim_Ellipse prim_ellipse)
 			: base(prim_ellipse) {
-			LicenseManager.Validate(typeof(GR_Prim_Ellipse));
+			System.ComponentModel.LicenseManager.Validate(typeof(GR_Prim_Ellipse));
 			
 			_LicenseProvider.Check();
 		}

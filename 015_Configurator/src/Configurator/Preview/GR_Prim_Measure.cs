@@ -28,14 +28,14 @@ namespace Configurator.Preview
             float size = 0;
             // Any direction other than horizontal or vertical leaves the end point at the origin
             // and the offset at zero.
-            if (((Prim_Measure)xprim).dir == Measure_Dir.HORIZONTAL)
+            if (((Prim_Measure)xprim).dir == Measure_Dir.md_horizontal)
             {
                 // Horizontal runs along the width from the start point; the height is passed as
                 // the offset. A 200x30 size gives a line 200 long with offset 30.
                 end_point = new PointF(start_point.X + xprim.size.Width, start_point.Y);
                 size = xprim.size.Height;
             }
-            else if (((Prim_Measure)xprim).dir == Measure_Dir.VERTICAL)
+            else if (((Prim_Measure)xprim).dir == Measure_Dir.md_vertical)
             {
                 // Vertical runs along the height; the width becomes the offset.
                 end_point = new PointF(start_point.X, start_point.Y + xprim.size.Height);

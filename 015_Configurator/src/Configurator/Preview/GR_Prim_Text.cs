@@ -28,7 +28,7 @@ namespace Configurator.Preview
             if (highlight) color = dr.vs.proj.FVProps.Highlight_pa.color;
             // Resolved against the owner group at draw time, so the result follows the current
             // view state.
-            string text = Util_Placeholder.Resolve(vs, xprim.OwnerGro, ((Prim_Text)xprim).text);
+            string text = Util_Placeholder.Resolve(vs, (GR_Object)xprim.OwnerGro, ((Prim_Text)xprim).text);
             dr.Text(color, xprim.pa.font, xprim.pa.align, xprim.pa.text_dir, text, start_point);
         }
     }

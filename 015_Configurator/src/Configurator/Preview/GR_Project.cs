@@ -7,7 +7,6 @@ using System.ComponentModel.Design;
 using System.Collections;
 using Configurator.Business;
 using System.Drawing;
-using xCAD;
 
 namespace Configurator.Preview
 {
@@ -32,7 +31,7 @@ namespace Configurator.Preview
 
 		public GR_Project( EngineeringElement xobj ) : base( xobj )
 		{
-			LicenseManager.Validate( typeof( GR_Project ) );
+			System.ComponentModel.LicenseManager.Validate( typeof( GR_Project ) );
 			end_x = 0;
 			end_y = 0;
 		}
@@ -50,7 +49,7 @@ namespace Configurator.Preview
 			Draw dr = new Draw ( gr, vs );
 
 			float y_off = -20;
-			if ( vs.show_dir == Show_Direction.Left ) y_off = -15;
+			if ( vs.show_dir == Show_Dir.Left ) y_off = -15;
 
 			if ( section_nr > 1 )
 				if ( begin_x != end_x || begin_y != end_y )

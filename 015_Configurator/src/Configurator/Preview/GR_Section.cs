@@ -1202,9 +1202,9 @@ namespace Configurator.Preview
 
 			float th;
 			// The description is placed one name-text height plus 5 below the name's anchor.
-			g.Text(no_col, no_font, Configurator.Business.Text_Align.Middle, this.width*g.vs.scale, out th, this.xobj.LocationDescription + SectionText(13494) + this.xobj.Name, new PointF( x + this.width*g.vs.scale/2, y + dy + 4));
+			g.Text(no_col, no_font, Configurator.Business.Text_Align.al_middle_middle, this.width*g.vs.scale, out th, this.xobj.LocationDescription + SectionText(13494) + this.xobj.Name, new PointF( x + this.width*g.vs.scale/2, y + dy + 4));
 			float th2;
-			g.Text(no_col, no_font1, Configurator.Business.Text_Align.Middle, this.width*g.vs.scale, out th2, this.xobj.Description, new PointF( x + this.width*g.vs.scale/2, y + dy + th + 4 + 1));
+			g.Text(no_col, no_font1, Configurator.Business.Text_Align.al_middle_middle, this.width*g.vs.scale, out th2, this.xobj.Description, new PointF( x + this.width*g.vs.scale/2, y + dy + th + 4 + 1));
 		}
 
 		private void ShowShape(Draw g, Color col, float pw, Color fcol, PointF[] p)
@@ -1477,7 +1477,7 @@ namespace Configurator.Preview
 				g.Measure(no_col, no_pw, no_font, g.vs.scale, p3, p4, off2);
 				// The label gives the diameter in mm, found by undoing the scale.
 				string txt=Convert.ToString(d / g.vs.scale);
-				SizeF ts=g.GetTextSize(no_font, Configurator.Business.Text_Align.Horizontal, txt, p2);
+				SizeF ts=g.GetTextSize(no_font, Configurator.Business.Text_Align.al_middle_middle, txt, p2);
 				PointF tp=new PointF(p2.X + 5 + dy, p2.Y - 5 - dy);
 				g.Line(no_col, no_pw, new PointF(p2.X - d, p2.Y + d), tp);
 				g.Line(no_col, no_pw, new PointF(tp.X + ts.Height + ts.Width, tp.Y), tp);
@@ -1487,7 +1487,7 @@ namespace Configurator.Preview
 				g.Ellipse(no_col, no_pw, new RectangleF(cp.X, cp.Y - ts.Height, ts.Height, ts.Height));
 				g.Line(no_col, no_pw, new PointF(cp.X, cp.Y), new PointF(cp.X + ts.Height, cp.Y - ts.Height));
 				tp.X += ts.Height;
-				g.Text(no_col, no_font, Configurator.Business.Text_Align.Horizontal, txt, tp);
+				g.Text(no_col, no_font, Configurator.Business.Text_Align.al_middle_middle, txt, tp);
 			}
 
 			g.Measure(no_col, no_pw, no_font, g.vs.scale, new PointF(x, y), new PointF(x + this.width * g.vs.scale, y), -15f);
@@ -1732,8 +1732,8 @@ namespace Configurator.Preview
 			Font no_font1=g.vs.proj.FVProps.Module_descr_pa.font;
 
 			float dy;
-			g.Text(no_col, no_font, Configurator.Business.Text_Align.Horizontal, this.width*g.vs.scale, out dy, smb.Name, new PointF( x, y-2));
-			g.Text(no_col, no_font1, Configurator.Business.Text_Align.Center, this.width*g.vs.scale, out dy, smb.Description, new PointF( x , y+2));
+			g.Text(no_col, no_font, Configurator.Business.Text_Align.al_middle_middle, this.width*g.vs.scale, out dy, smb.Name, new PointF( x, y-2));
+			g.Text(no_col, no_font1, Configurator.Business.Text_Align.al_middle_middle, this.width*g.vs.scale, out dy, smb.Description, new PointF( x , y+2));
 
 		}
 

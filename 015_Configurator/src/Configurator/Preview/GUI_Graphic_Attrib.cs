@@ -52,8 +52,8 @@ namespace Configurator.Preview
 			_pa.fill=false;
 			_pa.pen_width=0.3f;
 			_pa.font = new Font("Lucida Sans Typewriter",12);
-			_pa.align = Text_Align.BottomLeft;
-			_pa.text_dir = Text_Dir.Horizontal;
+			_pa.align = Text_Align.al_left_bottom;
+			_pa.text_dir = Text_Dir.td_horizontal;
 			Update_TB();
 		}
 
@@ -620,15 +620,15 @@ namespace Configurator.Preview
 
 			switch(_pa.align)
 			{
-				case Text_Align.TopLeft: comboBox_Allign.SelectedIndex=0;break;
-				case Text_Align.TopCenter: comboBox_Allign.SelectedIndex=1;break;
-				case Text_Align.TopRight: comboBox_Allign.SelectedIndex=2;break;
-				case Text_Align.MiddleLeft: comboBox_Allign.SelectedIndex=3;break;
-				case Text_Align.MiddleCenter: comboBox_Allign.SelectedIndex=4;break;
-				case Text_Align.MiddleRight: comboBox_Allign.SelectedIndex=5;break;
-				case Text_Align.BottomLeft: comboBox_Allign.SelectedIndex=6;break;
-				case Text_Align.BottomCenter: comboBox_Allign.SelectedIndex=7;break;
-				case Text_Align.BottomRight: comboBox_Allign.SelectedIndex=8;break;
+				case Text_Align.al_left_top: comboBox_Allign.SelectedIndex=0;break;
+				case Text_Align.al_middle_top: comboBox_Allign.SelectedIndex=1;break;
+				case Text_Align.al_right_top: comboBox_Allign.SelectedIndex=2;break;
+				case Text_Align.al_left_middle: comboBox_Allign.SelectedIndex=3;break;
+				case Text_Align.al_middle_middle: comboBox_Allign.SelectedIndex=4;break;
+				case Text_Align.al_right_middle: comboBox_Allign.SelectedIndex=5;break;
+				case Text_Align.al_left_bottom: comboBox_Allign.SelectedIndex=6;break;
+				case Text_Align.al_middle_bottom: comboBox_Allign.SelectedIndex=7;break;
+				case Text_Align.al_right_bottom: comboBox_Allign.SelectedIndex=8;break;
 				// Item order in the designer list must match these indices and the reverse mapping
 				// in comboBox_Allign_SelectedIndexChanged.
 				default: comboBox_Allign.SelectedIndex=-1;break;
@@ -637,8 +637,8 @@ namespace Configurator.Preview
 
 			switch(_pa.text_dir)
 			{
-				case Text_Dir.Horizontal: comboBox_TextDir.SelectedIndex=0;break;
-				case Text_Dir.Vertical: comboBox_TextDir.SelectedIndex=1;break;
+				case Text_Dir.td_horizontal: comboBox_TextDir.SelectedIndex=0;break;
+				case Text_Dir.td_vertical: comboBox_TextDir.SelectedIndex=1;break;
 				default: comboBox_TextDir.SelectedIndex=-1;break;
 			}
 			comboBox_TextDir.Refresh();
@@ -704,18 +704,18 @@ namespace Configurator.Preview
 			if(!DesignMode)
 				switch(comboBox_Allign.SelectedIndex)
 				{
-					case 0: pa.align=Text_Align.TopLeft;break;
-					case 1: pa.align=Text_Align.TopCenter;break;
-					case 2: pa.align=Text_Align.TopRight;break;
-					case 3: pa.align=Text_Align.MiddleLeft;break;
-					case 4: pa.align=Text_Align.MiddleCenter;break;
-					case 5: pa.align=Text_Align.MiddleRight;break;
-					case 6: pa.align=Text_Align.BottomLeft;break;
-					case 7: pa.align=Text_Align.BottomCenter;break;
-					case 8: pa.align=Text_Align.BottomRight;break;
+					case 0: pa.align=Text_Align.al_left_top;break;
+					case 1: pa.align=Text_Align.al_middle_top;break;
+					case 2: pa.align=Text_Align.al_right_top;break;
+					case 3: pa.align=Text_Align.al_left_middle;break;
+					case 4: pa.align=Text_Align.al_middle_middle;break;
+					case 5: pa.align=Text_Align.al_right_middle;break;
+					case 6: pa.align=Text_Align.al_left_bottom;break;
+					case 7: pa.align=Text_Align.al_middle_bottom;break;
+					case 8: pa.align=Text_Align.al_right_bottom;break;
 					// An index of -1 or any unknown index falls back to BottomLeft, which matches
 					// the constructor default.
-					default: pa.align=Text_Align.BottomLeft;break;
+					default: pa.align=Text_Align.al_left_bottom;break;
 				}
 		}
 
@@ -741,8 +741,8 @@ namespace Configurator.Preview
 			// is.
 			switch(comboBox_TextDir.SelectedIndex)
 			{
-				case 0: pa.text_dir=Text_Dir.Horizontal;break;
-				case 1: pa.text_dir=Text_Dir.Vertical;break;
+				case 0: pa.text_dir=Text_Dir.td_horizontal;break;
+				case 1: pa.text_dir=Text_Dir.td_vertical;break;
 			}
 		}
 

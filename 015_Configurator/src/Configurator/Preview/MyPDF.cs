@@ -29,13 +29,14 @@ namespace Configurator.Preview
 
 		public MyPDF(FrontViewState vs, string filename)
 		{
-			LicenseManager.Validate(typeof(MyPDF));
+			System.ComponentModel.LicenseManager.Validate(typeof(MyPDF));
 
 			e3AR3LYM1ic8BIXoRc.eMTW1EU2a3QelYG45p.SLV0fFIsptsZtjvFft17();
 
 			_vs = vs;
 			_filename = filename;
 
+			PdfFontResolver.Register();
 			_PDF = new PdfDocument();
 			// A new document holds exactly one page, so every drawing call in this class lands on
 			// that single landscape A4 page.
@@ -117,11 +118,11 @@ namespace Configurator.Preview
 		}
 		public void Polygon(Color color, float width, int points_nr, PointF[] points)
 		{
-			_Graphics.DrawPolygon(GetPen(color), GetBrush(color), points, XFillMode.Alternate);
+			_Graphics.DrawPolygon(GetPen(color), GetBrush(color), Array.ConvertAll(points, p => new XPoint(p.X, p.Y)), XFillMode.Alternate);
 		}
 		public void FillPolygon(Color color, float width, int points_nr, PointF[] points)
 		{
-			_Graphics.DrawPolygon(GetBrush(color), points, XFillMode.Winding);
+			_Graphics.DrawPolygon(GetBrush(color), Array.ConvertAll(points, p => new XPoint(p.X, p.Y)), XFillMode.Winding);
 		}
 		/// <summary>
 		/// The font height is half the requested height, so a height of 10 gives a 5-unit font.
@@ -129,7 +130,7 @@ namespace Configurator.Preview
 		/// </summary>
 		public void Text(Color color, float height, float rotation, Text_Align align, float x, float y, string text)
 		{
-			XFont font = new XFont(e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.e9q3mTaPZ(0), height / 2.0, XFontStyle.Regular);
+			XFont font = new XFont(e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.e9q3mTaPZ(0), height / 2.0, XFontStyleEx.Regular);
 			_Graphics.DrawString(text, font, GetBrush(color), x, y);
 		}
 		/// <summary>

@@ -7,19 +7,10 @@ using Configurator.Business;
 using System.ComponentModel;
 using System.Text;
 using System.Net.Mail;
-using Configurator.Common.Model;
 using Configurator.Parser;
 using System.Collections.Generic;
 using DevExpress.XtraBars;
-using Configurator.Common.Model.EventArguments;
-using Configurator.Business.Model;
-using Configurator.Apqp;
-using Configurator.Common.Translation;
-using Configurator.Business.ToExcel;
-using Configurator.Common.Model.DomainObject;
 using Excel = Microsoft.Office.Interop.Excel;
-using Configurator.Business.Attribute;
-using Configurator.Common.Constant;
 
 namespace Configurator.Preview
 {

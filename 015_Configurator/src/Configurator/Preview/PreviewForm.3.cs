@@ -16,7 +16,7 @@ namespace Configurator.Preview
 {
     public partial class PreviewForm : System.Windows.Forms.Form
     {
-        private void previewKeyDown(object sender, KeyEventArgs e)
+        private void panel2_KeyDown(object sender, KeyEventArgs e)
         {
             if(NetLicense.LicenseIsExpired)
                 return;
@@ -120,52 +120,52 @@ namespace Configurator.Preview
             eDW8l0pa9();
         }
 
-        private void OnControlEvent1(object sender, System.EventArgs e)
+        private void itemGrid_EditValueChanged(object sender, System.EventArgs e)
         {
             euRxVEo36();
         }
 
-        private void OnControlEvent2(object sender, System.EventArgs e)
+        private void itemZoom_EditValueChanged(object sender, System.EventArgs e)
         {
             emRH3d06e();
         }
 
-        private void OnControlEvent3(object sender, System.EventArgs e)
+        private void itemViewDocumentation_EditValueChanged(object sender, System.EventArgs e)
         {
             eVyfSBp2H();
         }
 
-        private void OnControlEvent4(object sender, System.EventArgs e)
+        private void itemViewDirection_EditValueChanged(object sender, System.EventArgs e)
         {
             e8kG3N9W0();
         }
 
-        private void OnControlEvent5(object sender, System.EventArgs e)
+        private void itemViewElements_EditValueChanged(object sender, System.EventArgs e)
         {
             eIbVMwgdq();
         }
 
-        private void OnControlEvent6(object sender, System.EventArgs e)
+        private void ItemMeasurement_EditValueChanged(object sender, System.EventArgs e)
         {
             elXuQi6wc();
         }
 
-        private void OnBarItemClick1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ItemEditGraphic_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ehnDFqZl9();
         }
 
-        private void OnBarItemClick2(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ItemGraphicProperties_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             erENwZseU();
         }
 
-        private void OnPageControlEvent(object sender, System.EventArgs e)
+        private void itemPreviewPage_EditValueChanged(object sender, System.EventArgs e)
         {
             e8yXIELxW();
         }
 
-        private void OnPageEditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
+        private void repositoryItemSpinEdit1_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             // This takes the page number from the new value while the editor is still changing, so
             // the preview follows the edit before the edit is committed.
@@ -179,17 +179,17 @@ namespace Configurator.Preview
             panel2.Invalidate();
         }
 
-        private void OnBarItemClick3(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void previewToolState_Changed(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             elXuQi6wc();
         }
 
-        private void OnBarItemClick4(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ItemGraphicOptions_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             eQ8KPSX90();
         }
 
-        private void OnPrintItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void menuItemPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             PrintSelectedViews();
         }
@@ -224,7 +224,7 @@ namespace Configurator.Preview
                 // The printer chosen for this view is stored. When the dialog is not shown again,
                 // the following views go to the same printer.
                 recentPrinterName=PrintManager.PrintDialog.PrinterSettings.PrinterName;
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 //stop showing the print dialog after the first print
                 if(!PrintOptions.ShowPrintDialog)
                     PrintManager.ShowPrintDialog=false;
@@ -235,7 +235,7 @@ namespace Configurator.Preview
             PrintManager.ShowPrintDialog=true;
         }
 
-        private void OnExportExcelItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void menuExportToExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ExportSelectedViewsToExcel();
         }
@@ -375,7 +375,7 @@ namespace Configurator.Preview
                 panel2.Invalidate();
                 optionName=ExportExcelOptions.GetOptionTextByIndex(i);
                 eD4oVsThuu();
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
             }
             eVyfSBp2H();
             string message=Translator.Translate("Exporting to MS Excel has been completed !");
@@ -489,7 +489,7 @@ namespace Configurator.Preview
             return null;
         }
 
-        private void OnExportDXFItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void menuExportToDXF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ExportToDXF();
         }
@@ -538,7 +538,7 @@ namespace Configurator.Preview
             ngElement.Save();
         }
 
-        private void OnExportPDFItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void menuExportToPDF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ExportToPDF();
         }

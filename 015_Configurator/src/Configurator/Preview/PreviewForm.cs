@@ -7,11 +7,9 @@ using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 
-using Configurator.Util;
 using Configurator.Business;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
-using GeometryUtils;
 
 namespace Configurator.Preview {
 public partial class PreviewForm : Form {

@@ -10,7 +10,6 @@ using PdfSharp.Drawing;
 using System.Runtime.InteropServices;
 using DevExpress.Xpo;
 using Configurator.Business;
-using Configurator.DXF;
 using LabelGradient;
 
 namespace Configurator.Preview

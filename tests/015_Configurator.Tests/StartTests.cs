@@ -1,0 +1,92 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.IO;
+using Configurator.Business;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// Run as a user starts it (no design-time context) in a fresh application domain, since the
+        /// licence state, settings and systems are statics of the process.
+        /// </summary>
+        [Fact]
+        public void StartEndsAtTheLicenceStateBeforeSettingsAndSystems()
+        {
+            AppDomain domain = AppDomain.CreateDomain("start", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(StartAsUser);
+                Assert.Equal(typeof(Configurator.Business.LicenseManager).FullName, domain.GetData("refused"));
+                Assert.Equal(true, domain.GetData("noSettings"));
+                Assert.Equal(0, domain.GetData("systemAssemblies"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void StartAsUser()
+        {
+            try
+            {
+                Program.Start();
+            }
+            catch (LicenseException exception)
+            {
+                AppDomain.CurrentDomain.SetData("refused", exception.LicensedType.FullName);
+                AppDomain.CurrentDomain.SetData("noSettings", SettingsManager.ActiveSettings == null);
+                AppDomain.CurrentDomain.SetData("systemAssemblies", EngineeringSystemsManager.SystemAssemblies.Count);
+            }
+        }
+    }
+
+    public class MainFormTests
+    {
+        public MainFormTests()
+        {
+            System.ComponentModel.LicenseManager.CurrentContext = new DesigntimeLicenseContext();
+            // The company that a licence names and its folder name; without them the settings and
+            // project folders fall back to the Windows drive root "C://".
+            Configurator.Business.LicenseManager.Instance.CompanyName = "test";
+            Configurator.Business.LicenseManager.Instance.DefaultPathNameList["test"] = "Configurator";
+        }
+
+        [Fact]
+        public void MainWindowAddsAUnitToANewProjectOfTheShippedSystem()
+        {
+            string systemFile = Path.Combine(ConfiguratorDatabase.DefaultSystemsLocation, "Dallatia.privaRen.SystemDescription.dll");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dallatia.privaRen.SystemDescription.dll"), systemFile, true);
+            string folder = Path.Combine(Path.GetTempPath(), "c015-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            MainForm window = null;
+            try
+            {
+                window = Program.Start();
+                window.Show();
+                EngineeringSystem system = EngineeringSystemsManager.GetSystem("privaRen");
+                Assert.NotNull(system);
+
+                EngineeringProject project = window.NewProject(system, "Board 1", folder);
+                Assert.Same(project, window.Project);
+                Assert.True(File.Exists(Path.Combine(folder, "Board 1.amp")));
+
+                EngineeringElement board = window.AddUnit(system.Units["DistributionBoard"]);
+                Assert.Contains(board, project.DistributionBoards);
+                Assert.Same(board, window.SelectedElement);
+                project.Session.Disconnect();
+            }
+            finally
+            {
+                if (window != null)
+                    window.Dispose();
+                File.Delete(systemFile);
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
