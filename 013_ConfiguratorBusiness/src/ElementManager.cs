@@ -19,12 +19,12 @@ namespace Configurator.Business
 			IEngineeringElementCollection collection = element.GetParentCollection();
 			IEngineeringElementCollection targetCollection = targetElement.GetParentCollection();
 			bool result = false;
-			// When the parents differ the element is detached first, then inserted through its
-			// former parent collection, not the target's.
+			// When the parents differ the element is detached first, then inserted into the
+			// target's collection.
 			if (collection != targetCollection)
 			{
 				element.Remove();
-				result = collection.InsertBefore(element, targetElement);
+				result = targetCollection.InsertBefore(element, targetElement);
 			}
 			else
 				result = collection.MoveBefore(element, targetElement);
@@ -46,7 +46,7 @@ namespace Configurator.Business
 			if (collection != targetCollection)
 			{
 				element.Remove();
-				result = collection.InsertAfter(element, targetElement);
+				result = targetCollection.InsertAfter(element, targetElement);
 			}
 			else
 				result = collection.MoveAfter(element, targetElement);

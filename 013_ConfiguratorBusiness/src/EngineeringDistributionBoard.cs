@@ -113,7 +113,11 @@ namespace Configurator.Business
 			get
 			{
 				if (locationSortedSections == null)
-					locationSortedSections = Sections.GetLocationSortedList();
+				{
+					// Sections on the main busbars are neighbours as well.
+					locationSortedSections = AllSections;
+					locationSortedSections.Sort(new EngineeringElementLocationComparer());
+				}
 				return locationSortedSections;
 			}
 		}
@@ -142,7 +146,12 @@ namespace Configurator.Business
 		{
 			get
 			{
-				return Sections.GetSortedList();
+				// The board's own sections, then those on its main busbars (busbar by busbar).
+				ArrayList sections = Sections.GetSortedList();
+				foreach (EngineeringMainBusbar mainBusbar in MainBusbars.GetSortedList())
+					foreach (EngineeringSection section in mainBusbar.AllSections)
+						if (!sections.Contains(section)) sections.Add(section);
+				return sections;
 			}
 		}
 		#endregion support for children Section

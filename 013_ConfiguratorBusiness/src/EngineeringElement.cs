@@ -56,8 +56,18 @@ namespace Configurator.Business
             return base.CreateCollection<T>(property);
         }
 
+        /// <summary>
+        /// A name that comes from the string table arrives empty; the collection is then the one
+        /// association of the class that holds elements of type T.
+        /// </summary>
         public new EngineeringElementCollection<T> GetCollection<T>(string propertyName) where T : class
         {
+            if (string.IsNullOrEmpty(propertyName))
+            {
+                System.Reflection.PropertyInfo[] members = Array.FindAll(GetType().GetProperties(), p =>
+                    p.PropertyType == typeof(EngineeringElementCollection<T>) && p.IsDefined(typeof(AssociationAttribute), true));
+                if (members.Length == 1) propertyName = members[0].Name;
+            }
             return (EngineeringElementCollection<T>)base.GetCollection<T>(propertyName);
         }
 
@@ -810,9 +820,10 @@ namespace Configurator.Business
                 if (!CheckCondition(rule.Condition)) continue;
                 ApplyRule(rule);
             }
-            Property_changed = false;
             Parts.Invalidate();
+            // The element sees whether properties changed before the flag is cleared.
             UpdateAfterCheckRules();
+            Property_changed = false;
         }
 
         private void ApplyRule(SystemRule rule)
@@ -838,14 +849,32 @@ namespace Configurator.Business
         }
 
         /// <summary>
-        /// The bar parts among the element's parts.
+        /// The bar parts of the element: one BarPart for each bar system part of its unit whose
+        /// condition holds, measured by the bar's rules (depth, width, length, quantity, copper weight).
         /// </summary>
         public ArrayList GetBarPartList()
         {
             ArrayList list = new ArrayList();
             UpdateParts();
-            foreach (IPart part in Parts.Values)
-                if (part is BarPart) list.Add(part);
+            if (SystemUnit == null) return list;
+            ArrayList systemParts = new ArrayList();
+            foreach (PartCategory partCategory in SystemUnit.PartCategories.GetSortedList())
+                if (CheckCondition(partCategory.Condition)) systemParts.AddRange(partCategory.Parts.GetSortedList());
+            systemParts.AddRange(SystemUnit.GetPartsSortedList());
+            foreach (SystemPart systemPart in systemParts)
+            {
+                if (!systemPart.IsBar || !CheckCondition(systemPart.Condition)) continue;
+                BarPart bar = new BarPart(systemPart.Bar.GetDepth(this), systemPart.Bar.GetWidth(this),
+                    systemPart.Bar.GetLength(this), systemPart.Description);
+                bar.Name = systemPart.Name;
+                bar.BarQuantity = systemPart.Bar.GetQuantity(this);
+                bar.CopperWeight = systemPart.Bar.GetCopperWeight(this);
+                bar.ListCategoryName = systemPart.ListCategoryName;
+                bar.SumLevel = systemPart.SumLevel;
+                bar.FunctionGroup = systemPart.FunctionGroup;
+                bar.DeliveryMethod = systemPart.DeliveryMethod;
+                list.Add(bar);
+            }
             return list;
         }
 
@@ -933,7 +962,10 @@ namespace Configurator.Business
         public bool BuildIn(EngineeringElement element)
         {
             if (!CheckBuildIn(element)) return false;
-            if (!CheckBuildInPosition(element, GetBuildInPosition(element))) return false;
+            int position = GetBuildInPosition(element);
+            if (!CheckBuildInPosition(element, position)) return false;
+            // The new element takes the place its parent found for it.
+            element.Position = position;
             bool added;
             if (element is EngineeringComponent)
             {

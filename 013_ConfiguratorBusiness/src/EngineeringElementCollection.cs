@@ -160,7 +160,7 @@ namespace Configurator.Business
 		{
 			if(Count == 0) return;
 			
-			if(this[0] is EngineeringSection && !(owner is EngineeringDistributionBoard)) {
+			if(this[0] is EngineeringSection && !(owner is EngineeringDistributionBoard) && (this[0] as EngineeringSection).OwnerDistributionBoard != null) {
 				(this[0] as EngineeringSection).DistributionBoard.Sections.UpdatePositions();
 				return;
 			}

@@ -1177,7 +1177,11 @@ namespace Configurator.Business
         /// </summary>
         public static License Validate(Type type)
         {
-            return System.ComponentModel.LicenseManager.Validate(type, null);
+            // Mono's LicenseException(type, null) fails on the null instance, so the refusal is made here.
+            License license;
+            if (!System.ComponentModel.LicenseManager.IsValid(type, null, out license))
+                throw new LicenseException(type, null, string.Format("A valid license cannot be granted for the type {0}.", type));
+            return license;
         }
 
         public static License Validate(Type type, object instance)

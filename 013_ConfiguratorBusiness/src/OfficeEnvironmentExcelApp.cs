@@ -931,15 +931,15 @@ namespace Configurator.Business
         /// </summary>
         public void ExcelDispose()
         {
-            if (excelWorksheet != null)
+            if (excelWorksheet != null && Marshal.IsComObject(excelWorksheet))
                 Marshal.ReleaseComObject(excelWorksheet);
             ExcelApplication.Workbooks.Close();
-            if (excelWorkbook != null)
+            if (excelWorkbook != null && Marshal.IsComObject(excelWorkbook))
                 Marshal.ReleaseComObject(excelWorkbook);
             // Quit is called after all workbooks are closed, so Excel shuts down without waiting
             // on open documents.
             ExcelApplication.Quit();
-            if (excelApplication != null)
+            if (excelApplication != null && Marshal.IsComObject(excelApplication))
                 Marshal.ReleaseComObject(excelApplication);
             excelWorksheet = null;
             excelWorkbook = null;

@@ -1,0 +1,115 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using Xunit;
+
+namespace Configurator.Business.Tests
+{
+    /// <summary>
+    /// The exports of a switchboard of the shipped system: SAP ASCII, PPS, Excel through GemBox and through
+    /// Excel, and DXF of a picture.
+    /// </summary>
+    public class ExportTests : IDisposable
+    {
+        private readonly string folder;
+        private readonly EngineeringProject project;
+
+        public ExportTests()
+        {
+            EngineeringSystem system = SystemSetup.Load();
+            folder = TestSetup.NewFolder();
+            project = EngineeringFactory.CreateProject("Export", folder, null);
+            project.SystemName = SystemSetup.SystemName;
+            // The project's material list holds two of the parts.
+            AddMaterial("PR-EN-800-2200-600", "4711", 1200m);
+            AddMaterial("PR-CB-IZM2-1600-3", "4712", 3400m);
+            project.DistributionBoards.Add((EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, SystemSetup.SystemName, (SystemTemplate)system.TemplateList[0]));
+        }
+
+        private void AddMaterial(string typeReference, string identReference, decimal listPrice)
+        {
+            MatClass.Material.Material material = new MatClass.Material.Material(project.Session);
+            material.TypeReference = typeReference;
+            material.IdentReference = identReference;
+            material.ListPrice = listPrice;
+            project.Materials.Add(material);
+            material.Save();
+        }
+
+        public void Dispose()
+        {
+            project.Session.Disconnect();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void SapAsciiAndPpsFiles()
+        {
+            string sap = Path.Combine(folder, "board.txt");
+            Assert.True(ExportManager.ExportSAPASCII(project, sap));
+            string[] lines = File.ReadAllLines(sap);
+            Assert.StartsWith("C;" + DateTime.Today.ToString("yyyyMMdd") + ";6708;", lines[0]);
+            Assert.StartsWith("D;", lines[1]);
+            Assert.Contains("Distribution board", lines[1]);
+            // Only parts with a material are listed: the enclosure of each section and the breaker.
+            Assert.Equal(4, Array.FindAll(lines, l => l.StartsWith("P;")).Length);
+            Assert.Contains(lines, l => l.StartsWith("P;") && l.Contains("4711S") && l.Contains("PR-EN-800-2200-600"));
+            Assert.False(ExportManager.ExportSAPASCII(null, sap));
+
+            CartStructure cart = new CartStructure();
+            cart.ListType = CartStructureListType.AddUp;
+            cart.CreateStructure(project);
+            ExportPPS pps = new ExportPPS();
+            pps.Filename = Path.Combine(folder, "board.pps");
+            pps.CreateItems(cart);
+            Assert.True(pps.Save());
+            string text = File.ReadAllText(pps.Filename);
+            Assert.Contains(";3;PR-EN-800-2200-600;", text);
+            Assert.Contains(";1;PR-CB-IZM2-1600-3;", text);
+        }
+
+        [Fact]
+        public void ExcelSheetsThroughGemBoxAndExcel()
+        {
+            OfficeEnvironment gembox = new OfficeEnvironment();
+            gembox.DocumentName = "Board 1.2";
+            gembox.CreateWorksheet("Parts");
+            gembox.SetStringValue(0, 0, "PR-EN-800-2200-600");
+            gembox.SetCurrencyValue(0, 1, 12.5m);
+            // The text marker of the Excel idiom stays in the GemBox cell.
+            Assert.Equal("`PR-EN-800-2200-600", OfficeEnvironment.GetValue(gembox.ExcelWorksheet, 0, 0));
+            Assert.Equal(12.5, Convert.ToDouble(OfficeEnvironment.GetValue(gembox.ExcelWorksheet, 0, 1)));
+
+            OfficeEnvironmentExcelApp excel = new OfficeEnvironmentExcelApp();
+            excel.DocumentName = "Board";
+            excel.CreateWorksheet("Parts");
+            OfficeEnvironmentExcelApp.SetValue(excel.ExcelWorksheet, 1, 1, "PR-CB-IZM2-1600-3");
+            excel.SetWeightValue(1, 2, 5.5f);
+            string file = excel.ExcelDocumentSave(Path.Combine(folder, "board.xls"));
+            Assert.Equal(Path.Combine(folder, "board.xls"), file);
+            Assert.True(new FileInfo(file).Length > 0);
+            Assert.Equal("PR-CB-IZM2-1600-3", Convert.ToString(OfficeEnvironmentExcelApp.GetValue(excel.ExcelWorksheet, 1, 1)));
+            Assert.Equal(5.5, Convert.ToDouble(OfficeEnvironmentExcelApp.GetValue(excel.ExcelWorksheet, 1, 2)));
+            excel.Close();
+        }
+
+        [Fact]
+        public void DxfOfAPicture()
+        {
+            Belvefen.Drawing.Picture picture = new Belvefen.Drawing.Picture();
+            foreach (Belvefen.Drawing.Rectangle section in new[] { new Belvefen.Drawing.Rectangle(0, 0, 800, 2200), new Belvefen.Drawing.Rectangle(800, 0, 600, 2200) })
+            {
+                section.DrawAction = Belvefen.Drawing.ShapeDrawAction.Stroking;
+                picture.Elements.Add(section);
+            }
+            string dxf = Path.Combine(folder, "board.dxf");
+            ExportDXFServices.Export(picture, dxf);
+            string text = File.ReadAllText(dxf);
+            Assert.Contains("LABEL-TEXT", text);
+            Assert.Equal(2, text.Split(new[] { "LWPOLYLINE" }, StringSplitOptions.None).Length - 1);
+            // No picture, no file.
+            ExportDXFServices.Export(null, Path.Combine(folder, "none.dxf"));
+            Assert.False(File.Exists(Path.Combine(folder, "none.dxf")));
+        }
+    }
+}
