@@ -2,33 +2,18 @@ using System.ComponentModel;
 
 namespace Configurator.Business
 {
+    /// <summary>
+    /// The cell position of 006 (MitaTo.ImportServices), behind this part's licence check.
+    /// </summary>
     [LicenseProvider(typeof(RichLicenseProvider))]
-    public class ExcelPosition
+    public class ExcelPosition : MitaTo.ImportServices.ExcelPosition
     {
-        private int row;
-        private int column;
-
         /// <summary>
         /// No range check; the code does not show whether row and column start at 0 or at 1.
         /// </summary>
-        public ExcelPosition(int row, int column)
+        public ExcelPosition(int row, int column) : base(row, column)
         {
             LicenseManager.Validate(typeof(ExcelPosition));
-            this.row = row;
-            this.column = column;
         }
-
-        public int Row
-        {
-            get { return row; }
-            set { row = value; }
-        }
-
-        public int Column
-        {
-            get { return column; }
-            set { column = value; }
-        }
-
     }
 }

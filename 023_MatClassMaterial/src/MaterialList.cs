@@ -46,6 +46,7 @@ namespace MatClass.Material {
 		private static Dictionary<string, string>                    featureCaptions;
 
 		private        bool                                          supplierSpecificPricesAsStandardPrices;
+		private        bool                                          isMapped;
 		private        bool                                          discountedListPriceAsNetPrice;
 
 		private        MaterialSupplier                              selectedSupplier;
@@ -129,6 +130,8 @@ namespace MatClass.Material {
 
 		public bool SupplierSpecificPricesAsStandardPrices { get { return supplierSpecificPricesAsStandardPrices; } set { supplierSpecificPricesAsStandardPrices = value; } }
 		public bool DiscountedListPriceAsNetPrice          { get { return discountedListPriceAsNetPrice; }          set { discountedListPriceAsNetPrice = value; } }
+		/// <summary>A list that maps another one; the configurator takes the first list that is not as a project's main list.</summary>
+		public bool IsMapped                               { get { return isMapped; }                               set { isMapped = value; } }
 
 		public void SetSupplierSpecificPricesAsStandardPrices(bool asStandardPrices) {
 			if (SupplierSpecificPricesAsStandardPrices == asStandardPrices) {return;}

@@ -24,6 +24,7 @@ namespace Configurator.Business.Tests
                 Assert.Equal(Path.Combine(folder, "Board 1.amp"), project.Filename);
                 project.Name = "Board 1";
                 project.Description = "Test board";
+                int mainListOid = project.Materials.Oid;
                 project.Save();
                 project.Session.Disconnect();
 
@@ -33,6 +34,8 @@ namespace Configurator.Business.Tests
                 Assert.Equal(project.Filename, opened.Filename);
                 Assert.NotNull(opened.FVProps);
                 Assert.NotNull(opened.FVProps.Section_pa);
+                // The project's main material list is found again, not made anew.
+                Assert.Equal(mainListOid, opened.Materials.Oid);
             }
             finally
             {
