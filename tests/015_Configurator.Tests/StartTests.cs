@@ -66,7 +66,7 @@ namespace Configurator.Tests
             MainForm window = null;
             try
             {
-                window = Program.Start();
+                window = Started.MainWindow();
                 window.Show();
                 EngineeringSystem system = EngineeringSystemsManager.GetSystem("privaRen");
                 Assert.NotNull(system);

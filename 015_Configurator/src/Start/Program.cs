@@ -46,6 +46,9 @@ namespace Configurator
 
             SettingsManager.CreateSettings();
 
+            // The business texts are read from Configurator.Business's own Translator resources.
+            if (Translator.MainAssembly == null)
+                Translator.MainAssembly = typeof(Translator).Assembly;
             string culture = SettingsManager.ActiveSettings.Culture;
             if (!string.IsNullOrEmpty(culture))
                 Translator.CurrentCulture = Translator.SetCulture(culture);

@@ -259,7 +259,7 @@ namespace Configurator.Preview
 
 		public virtual void ShowDrag(Graphics gr, FrontViewState vs, float x, float y)
 		{
-			if (e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.eyxo08WII(0))
+			if (!e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.eyxo08WII(0))
 				return;
 			// show rectagle for drag and drop
 

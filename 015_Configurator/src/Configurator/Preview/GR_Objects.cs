@@ -119,7 +119,7 @@ namespace Configurator.Preview
 	    }
 		public override void Show(Graphics gr, FrontViewState vs, bool highlight)
 		{
-			if (e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.eyxo08WII(8))
+			if (!e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.eyxo08WII(8))
 				return;
 
 			Draw d = new Draw(gr, vs);
@@ -227,7 +227,7 @@ namespace Configurator.Preview
 		}
 		protected override void Show(Graphics gr, FrontViewState vs, float x, float y, bool highlight)
 		{
-			if (e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.eyxo08WII(20))
+			if (!e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.eyxo08WII(20))
 				return;
 			
 			RectangleF rd;

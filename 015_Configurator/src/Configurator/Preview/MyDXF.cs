@@ -11,8 +11,8 @@ namespace Configurator.Preview
 	/// <summary>
 	/// Writes the front view as DXF text (entities in millimetres, y pointing up), with the same
 	/// drawing calls as MyPDF. Texts are written UTF-7 encoded between &lt;starttxt&gt; and
-	/// &lt;endtxt&gt; and the text style is "bigfont"; PreviewForm.DXF_Postprocess turns both into
-	/// plain DXF after Save.
+	/// &lt;endtxt&gt; and the font of the text style is "bigfont"; PreviewForm.DXF_Postprocess turns both
+	/// into plain DXF after Save (it replaces the first "bigfont" only, so the name stands once).
 	/// </summary>
 	public class MyDXF
 	{
@@ -138,7 +138,7 @@ namespace Configurator.Preview
 			Code(40, height);
 			Code(1, "<starttxt>" + Encoding.ASCII.GetString(Encoding.UTF7.GetBytes(text ?? "")) + "<endtxt>");
 			Code(50, rotation);
-			Code(7, "bigfont");
+			Code(7, "STANDARD");
 		}
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace Configurator.Preview
 		{
 			StringBuilder dxf = new StringBuilder();
 			dxf.Append("0\r\nSECTION\r\n2\r\nTABLES\r\n0\r\nTABLE\r\n2\r\nSTYLE\r\n70\r\n1\r\n");
-			dxf.Append("0\r\nSTYLE\r\n2\r\nbigfont\r\n70\r\n0\r\n40\r\n0\r\n41\r\n1\r\n50\r\n0\r\n71\r\n0\r\n42\r\n2.5\r\n3\r\nbigfont\r\n4\r\n\r\n");
+			dxf.Append("0\r\nSTYLE\r\n2\r\nSTANDARD\r\n70\r\n0\r\n40\r\n0\r\n41\r\n1\r\n50\r\n0\r\n71\r\n0\r\n42\r\n2.5\r\n3\r\nbigfont\r\n4\r\n\r\n");
 			dxf.Append("0\r\nENDTAB\r\n0\r\nENDSEC\r\n");
 			dxf.Append("0\r\nSECTION\r\n2\r\nENTITIES\r\n");
 			dxf.Append(_entities.ToString());

@@ -41,8 +41,8 @@ namespace Configurator.Preview
 			// A new document holds exactly one page, so every drawing call in this class lands on
 			// that single landscape A4 page.
 			_Page = _PDF.AddPage();
-			_Page.Orientation = PageOrientation.Landscape;
 			_Page.Size = PageSize.A4;
+			_Page.Orientation = PageOrientation.Landscape;
 			// All output goes through this one XGraphics, so every drawing call must come before
 			// Save.
 			_Graphics = XGraphics.FromPdfPage(_Page);

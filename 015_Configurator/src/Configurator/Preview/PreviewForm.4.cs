@@ -150,7 +150,7 @@ namespace Configurator.Preview
             if (proj == null || highlighted_graph == null)
                 return false;
             GR_Project project = (GR_Project)proj.Gro;
-            GR_Object target = project.GetGraphOnPoint(vs, highlighted_graph.GetType(), x, y);
+            GR_Object target = project.GetGraphOnPoint(vs, highlighted_graph.xobj.GetType(), x, y);
             if (target != null && target != highlighted_graph &&
                 highlighted_graph.InsertGraphPossibleToPos(target, highlighted_graph.is_distance))
                 highlighted_drag_graph = target;
@@ -425,7 +425,7 @@ namespace Configurator.Preview
             {
                 GR_Project project = (GR_Project)proj.Gro;
                 GR_Object g = null;
-                Type[] types = { typeof(GR_Module), typeof(GR_Busbar), typeof(GR_Section), typeof(GR_DistributionBoard) };
+                Type[] types = { typeof(EngineeringModule), typeof(EngineeringMainBusbar), typeof(EngineeringSection), typeof(EngineeringDistributionBoard) };
                 foreach (Type t in types)
                 {
                     g = project.GetGraphOnPoint(vs, t, mx, my);

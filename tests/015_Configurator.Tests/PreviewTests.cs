@@ -1,0 +1,290 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Configurator.Business;
+using Configurator.Preview;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.IO;
+using Xunit;
+
+namespace Configurator.Tests
+{
+    /// <summary>
+    /// The front view (PreviewForm) on a project of the shipped system: a board with a main busbar,
+    /// a power section holding a module, and an outgoing section.
+    /// </summary>
+    public class PreviewTests : IDisposable
+    {
+        readonly string systemFile;
+        readonly string folder = Path.Combine(Path.GetTempPath(), "c015-" + Path.GetRandomFileName());
+        readonly MainForm window;
+        readonly EngineeringProject project;
+        readonly PreviewForm preview;
+        readonly ScrollableControl panel;
+
+        public PreviewTests()
+        {
+            System.ComponentModel.LicenseManager.CurrentContext = new DesigntimeLicenseContext();
+            Configurator.Business.LicenseManager.Instance.CompanyName = "test";
+            Configurator.Business.LicenseManager.Instance.DefaultPathNameList["test"] = "Configurator";
+            systemFile = Path.Combine(ConfiguratorDatabase.DefaultSystemsLocation, "Dallatia.privaRen.SystemDescription.dll");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dallatia.privaRen.SystemDescription.dll"), systemFile, true);
+            Directory.CreateDirectory(folder);
+
+            window = Started.MainWindow();
+            window.Show();
+            EngineeringSystem system = EngineeringSystemsManager.GetSystem("privaRen");
+            project = window.NewProject(system, "Board " + Path.GetFileName(folder), folder);
+            EngineeringElement board = window.AddUnit(system.Units["DistributionBoard"]);
+            window.AddUnit(system.Units["MainBusbar"]);
+            window.SelectedElement = board;
+            window.AddUnit(system.Units["PowerSection"]);
+            window.AddUnit(system.Units["PowerModule"]);
+            window.SelectedElement = board;
+            window.AddUnit(system.Units["XFSection"]);
+
+            preview = new PreviewForm();
+            preview.Project = project;
+            preview.Show();
+            Application.DoEvents();
+            panel = Get<ScrollableControl>(preview, "panel2");
+        }
+
+        public void Dispose()
+        {
+            System.ComponentModel.LicenseManager.CurrentContext = new DesigntimeLicenseContext();
+            preview.Dispose();
+            project.Session.Disconnect();
+            window.Dispose();
+            File.Delete(systemFile);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void FrontViewPaintsAGraphForEachElementAndEachSectionInItsBounds()
+        {
+            Bitmap view = Render();
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            EngineeringDistributionBoard board = (EngineeringDistributionBoard)project.DistributionBoards[0];
+            Assert.IsType<GR_Project>(project.Gro);
+            Assert.IsType<GR_DistributionBoard>(board.Gro);
+            Assert.All(board.MainBusbars.Cast<EngineeringElement>(), b => Assert.IsType<GR_Busbar>(b.Gro));
+            Assert.Equal(2, board.AllSections.Count);
+            float left = -1;
+            foreach (EngineeringSection section in board.AllSections)
+            {
+                GR_Section graph = Assert.IsType<GR_Section>(section.Gro);
+                Assert.True(graph.start_x > left);
+                left = graph.start_x;
+                Assert.All(section.Modules.Cast<EngineeringElement>(), m => Assert.IsType<GR_Module>(m.Gro));
+                Assert.True(Inked(view, vs, new RectangleF(graph.start_x, graph.start_y, graph.width * vs.scale, graph.hight * vs.scale)) > 0);
+            }
+        }
+
+        [Fact]
+        public void ExportsWriteTheSectionsToPdfDxfAndExcel()
+        {
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            Graphics graphics = Get<DBGraphics>(preview, "memGraphics").gr;
+            float w = 0, h = 0;
+
+            // What ExportToPDF and ExportToDXF do once their save dialog is answered.
+            string pdf = Path.Combine(folder, "view.pdf");
+            vs.PDF = new MyPDF(vs, pdf);
+            vs.point_zero = panel.AutoScrollPosition;
+            ((GR_Project)project.Gro).Paint(graphics, vs, ref w, ref h);
+            vs.PDF.Save();
+            vs.PDF = null;
+            string dxf = Path.Combine(folder, "view.dxf");
+            vs.DXF = new MyDXF(vs, dxf);
+            w = h = 0;
+            ((GR_Project)project.Gro).Paint(graphics, vs, ref w, ref h);
+            vs.DXF.Save();
+            vs.DXF = null;
+            preview.DXF_Postprocess(dxf);
+
+            string shown;
+            using (PdfDocument document = PdfReader.Open(pdf, PdfDocumentOpenMode.ReadOnly))
+            {
+                Assert.Equal(1, document.PageCount);
+                Assert.True(document.Pages[0].Width > document.Pages[0].Height);
+                shown = Strings(ContentReader.ReadContent(document.Pages[0]));
+            }
+            // DXF_Postprocess has decoded the texts and dropped their markers; each text line is an
+            // entity with its string under group code 1 (the file is code/value line pairs).
+            string[] lines = File.ReadAllLines(dxf);
+            Assert.DoesNotContain(lines, l => l.Contains("<starttxt>") || l.Contains("bigfont"));
+            shown += "|" + string.Join(" ", Enumerable.Range(0, lines.Length / 2).Where(i => lines[2 * i] == "1").Select(i => lines[2 * i + 1]));
+
+            string xlsx = Path.Combine(preview.ApplicationTempPath, project.Name + ".xlsx");
+            Call(preview, "eD4oVsThuu");
+            using (FileStream stream = File.OpenRead(xlsx))
+            {
+                ISheet sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                shown += "|" + string.Join(" ", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                    .SelectMany(r => r.Cells).Select(c => c.ToString()));
+            }
+            File.Delete(xlsx);
+
+            string[] parts = shown.Split('|');
+            foreach (string name in new[] { "Power section", "Outgoing section" })
+                Assert.All(parts, part => Assert.Contains(name, part));
+        }
+
+        [Fact]
+        public void ARectangleInsertedOnASectionIsDrawnAndSavedWithTheProject()
+        {
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            Bitmap before = Render();
+            EngineeringSection section = (EngineeringSection)((EngineeringDistributionBoard)project.DistributionBoards[0]).AllSections[1];
+            GR_Section graph = (GR_Section)section.Gro;
+            RectangleF rect = new RectangleF(graph.start_x + 20, graph.start_y + 30, 15, 10);
+            RectangleF topEdge = new RectangleF(rect.X + 3, rect.Y - 0.5f, rect.Width - 6, 1);
+            Assert.Equal(0, Inked(before, vs, topEdge));
+
+            // The front view draws the layers -1 and 1 (below and above the element); new
+            // primitives take the project's current attributes, set as the attributes dialog does.
+            project.FVProps.Current_pa.layer = 1;
+            Mouse("OnMouseDown", MouseButtons.Left, vs, rect.X, rect.Y);
+            Mouse("OnMouseUp", MouseButtons.Left, vs, rect.X, rect.Y);
+            Assert.Same(section, preview.FocusedElement);
+            ContextMenu menu = Get<ContextMenu>(preview, "context_menu");
+            menu.MenuItems.Clear();
+            Call(preview, "InitImageContextMenu");
+            menu.MenuItems[0].MenuItems[2].PerformClick();
+            Mouse("OnMouseMove", MouseButtons.None, vs, rect.Right, rect.Bottom);
+            Mouse("OnMouseDown", MouseButtons.Left, vs, rect.Right, rect.Bottom);
+            // A click beside it leaves the new rectangle unselected: the section's graph draws it.
+            Mouse("OnMouseDown", MouseButtons.Left, vs, rect.X, rect.Bottom + 20);
+            Assert.Null(vs.highlighted_prim);
+
+            Assert.True(Inked(Render(), vs, topEdge) > 0);
+            EngineeringProject reopened = ConfiguratorDatabase.GetProject(project.Filename);
+            try
+            {
+                EngineeringElement owner = reopened.Session.GetObjectByKey<EngineeringSection>(section.Oid);
+                Prim_Rect saved = Assert.IsType<Prim_Rect>(Assert.Single(owner.Prims.Cast<Prim>()));
+                Assert.Equal(15, saved.size.Width, 0);
+                Assert.Equal(10, saved.size.Height, 0);
+            }
+            finally
+            {
+                reopened.Session.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void AtRunTimeTheExportsStopAtTheLicence()
+        {
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            System.ComponentModel.LicenseManager.CurrentContext = null;
+            Assert.False(ShowsADialog(preview.ExportToPDF));
+            Assert.False(ShowsADialog(preview.ExportToDXF));
+            Assert.False(ShowsADialog(() => Call(preview, "ExportSelectedViewsToExcel")));
+            Assert.Throws<LicenseException>(() => new MyPDF(vs, Path.Combine(folder, "view.pdf")));
+        }
+
+        /// <summary>The strings that a page's content shows, one after another.</summary>
+        static string Strings(CObject content)
+        {
+            if (content is CString)
+                return ((CString)content).Value + " ";
+            if (content is COperator)
+                return Strings(((COperator)content).Operands);
+            CSequence sequence = content as CSequence;
+            return sequence == null ? "" : string.Concat(sequence.Select(Strings));
+        }
+
+        Bitmap Render()
+        {
+            Bitmap view = new Bitmap(panel.ClientSize.Width, panel.ClientSize.Height);
+            panel.DrawToBitmap(view, new Rectangle(Point.Empty, view.Size));
+            return view;
+        }
+
+        /// <summary>The pixels of the view that are not white inside a rectangle given in drawing millimetres.</summary>
+        static int Inked(Bitmap view, FrontViewState vs, RectangleF mm)
+        {
+            float f = vs.pix_per_mm * vs.page_scale * vs.zoom_factor;
+            int count = 0;
+            for (int x = Math.Max(0, (int)(mm.Left * f)); x <= Math.Min(view.Width - 1, (int)(mm.Right * f)); x++)
+                for (int y = Math.Max(0, (int)(mm.Top * f)); y <= Math.Min(view.Height - 1, (int)(mm.Bottom * f)); y++)
+                    if (view.GetPixel(x, y).ToArgb() != Color.White.ToArgb())
+                        count++;
+            return count;
+        }
+
+        void Mouse(string handler, MouseButtons button, FrontViewState vs, float x, float y)
+        {
+            float f = vs.pix_per_mm * vs.page_scale * vs.zoom_factor;
+            Call(panel, handler, new MouseEventArgs(button, 1, (int)Math.Round(x * f), (int)Math.Round(y * f), 0));
+        }
+
+        /// <summary>Runs the action; any modal window it opens is cancelled and reported.</summary>
+        static bool ShowsADialog(System.Action action)
+        {
+            bool shown = false;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 500;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        shown = true;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        static void Call(object target, string method, params object[] arguments)
+        {
+            MethodInfo info = null;
+            for (Type type = target.GetType(); info == null; type = type.BaseType)
+                info = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            try
+            {
+                info.Invoke(target, arguments);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The program starts once a process: the systems load once, so later tests get a new main
+    /// window of the started program.
+    /// </summary>
+    static class Started
+    {
+        static bool started;
+
+        public static MainForm MainWindow()
+        {
+            if (started)
+                return new MainForm();
+            started = true;
+            return Program.Start();
+        }
+    }
+}
