@@ -43,7 +43,8 @@ namespace Configurator.Business
             _font = SystemFonts.DefaultFont;
             _align = Text_Align.al_left_bottom;
             _text_dir = Text_Dir.td_horizontal;
-            _layer = 0;
+            // The front view draws the graphic layers -1 (under the element) and 1 (over it).
+            _layer = 1;
         }
 
         public Color color { get { return _color; } set { _color = value; } }

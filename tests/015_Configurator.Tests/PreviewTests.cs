@@ -151,9 +151,6 @@ namespace Configurator.Tests
             RectangleF topEdge = new RectangleF(rect.X + 3, rect.Y - 0.5f, rect.Width - 6, 1);
             Assert.Equal(0, Inked(before, vs, topEdge));
 
-            // The front view draws the layers -1 and 1 (below and above the element); new
-            // primitives take the project's current attributes, set as the attributes dialog does.
-            project.FVProps.Current_pa.layer = 1;
             Mouse("OnMouseDown", MouseButtons.Left, vs, rect.X, rect.Y);
             Mouse("OnMouseUp", MouseButtons.Left, vs, rect.X, rect.Y);
             Assert.Same(section, preview.FocusedElement);
