@@ -111,7 +111,7 @@ namespace Configurator.Business
 		/// <summary>
 		/// Every popped ancestor becomes a "Children" node that wraps the next one, with only its
 		/// own common data. The last popped node, the copied element, is written as a full
-		/// "Element" with its subtree and graphics.
+		/// "Children" node with its subtree and graphics.
 		/// </summary>
 		static private void CreateVisitXMLDescription(XmlTextWriter aWriter, Stack stack)
 		{
@@ -145,7 +145,7 @@ namespace Configurator.Business
 
 		static private void CreateHeaderXMLDescription(XmlTextWriter aWriter, EngineeringElement element)
 		{
-			if (Core.License.DoIntervalChecking(1000)) return;
+			if (!Core.License.DoIntervalChecking(1000)) return;
 
 			aWriter.WriteStartDocument();
 
@@ -229,7 +229,7 @@ namespace Configurator.Business
 			if (element == null) return;
 
 			// element
-			aWriter.WriteStartElement("Element", "");
+			aWriter.WriteStartElement("Children", "");
 			if (element == selectedElement) WriteAttribute(aWriter, "IsSelectedElement", true);
 
 			// common
@@ -303,7 +303,7 @@ namespace Configurator.Business
 
 		static private void CreateGraphicsXMLDescription(XmlTextWriter aWriter, EngineeringElement element)
 		{
-			if (Core.License.DoIntervalChecking(1012)) return;
+			if (!Core.License.DoIntervalChecking(1012)) return;
 
 			XmlDocument doc = new XmlDocument();
 
@@ -383,7 +383,7 @@ namespace Configurator.Business
 
 		static private void CreatePartsXMLDescription(XmlTextWriter aWriter, EngineeringElement element)
 		{
-			if (Core.License.DoIntervalChecking(1020)) return;
+			if (!Core.License.DoIntervalChecking(1020)) return;
 
 			element.UpdateParts();
 
@@ -618,7 +618,7 @@ namespace Configurator.Business
 
 		static private void AddEngineering(EngineeringElement element, XmlNode xmlNode)
 		{
-			if (Core.License.DoIntervalChecking(1032)) return;
+			if (!Core.License.DoIntervalChecking(1032)) return;
 
 			// common attributes
 
@@ -699,7 +699,7 @@ namespace Configurator.Business
 
 		static private void AddUserPart(EngineeringElement element, XmlNode xmlNode)
 		{
-			if (Core.License.DoIntervalChecking(1036)) return;
+			if (!Core.License.DoIntervalChecking(1036)) return;
 
 			if (element == null || xmlNode == null) return;
 

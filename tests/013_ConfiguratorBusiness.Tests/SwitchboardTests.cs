@@ -100,6 +100,25 @@ namespace Configurator.Business.Tests
         }
 
         [Fact]
+        public void ASectionCopiedToTheClipboardIsPastedOnTheBusbar()
+        {
+            ClipboardManager.CopyToClipboard(Section(2));
+            Assert.True(ClipboardManager.PasteFromClipboard(busbar));
+            Assert.Equal(4, busbar.Sections.Count);
+            // The copy keeps the copied name and brings its module along.
+            Assert.NotSame(Section(2), Section(3));
+            Assert.Equal(Section(2).Name, Section(3).Name);
+            Assert.Equal("XFEmptyModule", ((EngineeringModule)Section(3).Modules[0]).SystemUnitName);
+
+            // A copied module is pasted into a section that has room.
+            EngineeringModule module = (EngineeringModule)Section(3).Modules[0];
+            Assert.True(ElementManager.MoveAfter(module, (EngineeringModule)Section(1).Modules[0]));
+            ClipboardManager.CopyToClipboard(module);
+            Assert.True(ClipboardManager.PasteFromClipboard(Section(3)));
+            Assert.Equal(1, Section(3).Modules.Count);
+        }
+
+        [Fact]
         public void AModuleMovesIntoAnotherSection()
         {
             EngineeringModule reserve = (EngineeringModule)Section(2).Modules[0];
