@@ -69,6 +69,16 @@ namespace Configurator.Business.Tests
         }
 
         [Fact]
+        public void ConfiguratorXmlOfTheProject()
+        {
+            string file = Path.Combine(folder, "board.xml");
+            Assert.True(ExportManager.ExportConfiguratorXML(project, file));
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.Load(file);
+            Assert.Equal(3, document.SelectNodes("//Children[@TypeName='PowerSection' or @TypeName='XFSection']").Count);
+        }
+
+        [Fact]
         public void ExcelSheetsThroughGemBoxAndExcel()
         {
             OfficeEnvironment gembox = new OfficeEnvironment();
