@@ -78,6 +78,21 @@ namespace Configurator.Tests
                 EngineeringElement board = window.AddUnit(system.Units["DistributionBoard"]);
                 Assert.Contains(board, project.DistributionBoards);
                 Assert.Same(board, window.SelectedElement);
+
+                // Cutting stock: the bar parts of a board built from the system's template reach the
+                // bar-cutting window.
+                project.DistributionBoards.Add((EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, system.Name, (SystemTemplate)system.TemplateList[0]));
+                foreach (System.Windows.Forms.ToolStripMenuItem menu in window.MainMenuStrip.Items)
+                    foreach (System.Windows.Forms.ToolStripItem item in menu.DropDownItems)
+                        if (item.Text == "Cutting stock...")
+                            item.PerformClick();
+                mitato.cuttingstocksolverui.CuttingStockSolverUi solver = null;
+                foreach (System.Windows.Forms.Form form in window.OwnedForms)
+                    if (form.Controls.Count > 0 && form.Controls[0] is mitato.cuttingstocksolverui.CuttingStockSolverUi)
+                        solver = (mitato.cuttingstocksolverui.CuttingStockSolverUi)form.Controls[0];
+                Assert.NotNull(solver);
+                Assert.NotEmpty(solver.PartList);
+                Assert.All(solver.PartList, part => Assert.True(part.Length > 0 && part.Quantity > 0));
                 project.Session.Disconnect();
             }
             finally
