@@ -180,6 +180,83 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void TheMouseMovesASectionBeforeAnotherAndTheKeysMoveAPrimitive()
+        {
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            Render();
+            EngineeringDistributionBoard board = (EngineeringDistributionBoard)project.DistributionBoards[0];
+            EngineeringSection first = (EngineeringSection)board.AllSections[0], second = (EngineeringSection)board.AllSections[1];
+            GR_Section from = (GR_Section)second.Gro, to = (GR_Section)first.Gro;
+            Mouse("OnMouseDown", MouseButtons.Left, vs, from.start_x + 20, from.start_y + 30);
+            Assert.Same(second, preview.FocusedElement);
+            // What a drag with the left button does but draw its outline (gdi32 XOR pens, which Mono lacks).
+            vs.work_mode = Work_Mode.Drag;
+            using (Graphics g = panel.CreateGraphics())
+                Call(preview, "MoveHighlightedGraphinGraphic", g, to.start_x + 20, to.start_y + 30);
+            Mouse("OnMouseUp", MouseButtons.Left, vs, to.start_x + 20, to.start_y + 30);
+            Assert.Equal(new[] { second, first }, board.AllSections.Cast<EngineeringSection>());
+            Reopened(board, b => Assert.Equal(new[] { second.Oid, first.Oid },
+                ((EngineeringDistributionBoard)b).AllSections.Cast<EngineeringSection>().Select(e => e.Oid)));
+
+            // A rectangle on the section, picked in graphic mode and moved by "Move", the arrow keys and
+            // Return: it is placed at the cursor, 1 mm into it and then 2 mm right and 1 mm down.
+            Render();
+            RectangleF rect = InsertRectangle(vs, second);
+            Render();
+            Mouse("OnMouseDown", MouseButtons.Left, vs, rect.X + 1, rect.Y + 1);
+            Assert.NotNull(vs.highlighted_prim);
+            Call(preview, "popm_move_Click", preview, EventArgs.Empty);
+            foreach (Keys key in new[] { Keys.Right, Keys.Right, Keys.Down, Keys.Return })
+                Call(panel, "OnKeyDown", new KeyEventArgs(key));
+            Reopened(second, owner =>
+            {
+                Prim saved = Assert.Single(owner.Prims.Cast<Prim>());
+                Assert.Equal(20 + 1 + 2 * vs.raster, saved.ref_point.X, 0);
+                Assert.Equal(30 + 1 + vs.raster, saved.ref_point.Y, 0);
+            });
+        }
+
+        [Fact]
+        public void ATextPrimitiveIsWrittenEditedAndDeleted()
+        {
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            Render();
+            EngineeringSection section = (EngineeringSection)((EngineeringDistributionBoard)project.DistributionBoards[0]).AllSections[1];
+            GR_Section graph = (GR_Section)section.Gro;
+            PointF at = new PointF(graph.start_x + 20, graph.start_y + 30);
+            Mouse("OnMouseDown", MouseButtons.Left, vs, at.X, at.Y);
+            Mouse("OnMouseUp", MouseButtons.Left, vs, at.X, at.Y);
+            ContextMenu menu = Get<ContextMenu>(preview, "context_menu");
+            menu.MenuItems.Clear();
+            Call(preview, "InitImageContextMenu");
+            Answer<TextEditor>(f => f.text = "Feeder A", () => menu.MenuItems[0].MenuItems[0].PerformClick());
+            Call(panel, "OnKeyDown", new KeyEventArgs(Keys.Return));
+
+            // Picked in graphic mode: its text through the text editor, its attributes through their dialog.
+            Render();
+            Mouse("OnMouseDown", MouseButtons.Left, vs, at.X + 0.5f, at.Y + 0.5f);
+            Assert.IsType<Prim_Text>(vs.highlighted_prim.xprim);
+            Answer<TextEditor>(f => f.text = "Feeder B", () => Call(preview, "pop_menu_write_Click", preview, EventArgs.Empty));
+            Answer<GUI_Graphic_Attrib>(f =>
+            {
+                Get<CheckBox>(f, "checkBox_Fill").Checked = true;
+                Get<ComboBox>(f, "comboBox_Allign").SelectedIndex = 4;
+            }, () => Call(preview, "pop_menu_attrib_Click", preview, EventArgs.Empty));
+            window.SaveProject(); // the edits are kept by the main window's File > Save
+            Reopened(section, owner =>
+            {
+                Prim_Text saved = Assert.IsType<Prim_Text>(Assert.Single(owner.Prims.Cast<Prim>()));
+                Assert.Equal("Feeder B", saved.text);
+                Assert.True(saved.pa.fill);
+                Assert.Equal(Text_Align.al_middle_middle, saved.pa.align);
+            });
+
+            Call(preview, "pop_menu_delete_Click", preview, EventArgs.Empty);
+            Assert.Empty(section.Prims);
+            Reopened(section, owner => Assert.Empty(owner.Prims));
+        }
+
+        [Fact]
         public void AtRunTimeTheExportsStopAtTheLicence()
         {
             FrontViewState vs = Get<FrontViewState>(preview, "vs");
@@ -199,6 +276,58 @@ namespace Configurator.Tests
                 return Strings(((COperator)content).Operands);
             CSequence sequence = content as CSequence;
             return sequence == null ? "" : string.Concat(sequence.Select(Strings));
+        }
+
+        /// <summary>Inserts a 15 x 10 rectangle on a section through its context menu, as the user draws it.</summary>
+        RectangleF InsertRectangle(FrontViewState vs, EngineeringSection section)
+        {
+            GR_Section graph = (GR_Section)section.Gro;
+            RectangleF rect = new RectangleF(graph.start_x + 20, graph.start_y + 30, 15, 10);
+            Mouse("OnMouseDown", MouseButtons.Left, vs, rect.X, rect.Y);
+            Mouse("OnMouseUp", MouseButtons.Left, vs, rect.X, rect.Y);
+            ContextMenu menu = Get<ContextMenu>(preview, "context_menu");
+            menu.MenuItems.Clear();
+            Call(preview, "InitImageContextMenu");
+            menu.MenuItems[0].MenuItems[2].PerformClick();
+            Mouse("OnMouseMove", MouseButtons.None, vs, rect.Right, rect.Bottom);
+            Mouse("OnMouseDown", MouseButtons.Left, vs, rect.Right, rect.Bottom);
+            return rect;
+        }
+
+        /// <summary>The element as the project file holds it, opened again.</summary>
+        void Reopened(EngineeringElement element, Action<EngineeringElement> check)
+        {
+            EngineeringProject reopened = ConfiguratorDatabase.GetProject(project.Filename);
+            try
+            {
+                check(reopened.Session.GetObjectByKey<EngineeringElement>(element.Oid));
+            }
+            finally
+            {
+                reopened.Session.Disconnect();
+            }
+        }
+
+        /// <summary>Runs the action; the modal dialog of type T it opens is filled and confirmed.</summary>
+        static void Answer<T>(Action<T> fill, System.Action action) where T : Form
+        {
+            bool answered = false;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 300;
+                timer.Tick += delegate
+                {
+                    foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Modal).ToList())
+                    {
+                        answered = true;
+                        fill(form);
+                        form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            Assert.True(answered);
         }
 
         Bitmap Render()

@@ -151,8 +151,7 @@ namespace Configurator.Preview
                 return false;
             GR_Project project = (GR_Project)proj.Gro;
             GR_Object target = project.GetGraphOnPoint(vs, highlighted_graph.xobj.GetType(), x, y);
-            if (target != null && target != highlighted_graph &&
-                highlighted_graph.InsertGraphPossibleToPos(target, highlighted_graph.is_distance))
+            if (target != null && target != highlighted_graph)
                 highlighted_drag_graph = target;
             else
                 highlighted_drag_graph = null;
