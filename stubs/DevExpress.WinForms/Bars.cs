@@ -234,6 +234,10 @@ namespace DevExpress.XtraBars
         protected override void OnBoundsChanged() { base.OnBoundsChanged(); Fit(); }
         protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Fit(); }
 
+        // Mono's host disposes its editor from the finalizer too, on the finalizer thread, where laying out the
+        // strip fails in GDI+ and ends the process; the editor goes with its form instead.
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+
         void Fit()
         {
             if (Control?.Parent != null) Control.Bounds = new Rectangle(Bounds.X, Bounds.Y + (Bounds.Height - Control.Height) / 2, Bounds.Width, Control.Height);
