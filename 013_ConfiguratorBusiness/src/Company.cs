@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
+using SupportType = MitaTo.TranslateServices.SupportType;
+using CompanyReplaceType = MitaTo.TranslateServices.CompanyReplaceType;
 namespace Configurator.Business
 {
 	/// <summary>

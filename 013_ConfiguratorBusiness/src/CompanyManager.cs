@@ -6,6 +6,8 @@ using System.ComponentModel;
 using DevExpress.Xpo;
 using Microsoft.Win32;
 
+using SupportType = MitaTo.TranslateServices.SupportType;
+using CompanyReplaceType = MitaTo.TranslateServices.CompanyReplaceType;
 namespace Configurator.Business
 {
 	/// <summary>

@@ -104,9 +104,5 @@ namespace Configurator.Business
 
     public enum NewsFeedType { SystemNewsFeed, CompanyNewsFeed }
 
-    public enum SupportType { None, Mail, Phone, FTP, HTTP, NewsUrl, Contact, Street, CountryZipCity }
-
-    public enum CompanyReplaceType { None, Description, Image }
-
     public enum LicenseUsageMode { Unspecified, NotInit, None, Demo, Test, Normal, NormalWithoutPrices }
 }

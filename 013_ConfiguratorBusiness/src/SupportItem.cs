@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 
+using SupportType = MitaTo.TranslateServices.SupportType;
+using CompanyReplaceType = MitaTo.TranslateServices.CompanyReplaceType;
 namespace Configurator.Business
 {
     public class SupportItem

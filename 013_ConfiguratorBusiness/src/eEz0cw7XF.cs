@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using MitaTo.LicenseManager;
 
+using SupportType = MitaTo.TranslateServices.SupportType;
+using CompanyReplaceType = MitaTo.TranslateServices.CompanyReplaceType;
 namespace Configurator.Business
 {
     public class EngineeringSystem

@@ -695,6 +695,10 @@ namespace MitaTo.TranslateServices
         Mail,
         Phone,
         FTP,
-        HTTP
+        HTTP,
+        NewsUrl,
+        Contact,
+        Street,
+        CountryZipCity
     }
 }

@@ -9,6 +9,8 @@ using System.Text;
 using System.Threading;
 using Xunit;
 
+using SupportType = MitaTo.TranslateServices.SupportType;
+using CompanyReplaceType = MitaTo.TranslateServices.CompanyReplaceType;
 namespace Configurator.Business.Tests
 {
     /// <summary>
