@@ -245,13 +245,6 @@ namespace Belvefen.Drawing
 
 		public bool ClipRectangleIsSet { get { return clipRectangleIsSet; } }
 
-		public void ResetClipRectangle()
-		{
-			clipRectangle = FRectangle.Empty;
-			clipRectangleIsSet = false;
-			Invalidate(ChangeType.Appearance);
-		}
-
 		public FRectangle ScrollableArea { get { return FRectangle.Empty; } }
 		public GraphicsUnit PageUnit { get { return GraphicsUnit.Pixel; } }
 		public float PageScale { get { return 1f; } }

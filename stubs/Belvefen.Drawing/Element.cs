@@ -305,7 +305,6 @@ namespace Belvefen.Drawing
 		public float Right { get { return Bounds.Right; } }
 		public float Bottom { get { return Bounds.Bottom; } }
 		public float CenterX { get { return Bounds.Center.X; } }
-		public float CenterY { get { return Bounds.Center.Y; } }
 
 		public Vector Center
 		{

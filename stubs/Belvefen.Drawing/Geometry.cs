@@ -120,7 +120,6 @@ namespace Belvefen.Drawing
 
 		public bool Contains(Vector p) { return p.X >= x && p.X <= x + w && p.Y >= y && p.Y <= y + h; }
 		public bool Contains(FRectangle r) { return r.x >= x && r.y >= y && r.Right <= Right && r.Bottom <= Bottom; }
-		public bool IntersectsWith(FRectangle r) { return r.x <= Right && r.Right >= x && r.y <= Bottom && r.Bottom >= y; }
 		public void Inflate(float dx, float dy) { x -= dx; y -= dy; w += 2 * dx; h += 2 * dy; }
 		public void Translate(Vector v) { x += v.X; y += v.Y; }
 
@@ -164,8 +163,6 @@ namespace Belvefen.Drawing
 		public float M12 { get { return m12; } }
 		public float M21 { get { return m21; } }
 		public float M22 { get { return m22d + 1; } }
-		public float DX { get { return dx; } }
-		public float DY { get { return dy; } }
 		public Vector Offset { get { return new Vector(dx, dy); } }
 		public bool IsIdentity { get { return this == Identity; } }
 

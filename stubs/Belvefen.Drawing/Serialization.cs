@@ -269,7 +269,6 @@ namespace Belvefen.Serialization
 		}
 
 		public void WriteString(string value) { WriteValue(value); }
-		public void WriteObject(object value) { WriteValue(value); }
 
 		internal void WriteValue(object o)
 		{
@@ -484,7 +483,6 @@ namespace Belvefen.Serialization
 		}
 
 		public string ReadString() { return ReadValue() as string; }
-		public object ReadObject() { return ReadValue(); }
 
 		/// <summary>A new instance of the type being restored (through its parameterless constructor when it has one).</summary>
 		public object CreateInstance()

@@ -474,8 +474,6 @@ namespace Belvefen.Drawing
 		protected Spline(Spline original) : base(original) { tension = original.tension; }
 		protected override Element CloneCore() { return new Spline(this); }
 
-		public float Tension { get { return tension; } set { tension = value; Invalidate(ChangeType.Geometry); } }
-
 		internal override GraphicsPath CreatePath()
 		{
 			GraphicsPath p = new GraphicsPath();

@@ -422,7 +422,6 @@ namespace Belvefen.Drawing.Styles
 		public FontStyle FontStyle { get { return fontStyle; } set { fontStyle = value; } }
 		public bool Bold { get { return (fontStyle & FontStyle.Bold) != 0; } }
 		public bool Italic { get { return (fontStyle & FontStyle.Italic) != 0; } }
-		public bool Underline { get { return (fontStyle & FontStyle.Underline) != 0; } }
 		public StringAlignment HorizontalAlignment { get { return horizontalAlignment; } set { horizontalAlignment = value; } }
 		public StringAlignment VerticalAlignment { get { return verticalAlignment; } set { verticalAlignment = value; } }
 		public Fill Fill { get { return fill; } set { fill = value; } }

@@ -416,35 +416,14 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>Context menu made from bar items; ShowPopup shows it as a context menu strip.</summary>
+    /// <summary>Context menu made from bar items.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
-        ContextMenuStrip menu;
-
-
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarManager Manager { get; set; }
         public string Name { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            if (menu == null)
-            {
-                menu = new ContextMenuStrip();
-                ImageList images = ImageCollection.ToImageList(Manager?.Images);
-                menu.ImageList = images;
-                LinkPersistInfo.AddAll(LinksPersistInfo, menu.Items, images, null, LinkPlace.Menu);
-            }
-            menu.Show(screenPoint);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) menu?.Dispose();
-            base.Dispose(disposing);
-        }
     }
 }

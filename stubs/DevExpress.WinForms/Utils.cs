@@ -62,7 +62,6 @@ namespace DevExpress.Utils
 
         internal Color GetBackColor(Color fallback) => Options.UseBackColor && !backColor.IsEmpty ? backColor : fallback;
         internal Color GetForeColor(Color fallback) => Options.UseForeColor && !foreColor.IsEmpty ? foreColor : fallback;
-        internal Color GetBorderColor(Color fallback) => Options.UseBorderColor && !borderColor.IsEmpty ? borderColor : fallback;
         internal Font GetFont(Font fallback) => Options.UseFont && font != null ? font : fallback;
 
         internal void ApplyTo(Control control)

@@ -24,9 +24,8 @@ namespace DevExpress.Xpo
     public sealed class DelayedAttribute : Attribute
     {
         public DelayedAttribute() { }
-        public DelayedAttribute(bool updateModifiedOnly) { UpdateModifiedOnly = updateModifiedOnly; }
+        public DelayedAttribute(bool updateModifiedOnly) { }
         public DelayedAttribute(string fieldName) { FieldName = fieldName; }
-        public bool UpdateModifiedOnly { get; private set; }
         public string FieldName { get; private set; }
     }
 
@@ -45,8 +44,7 @@ namespace DevExpress.Xpo
     [AttributeUsage(AttributeTargets.Property, Inherited = true)]
     public sealed class PersistentAliasAttribute : Attribute
     {
-        public PersistentAliasAttribute(string aliasExpression) { AliasExpression = aliasExpression; }
-        public string AliasExpression { get; private set; }
+        public PersistentAliasAttribute(string aliasExpression) { }
     }
 
     /// <summary>Stores the member, optionally under another column name.</summary>

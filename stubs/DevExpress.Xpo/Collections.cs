@@ -48,7 +48,6 @@ namespace DevExpress.Xpo
         }
 
         public Session Session { get { return session; } }
-        public Type ObjectType { get { return objectType; } }
         internal XPMemberInfo Member { get { return member; } }
         internal bool IsLoaded { get { return loaded; } }
 

@@ -103,12 +103,10 @@ namespace DevExpress.Data.Filtering
         {
             PropertyName = propertyName;
             Value = value;
-            OperatorType = type;
         }
 
         public string PropertyName { get; private set; }
         public object Value { get; private set; }
-        public BinaryOperatorType OperatorType { get; private set; }
 
         internal override bool Fit(Func<string, object> valueOf)
         {

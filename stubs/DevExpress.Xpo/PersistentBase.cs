@@ -201,12 +201,6 @@ namespace DevExpress.Xpo
             return result;
         }
 
-        internal void ForgetCollections()
-        {
-            if (collections != null)
-                foreach (XPBaseCollection c in collections.Values) c.Reload();
-        }
-
         /// <summary>Moves this object between the loaded collections of the old and new owner of a reference.</summary>
         internal void SyncReference(XPMemberInfo reference)
         {
@@ -239,20 +233,8 @@ namespace DevExpress.Xpo
         }
     }
 
-    public abstract class XPBaseObject : PersistentBase
-    {
-        protected XPBaseObject() { }
-        protected XPBaseObject(Session session) : base(session) { }
-    }
-
-    public abstract class XPCustomObject : XPBaseObject
-    {
-        protected XPCustomObject() { }
-        protected XPCustomObject(Session session) : base(session) { }
-    }
-
     /// <summary>Persistent object with an integer key Oid, given when it is first saved.</summary>
-    public abstract class XPObject : XPCustomObject
+    public abstract class XPObject : PersistentBase
     {
         public XPObject() { }
         public XPObject(Session session) : base(session) { }
