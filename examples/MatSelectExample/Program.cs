@@ -1,12 +1,14 @@
 using System;
 using System.IO;
+using MatSelect;
 using MatSelectBusinessServer;
 
 namespace MatSelectExample
 {
     /// <summary>
     /// Creates the MatSelect server objects (here the stand-in of stubs/MatSelectServer), subscribes to their
-    /// events through the wrapper's event interfaces, event providers and sink helpers, and opens a database.
+    /// events through the wrapper's event interfaces, event providers and sink helpers, and opens a database;
+    /// then does the same for a GUI form object through part 019's wrappers and clicks a custom menu item.
     /// </summary>
     internal static class Program
     {
@@ -35,6 +37,11 @@ namespace MatSelectExample
             Console.WriteLine("Open: {0}", database.Open());
             database.Close();
             File.Delete(file);
+
+            MatSelectServer.GUIForm form = new MatSelectServer.GUIForm();
+            IGUIFormEvents_Event formEvents = form;
+            formEvents.OnCustomMenuItemClick += (itemId, itemText) => Console.WriteLine("event OnCustomMenuItemClick: {0} {1}", itemId, itemText);
+            form.ClickCustomMenuItem(1, "Export");
         }
     }
 }

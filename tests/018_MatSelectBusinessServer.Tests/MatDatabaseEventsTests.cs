@@ -49,5 +49,17 @@ namespace MatSelectBusinessServer.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void AClickedCustomMenuItemReachesTheHandlerThroughPart019sFormEvents()
+        {
+            MatSelectServer.GUIForm form = new MatSelectServer.GUIForm();
+            var clicks = new List<string>();
+            ((MatSelect.IGUIFormEvents_Event)form).OnCustomMenuItemClick += (itemId, itemText) => clicks.Add(itemId + " " + itemText);
+
+            form.ClickCustomMenuItem(7, "Export");
+
+            Assert.Equal(new[] { "7 Export" }, clicks);
+        }
     }
 }
