@@ -189,11 +189,14 @@ namespace Configurator.Tests
             GR_Section from = (GR_Section)second.Gro, to = (GR_Section)first.Gro;
             Mouse("OnMouseDown", MouseButtons.Left, vs, from.start_x + 20, from.start_y + 30);
             Assert.Same(second, preview.FocusedElement);
-            // What a drag with the left button does but draw its outline (gdi32 XOR pens, which Mono lacks).
-            vs.work_mode = Work_Mode.Drag;
-            using (Graphics g = panel.CreateGraphics())
-                Call(preview, "MoveHighlightedGraphinGraphic", g, to.start_x + 20, to.start_y + 30);
+            // A drag over several points (its outline needs gdi32, which Mono lacks); a garbage collection
+            // and a save after it leave the program running.
+            foreach (float x in new[] { from.start_x + 15, to.start_x + 60, to.start_x + 20 })
+                Mouse("OnMouseMove", MouseButtons.Left, vs, x, to.start_y + 30);
             Mouse("OnMouseUp", MouseButtons.Left, vs, to.start_x + 20, to.start_y + 30);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            window.SaveProject();
             Assert.Equal(new[] { second, first }, board.AllSections.Cast<EngineeringSection>());
             Reopened(board, b => Assert.Equal(new[] { second.Oid, first.Oid },
                 ((EngineeringDistributionBoard)b).AllSections.Cast<EngineeringSection>().Select(e => e.Oid)));
@@ -214,6 +217,29 @@ namespace Configurator.Tests
                 Assert.Equal(20 + 1 + 2 * vs.raster, saved.ref_point.X, 0);
                 Assert.Equal(30 + 1 + vs.raster, saved.ref_point.Y, 0);
             });
+        }
+
+        [Fact]
+        public void EachPrintPreviewPageShowsItsOwnSections()
+        {
+            EngineeringDistributionBoard board = (EngineeringDistributionBoard)project.DistributionBoards[0];
+            for (int i = 0; i < 4; i++)
+            {
+                window.SelectedElement = board;
+                window.AddUnit(EngineeringSystemsManager.GetSystem("privaRen").Units["XFSection"]);
+            }
+            EngineeringSection[] sections = board.AllSections.Cast<EngineeringSection>().ToArray();
+            Get<DevExpress.XtraBars.BarEditItem>(preview, "itemViewDocumentation").EditValue = 1;
+            // Six sections 80 mm wide on a 410 mm sheet: five on page 1, the sixth on page 2; the others
+            // are laid out far off the sheet.
+            foreach (int page in new[] { 1, 2 })
+            {
+                Call(panel, "OnKeyDown", new KeyEventArgs(Keys.PageDown));
+                Render();
+                Assert.Equal(page, preview.PreviewPage);
+                Assert.Equal(page == 1 ? sections.Take(5) : sections.Skip(5),
+                    sections.Where(s => ((GR_Section)s.Gro).start_x < 100000));
+            }
         }
 
         [Fact]

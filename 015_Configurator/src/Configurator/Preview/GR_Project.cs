@@ -738,7 +738,7 @@ namespace Configurator.Preview
 					if ( vs.print_all )
 						PaintAll( gr, vs, ref x, ref y, 410 - ( vs.margin_x + vs.margin_x ), 285 - ( 2 * vs.margin_y ) );
 					else
-						PaintPagewise( vs.print_page_nr, gr, vs, ref x, ref y, 410 - ( vs.margin_x + vs.margin_right_x ), 285 - ( 2 * vs.margin_y ) );
+						PaintPagewise( vs.print_page_nr + 1, gr, vs, ref x, ref y, 410 - ( vs.margin_x + vs.margin_right_x ), 285 - ( 2 * vs.margin_y ) );
 
 					vs.frame_page_scale_ok = true ;
 					PaintFrame( gr, vs, start_x, start_y );

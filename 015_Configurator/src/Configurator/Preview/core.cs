@@ -250,23 +250,34 @@ namespace Configurator.Preview
 		{
 			IntPtr pDC;
 			pDC = grp.GetHdc();
-			// The third argument is a colour, so 0 gives black; in invert mode the colour has no
-			// effect on the result.
-			IntPtr pen = CreatePen(penStyle, 3, BLACK_PEN);
-			SetROP2(pDC, R2_NOTPEN);
-			IntPtr OldPen = SelectObject(pDC, pen);
-			// The null stock brush leaves the inside of the rectangle untouched, and a stock
-			// object is never deleted.
-			IntPtr OldBrush = SelectObject(pDC, GetStockObject(NULL_BRUSH));
-			Rectangle(pDC, X1, Y1, X2, Y2);
-			// The previous brush and pen are selected back before DeleteObject, because a pen
-			// still selected into the DC must not be deleted.
-			SelectObject(pDC, OldBrush);
-			SelectObject(pDC, OldPen);
-			DeleteObject(pen);
-			// Every GetHdc must be paired with ReleaseHdc; the Graphics cannot be used for drawing
-			// until then.
-			grp.ReleaseHdc(pDC);
+			try
+			{
+				// The third argument is a colour, so 0 gives black; in invert mode the colour has no
+				// effect on the result.
+				IntPtr pen = CreatePen(penStyle, 3, BLACK_PEN);
+				SetROP2(pDC, R2_NOTPEN);
+				IntPtr OldPen = SelectObject(pDC, pen);
+				// The null stock brush leaves the inside of the rectangle untouched, and a stock
+				// object is never deleted.
+				IntPtr OldBrush = SelectObject(pDC, GetStockObject(NULL_BRUSH));
+				Rectangle(pDC, X1, Y1, X2, Y2);
+				// The previous brush and pen are selected back before DeleteObject, because a pen
+				// still selected into the DC must not be deleted.
+				SelectObject(pDC, OldBrush);
+				SelectObject(pDC, OldPen);
+				DeleteObject(pen);
+			}
+			catch (TypeLoadException)
+			{
+				// Without gdi32 (under Mono it maps to libgdiplus, which lacks these calls) no
+				// outline is drawn; the drag goes on.
+			}
+			finally
+			{
+				// Every GetHdc must be paired with ReleaseHdc; the Graphics cannot be used for drawing
+				// until then.
+				grp.ReleaseHdc(pDC);
+			}
 		}
 
         public void DrawHashRectangle(System.Drawing.Graphics grp, Color color, float width, Color fill_color, int X1, int Y1, int X2, int Y2)
