@@ -146,6 +146,9 @@ namespace Configurator.Business
             if (string.IsNullOrEmpty(dirName)) 
                 return string.Empty ;
 
+            // A relative folder lies beside the configuration file.
+            dirName = Path.Combine(Path.GetDirectoryName(ConfigurationFilename), dirName);
+
             // Maybe the default documents directory changed creating a directory now?
             try
             {

@@ -182,7 +182,8 @@ namespace Configurator.Business
 				reader.DtdProcessing = DtdProcessing.Prohibit;
 				while (reader.Read())
 				{
-					if (reader.NodeType != XmlNodeType.Element)
+					// The root <configuratorsettings> only holds the properties.
+					if (reader.NodeType != XmlNodeType.Element || reader.Depth == 0)
 						continue;
 
 					typeName = reader.Name;

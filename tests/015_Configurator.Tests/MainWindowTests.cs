@@ -22,8 +22,6 @@ namespace Configurator.Tests
         [Fact]
         public void MainWindowCommandsSaveOpenMoveDeleteCopyPasteAndShowTheViews()
         {
-            string systemFile = Path.Combine(ConfiguratorDatabase.DefaultSystemsLocation, "Dallatia.privaRen.SystemDescription.dll");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dallatia.privaRen.SystemDescription.dll"), systemFile, true);
             string folder = Path.Combine(Path.GetTempPath(), "c015-" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             MainForm window = null;
@@ -33,6 +31,13 @@ namespace Configurator.Tests
                 window.Show();
                 EngineeringSystem system = EngineeringSystemsManager.GetSystem("privaRen");
                 EngineeringProject project = window.NewProject(system, "Board 1", folder);
+                // The enclosures' material holds 2 kg copper each.
+                MatClass.Material.Material enclosure = new MatClass.Material.Material(project.Session);
+                enclosure.TypeReference = "PR-EN-800-2200-600";
+                enclosure.IdentReference = "4711";
+                enclosure.CopperWeight = 2;
+                project.Materials.Add(enclosure);
+                enclosure.Save();
                 project.DistributionBoards.Add((EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, system.Name, (SystemTemplate)system.TemplateList[0]));
 
                 // Save, then open the saved file: the window holds the reopened project with its board.
@@ -66,6 +71,8 @@ namespace Configurator.Tests
                 Assert.Equal(sections, board.AllSections.Count);
 
                 // Parts list with rows, and its SAP ASCII export writes a file.
+                SettingsManager.ActiveSettings.DELCopperPer100kg = 250;
+                SettingsManager.ActiveSettings.BraritorPriceLimitMetalExtraCharge = 150;
                 Click(window, "Parts list...");
                 Form parts = window.OwnedForms[window.OwnedForms.Length - 1];
                 Assert.True(FindAll<TreeView>(parts)[0].GetNodeCount(true) > 1);
@@ -73,6 +80,10 @@ namespace Configurator.Tests
                 MenuStrip exports = FindAll<MenuStrip>(parts)[0];
                 Answer(sap, () => exports.Items[0].PerformClick());
                 Assert.True(File.Exists(sap) && new FileInfo(sap).Length > 0);
+                // The PPS copper row: the settings' quotation, the 3 enclosures' copper and its surcharge (1 per kg above the basis).
+                string pps = Path.Combine(folder, "parts.pps");
+                Answer(pps, () => exports.Items[1].PerformClick());
+                Assert.Contains("kpr;250;6;6", File.ReadAllLines(pps));
 
                 // Front view and assembly plan open a form each.
                 int owned = window.OwnedForms.Length;
@@ -83,13 +94,14 @@ namespace Configurator.Tests
             }
             finally
             {
+                SettingsManager.ActiveSettings.DELCopperPer100kg = 0;
+                SettingsManager.ActiveSettings.BraritorPriceLimitMetalExtraCharge = 0;
                 if (window != null)
                 {
                     foreach (Form form in window.OwnedForms)
                         form.Dispose();
                     window.Dispose();
                 }
-                File.Delete(systemFile);
                 Directory.Delete(folder, true);
             }
         }
@@ -134,7 +146,7 @@ namespace Configurator.Tests
             }
         }
 
-        static System.Collections.Generic.List<T> FindAll<T>(Control parent) where T : Control
+        internal static System.Collections.Generic.List<T> FindAll<T>(Control parent) where T : Control
         {
             System.Collections.Generic.List<T> all = new System.Collections.Generic.List<T>();
             foreach (Control control in parent.Controls)

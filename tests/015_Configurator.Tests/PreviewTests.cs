@@ -24,7 +24,6 @@ namespace Configurator.Tests
     /// </summary>
     public class PreviewTests : IDisposable
     {
-        readonly string systemFile;
         readonly string folder = Path.Combine(Path.GetTempPath(), "c015-" + Path.GetRandomFileName());
         readonly MainForm window;
         readonly EngineeringProject project;
@@ -36,8 +35,6 @@ namespace Configurator.Tests
             System.ComponentModel.LicenseManager.CurrentContext = new DesigntimeLicenseContext();
             Configurator.Business.LicenseManager.Instance.CompanyName = "test";
             Configurator.Business.LicenseManager.Instance.DefaultPathNameList["test"] = "Configurator";
-            systemFile = Path.Combine(ConfiguratorDatabase.DefaultSystemsLocation, "Dallatia.privaRen.SystemDescription.dll");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dallatia.privaRen.SystemDescription.dll"), systemFile, true);
             Directory.CreateDirectory(folder);
 
             window = Started.MainWindow();
@@ -65,7 +62,6 @@ namespace Configurator.Tests
             preview.Dispose();
             project.Session.Disconnect();
             window.Dispose();
-            File.Delete(systemFile);
             Directory.Delete(folder, true);
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.IO;
+using System.Linq;
 using Configurator.Business;
 using Xunit;
 
@@ -59,8 +60,6 @@ namespace Configurator.Tests
         [Fact]
         public void MainWindowAddsAUnitToANewProjectOfTheShippedSystem()
         {
-            string systemFile = Path.Combine(ConfiguratorDatabase.DefaultSystemsLocation, "Dallatia.privaRen.SystemDescription.dll");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dallatia.privaRen.SystemDescription.dll"), systemFile, true);
             string folder = Path.Combine(Path.GetTempPath(), "c015-" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             MainForm window = null;
@@ -70,6 +69,8 @@ namespace Configurator.Tests
                 window.Show();
                 EngineeringSystem system = EngineeringSystemsManager.GetSystem("privaRen");
                 Assert.NotNull(system);
+                // Only the Systems folder that Configurator.exe.config names is read for systems.
+                Assert.Single(EngineeringSystemsManager.SystemAssemblies);
 
                 EngineeringProject project = window.NewProject(system, "Board 1", folder);
                 Assert.Same(project, window.Project);
@@ -93,15 +94,50 @@ namespace Configurator.Tests
                 Assert.NotNull(solver);
                 Assert.NotEmpty(solver.PartList);
                 Assert.All(solver.PartList, part => Assert.True(part.Length > 0 && part.Quantity > 0));
+                // The system's 4000 mm stock of the bars' type, and Berechnen cuts the bars from it.
+                System.Windows.Forms.DataGridView stock = (System.Windows.Forms.DataGridView)solver.Controls.Find("stockGridControl", true)[0].Controls[0];
+                Assert.Equal("60 x 10", stock.Rows[0].Cells["typeStockGridColumn"].Value);
+                Assert.Equal(4000.0, stock.Rows[0].Cells["lengthStockGridColumn"].Value);
+                MainWindowTests.FindAll<System.Windows.Forms.ToolStrip>(solver).SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).First(i => i.Text == "Berechnen").PerformClick();
                 project.Session.Disconnect();
             }
             finally
             {
                 if (window != null)
                     window.Dispose();
-                File.Delete(systemFile);
                 Directory.Delete(folder, true);
             }
+        }
+
+        /// <summary>
+        /// The next run is a fresh application domain, started as the tests start the program.
+        /// </summary>
+        [Fact]
+        public void SettingsSavedInOneRunAreReadInTheNext()
+        {
+            Started.MainWindow().Dispose();
+            string location = SettingsManager.ActiveSettings.RecentProjectsSaveLocation;
+            SettingsManager.ActiveSettings.RecentProjectsSaveLocation = "/tmp/next-run";
+            SettingsManager.SaveActiveSettings();
+            AppDomain domain = AppDomain.CreateDomain("next run", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(StartBehindTheLicence);
+                Assert.Equal("/tmp/next-run", domain.GetData("location"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                SettingsManager.ActiveSettings.RecentProjectsSaveLocation = location;
+                SettingsManager.SaveActiveSettings();
+            }
+        }
+
+        static void StartBehindTheLicence()
+        {
+            new MainFormTests();
+            Program.Start().Dispose();
+            AppDomain.CurrentDomain.SetData("location", SettingsManager.ActiveSettings.RecentProjectsSaveLocation);
         }
     }
 }

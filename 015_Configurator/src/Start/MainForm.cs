@@ -238,8 +238,14 @@ namespace Configurator
         {
             if (project == null)
                 return;
+            // The surcharges are calculated from the settings' metal quotations and material basis.
+            AppSettings settings = SettingsManager.ActiveSettings;
+            CartStructure.DELCopperPer100kg = settings.DELCopperPer100kg;
+            CartStructure.LMEAluminiumPer100kg = settings.LMEAluminiumPer100kg;
+            CartStructure.SilverPer100kg = settings.SilverPer100kg;
+            CartStructure.BraritorPriceLimitMetalExtraCharge = settings.BraritorPriceLimitMetalExtraCharge;
             CartStructure cart = new CartStructure();
-            cart.ListType = SettingsManager.ActiveSettings.ListType;
+            cart.ListType = settings.ListType;
             cart.CreateStructure(project);
 
             TreeView partsTree = new TreeView();
@@ -252,7 +258,19 @@ namespace Configurator
             exports.Items.Add(Item("SAP ASCII...", delegate { Export("txt", f => ExportManager.ExportSAPASCII(project, f)); }));
             exports.Items.Add(Item("PPS...", delegate
             {
-                Export("pps", f => { ExportPPS pps = new ExportPPS(); pps.Filename = f; pps.CreateItems(cart); return pps.Save(); });
+                Export("pps", f =>
+                {
+                    ExportPPS pps = new ExportPPS();
+                    pps.Filename = f;
+                    pps.CreateItems(cart);
+                    pps.DELCopperPer100kg = CartStructure.DELCopperPer100kg;
+                    pps.LMEAluminiumPer100kg = CartStructure.LMEAluminiumPer100kg;
+                    pps.CopperWeight = cart.RootItem.CopperWeightSum;
+                    pps.AluminiumWeight = cart.RootItem.AluminiumWeightSum;
+                    pps.CopperExtraCharge = cart.RootItem.CopperExtraChargeSum;
+                    pps.AluminiumExtraCharge = cart.RootItem.AluminiumExtraChargeSum;
+                    return pps.Save();
+                });
             }));
             exports.Items.Add(Item("XML...", delegate { Export("xml", f => ExportManager.ExportConfiguratorXML(project, f)); }));
             exports.Items.Add(Item("Excel", delegate { ExportExcel(cart); }));

@@ -44,6 +44,9 @@ namespace Configurator
             Configurator.Business.LicenseManager.LicenseExtension = ".licence";
             Configurator.Business.LicenseManager.Instance.QueryLicenceState();
 
+            // Configurator.exe.config beside the program names the Systems, Pictures and Externals folders.
+            ConfiguratorDatabase.ConfigurationFilename = typeof(Program).Assembly.Location;
+
             SettingsManager.CreateSettings();
 
             // The business texts are read from Configurator.Business's own Translator resources.
