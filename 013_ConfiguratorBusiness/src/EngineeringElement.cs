@@ -282,14 +282,15 @@ namespace Configurator.Business
         private EngineeringElementPicture picture;
         private bool pictureRequested;
         /// <summary>
-        /// The element's picture from the system's picture assembly, fetched on first use.
+        /// The element's picture from the system's picture assembly, fetched on first use in a view
+        /// (while no view direction is set there is none to fetch).
         /// </summary>
         [NonPersistent]
         public EngineeringElementPicture Picture
         {
             get
             {
-                if (!pictureRequested && EngineeringSystem != null)
+                if (!pictureRequested && EngineeringSystem != null && PictureViewContext.CurrentDirection != PictureViewDirection.Unknown)
                 {
                     pictureRequested = true;
                     picture = EngineeringSystemsManager.GetPicture(this);
@@ -791,6 +792,8 @@ namespace Configurator.Business
             {
                 CheckRules();
                 UpdateAfterPropertyValueChanged();
+                // The element's picture, if one was made, takes the new values.
+                OnUpdatePictureView();
             }
         }
 
@@ -1216,7 +1219,7 @@ namespace Configurator.Business
         {
             EngineeringElement parent = Parent;
             if (parent == null) return false;
-            return MountingManager.SetMountingPosition(this, parent);
+            return MountingManager.SetMountingPosition(this, parent) && parent.Picture.Mount(this);
         }
 
         public void UpdatePicture()

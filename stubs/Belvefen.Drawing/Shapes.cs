@@ -6,28 +6,28 @@ using Belvefen.Drawing.Styles;
 
 namespace Belvefen.Drawing
 {
-	/// <summary>How a shape is drawn. Several spellings name the same behaviour.</summary>
+	/// <summary>How a shape is drawn. Several spellings name the same behaviour and so the same value.</summary>
 	public enum ShapeDrawAction
 	{
 		/// <summary>Fill, then stroke.</summary>
 		Default = 0,
-		FillAndStroke,
-		FillingAndStroking,
-		FillingAndStrokingSame,
-		StrokeThenFill,
-		Auto,
+		FillAndStroke = Default,
+		FillingAndStroking = Default,
+		FillingAndStrokingSame = Default,
+		StrokeThenFill = Default,
+		Auto = Default,
 		/// <summary>Fill only.</summary>
-		Fill,
+		Fill = 6,
 		/// <summary>Stroke only.</summary>
 		Stroke,
 		stroke = Stroke,
-		Stroking,
-		Draw,
-		DrawBorder,
-		DrawOutline,
-		Edge,
+		Stroking = Stroke,
+		Draw = Stroke,
+		DrawBorder = Stroke,
+		DrawOutline = Stroke,
+		Edge = Stroke,
 		/// <summary>Stroke only, but the inside still takes mouse input.</summary>
-		StrokeOnlyAndPickable,
+		StrokeOnlyAndPickable = 14,
 		/// <summary>Not drawn.</summary>
 		None
 	}
@@ -73,9 +73,7 @@ namespace Belvefen.Drawing
 			{
 				switch (drawAction)
 				{
-					case ShapeDrawAction.Default: case ShapeDrawAction.FillAndStroke: case ShapeDrawAction.FillingAndStroking:
-					case ShapeDrawAction.FillingAndStrokingSame: case ShapeDrawAction.StrokeThenFill: case ShapeDrawAction.Auto:
-					case ShapeDrawAction.Fill:
+					case ShapeDrawAction.Default: case ShapeDrawAction.Fill:
 						return IsClosed;
 					default: return false;
 				}

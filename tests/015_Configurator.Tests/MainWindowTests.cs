@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.Design;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Configurator.Business;
+using mitato.datastructures.contracts;
 using Xunit;
 
 namespace Configurator.Tests
@@ -94,9 +97,89 @@ namespace Configurator.Tests
             }
         }
 
+        [Fact]
+        public void AssemblyPlanMountsTheDevicesOfASectionInsideItsMountingAreaWithoutOverlap()
+        {
+            WithSectionPlan(delegate (Form plan, EngineeringSection section, string folder)
+            {
+                List<RectangleF> devices = new List<RectangleF>();
+                foreach (EngineeringElement module in section.Modules)
+                {
+                    Assert.True(module.IsMounted);
+                    Assert.Same(section.Picture, module.Picture.Parent);
+                    IArea area = section.Picture.GetDefaultMountingArea(module).Area;
+                    RectangleF device = module.Picture.Bounds;
+                    Assert.True(new RectangleF(area.Location.X, area.Location.Y, area.Width, area.Height).Contains(device));
+                    Assert.DoesNotContain(devices, other => other.IntersectsWith(device));
+                    devices.Add(device);
+                }
+                Assert.Equal(2, devices.Count);
+            });
+        }
+
+        [Fact]
+        public void AssemblyPlanDxfHoldsTheShapesOfThePictures()
+        {
+            WithSectionPlan(delegate (Form plan, EngineeringSection section, string folder)
+            {
+                string dxf = Path.Combine(folder, "plan.dxf");
+                Answer(dxf, () => FindAll<MenuStrip>(plan)[0].Items[2].PerformClick());
+                string text = File.ReadAllText(dxf);
+                Assert.Contains("LWPOLYLINE", text);
+                Assert.Contains("ELLIPSE", text);
+            });
+        }
+
+        /// <summary>
+        /// Shows in the assembly plan the page of a template board's outgoing section, into which the
+        /// reserve module was moved so that it holds two devices.
+        /// </summary>
+        static void WithSectionPlan(Action<Form, EngineeringSection, string> check)
+        {
+            string systemFile = Path.Combine(ConfiguratorDatabase.DefaultSystemsLocation, "Dallatia.privaRen.SystemDescription.dll");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dallatia.privaRen.SystemDescription.dll"), systemFile, true);
+            string folder = Path.Combine(Path.GetTempPath(), "c015-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            MainForm window = null;
+            try
+            {
+                window = Started.MainWindow();
+                window.Show();
+                EngineeringSystem system = EngineeringSystemsManager.GetSystem("privaRen");
+                EngineeringProject project = window.NewProject(system, "Board 1", folder);
+                EngineeringDistributionBoard board = (EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, system.Name, (SystemTemplate)system.TemplateList[0]);
+                project.DistributionBoards.Add(board);
+                EngineeringSection section = (EngineeringSection)board.LocationSortedSections[1];
+                Assert.True(ElementManager.MoveAfter((EngineeringElement)((EngineeringSection)board.LocationSortedSections[2]).Modules[0], (EngineeringElement)section.Modules[0]));
+
+                Click(window, "Assembly plan...");
+                Form plan = window.OwnedForms[window.OwnedForms.Length - 1];
+                Click(FindAll<MenuStrip>(plan)[0], "Section");
+                Click(FindAll<MenuStrip>(plan)[0], section.LocationWithName);
+                check(plan, section, folder);
+                project.Session.Disconnect();
+            }
+            finally
+            {
+                if (window != null)
+                {
+                    foreach (Form form in window.OwnedForms)
+                        form.Dispose();
+                    window.Dispose();
+                }
+                File.Delete(systemFile);
+                Directory.Delete(folder, true);
+            }
+        }
+
         static void Click(Form window, string text)
         {
-            foreach (ToolStripMenuItem menu in window.MainMenuStrip.Items)
+            Click(window.MainMenuStrip, text);
+        }
+
+        static void Click(MenuStrip menuStrip, string text)
+        {
+            foreach (ToolStripMenuItem menu in menuStrip.Items)
                 foreach (ToolStripItem item in menu.DropDownItems)
                     if (item.Text == text)
                         item.PerformClick();

@@ -410,6 +410,9 @@ namespace Configurator.Tests
             if (started)
                 return new MainForm();
             started = true;
+            // The picture plug-in, installed where the program finds a user's pictures.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configurator.Pictures.Dallatia.privaRen.dll"),
+                Path.Combine(ConfiguratorDatabase.DefaultPicturesLocation, "Configurator.Pictures.Dallatia.privaRen.dll"), true);
             return Program.Start();
         }
     }

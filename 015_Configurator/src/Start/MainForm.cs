@@ -329,22 +329,62 @@ namespace Configurator
         {
             if (project == null)
                 return;
+            // The plan draws the front view, with the view layers that the system's pictures offer for it.
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            List<ViewLayerItem> layers = ViewLayerItem.GetViewLayerItemList(project, ViewDirectionItem.Factory(PictureViewContext.CurrentViewDirectionName, null));
+            if (layers != null)
+                layers.ForEach(PictureViewContext.AddViewLayer);
             DrawingSheet.UpdateSheets(project);
             DrawingSheet sheet = DrawingSheet.Sheets.Find(s => s.DrawingSheetPicture != null);
             sheet.EngineeringProject = project;
             sheet.DrawingSheetPicture.EngineeringProject = project;
             sheet.UpdatePageContents();
-            if (sheet.PageContents.Count > 0)
-                sheet.SelectedPageContent = sheet.PageContents[0];
-            if (sheet.Pages.Count > 0)
-                foreach (EngineeringElement element in sheet.Pages[0].EngineeringElements)
-                    if (element.Picture != null)
-                        sheet.DrawingSheetPicture.Elements.Add(element.Picture);
+            PictureViewContext.CurrentDrawingSheet = sheet;
 
             Canvas canvas = new Canvas();
             canvas.Dock = DockStyle.Fill;
             canvas.Picture = sheet.DrawingSheetPicture;
-            CreateForm(sheet.ToString(), canvas).Show(this);
+            Form form = CreateForm(sheet.ToString(), canvas);
+            ToolStripMenuItem contents = new ToolStripMenuItem("Contents"), pages = new ToolStripMenuItem("Page");
+            foreach (DrawingSheetPageContent content in sheet.PageContents)
+                contents.DropDownItems.Add(Item(content.Name, delegate
+                {
+                    sheet.SelectedPageContent = content;
+                    pages.DropDownItems.Clear();
+                    foreach (DrawingSheetPage page in sheet.Pages)
+                        pages.DropDownItems.Add(Item(page.Name, delegate { ShowPage(sheet, page); canvas.Invalidate(); }));
+                    if (sheet.Pages.Count > 0)
+                        pages.DropDownItems[0].PerformClick();
+                }));
+            MenuStrip strip = new MenuStrip();
+            strip.Items.AddRange(new ToolStripItem[] { contents, pages,
+                Item("DXF...", delegate { Export("dxf", f => { ExportDXFServices.Export(sheet.DrawingSheetPicture, f); return File.Exists(f); }); }) });
+            form.Controls.Add(strip);
+            if (contents.DropDownItems.Count > 0)
+                contents.DropDownItems[0].PerformClick();
+            form.Show(this);
+        }
+
+        /// <summary>
+        /// Puts the page's element pictures, with their children mounted, into the sheet's drawing area.
+        /// </summary>
+        static void ShowPage(DrawingSheet sheet, DrawingSheetPage page)
+        {
+            if (PictureViewContext.PictureContent != null)
+                sheet.DrawingSheetPicture.Elements.Remove(PictureViewContext.PictureContent);
+            PictureViewContext.CurrentDrawingSheetPage = page;
+            PictureViewContext.PictureContent = new Picture();
+            PictureViewContext.ClearEngineeringElements();
+            foreach (EngineeringElement element in page.EngineeringElements)
+                if (element.Picture != null)
+                {
+                    element.UpdatePicture();
+                    PictureViewContext.PictureContent.Elements.Add(element.Picture);
+                    element.Picture.MountChildElements();
+                }
+            sheet.DrawingSheetPicture.Elements.Add(PictureViewContext.PictureContent);
+            PictureViewContext.PictureContent.TransformBy(new ScalingTranslation(PictureViewContext.PictureContent.Bounds,
+                sheet.DrawingSheetPicture.DrawingAreaPicture.Bounds, true));
         }
 
         void ShowCuttingStock()
