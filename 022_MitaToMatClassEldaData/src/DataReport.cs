@@ -41,8 +41,8 @@ namespace MitaTo.MatClass.EldaData
         public DataReport(Session session) : base(session) { }
 
         /// <summary>
-        /// Only the first call on a report starts it; since one report is shared, later runs keep
-        /// the first start time and counters and return false.
+        /// Only the first call on a report starts it; each run gets a new report, so a later call
+        /// on the same report keeps its start time and counters and returns false.
         /// </summary>
         public bool BeginDataCollection()
         {

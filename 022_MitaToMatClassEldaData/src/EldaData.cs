@@ -88,8 +88,8 @@ namespace MitaTo.MatClass.EldaData
         #region System Methods
 
             /// <summary>
-            /// One report is created lazily on first use and shared by every import and export of
-            /// this process.
+            /// The report of the current import or export: each run drops the previous report, and
+            /// the first use after that creates a new one.
             /// </summary>
             public static DataReport Report
             {
@@ -305,13 +305,14 @@ namespace MitaTo.MatClass.EldaData
 
         /// <summary>
         /// Reads each part in sorted order into the material database and records start, finish or
-        /// failure of each file in the shared report.
+        /// failure of each file in its own report.
         /// </summary>
         private void DoImportWork(ImportJobData jobData)
         {
             UnitOfWork unitOfWork = new UnitOfWork();
             try
             {
+                report = null;
                 Report.BeginDataCollection();
 
                 // create data handler
@@ -401,6 +402,7 @@ namespace MitaTo.MatClass.EldaData
         {
             try
             {
+                report = null;
                 Report.BeginDataCollection();
 
                 // get job data

@@ -52,13 +52,13 @@ namespace MatClass.Material
         public static MaterialList MaterialList
         {
             get { return ProAlphaImportItem.materialList; }
-            set { ProAlphaImportItem.materialList = value; }
+            set { ProAlphaImportItem.materialList = value; proAlphaClassificationSystem = null; }
         }
 
         /// <summary>
-        /// Lazily looked up or created on first access once MaterialList is set, then cached.
-        /// Changing ProAlphaClassificationSystemName or MaterialList later does not refresh the
-        /// cache, and while MaterialList is null this returns null.
+        /// Lazily looked up or created on first access once MaterialList is set, then cached until
+        /// MaterialList is set again. Changing ProAlphaClassificationSystemName later does not
+        /// refresh the cache, and while MaterialList is null this returns null.
         /// </summary>
         public static ClassificationSystem.ClassificationSystem ProAlphaClassificationSystem
         {

@@ -44,7 +44,7 @@ namespace MitaTo.MatClass
             RibbonPage exchangePage = AddPage("Import/Export");
             AddGroup(exchangePage, "Import",
                 AddItem("Excel", delegate { Import("Excel (*.xls;*.xlsx)|*.xls;*.xlsx", ImportExcelFile); }),
-                AddItem("CSV", delegate { Import("CSV (*.csv;*.txt)|*.csv;*.txt", ImportCsvFile); }),
+                AddItem("CSV", delegate { Import("CSV (*.csv)|*.csv", ImportCsvFile); }),
                 AddItem("Zwischenablage", delegate { ImportText(Clipboard.GetText()); }),
                 AddItem("BMEcat", delegate { Import("BMEcat (*.xml)|*.xml", ImportBMEcatFile); }),
                 AddItem("ProAlpha", delegate { Import("ProAlpha (*.xml)|*.xml", ImportProAlphaFile); }),

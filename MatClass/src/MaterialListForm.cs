@@ -34,7 +34,7 @@ namespace MitaTo.MatClass
             materialGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             foreach (string column in columns)
                 materialGrid.Columns.Add(column, TranslateService.Translate(column));
-            materialGrid.SelectionChanged += delegate { ShowFocusedMaterial(); };
+            materialGrid.SelectionChanged += delegate { if (!Disposing) ShowFocusedMaterial(); };
 
             propertyGrid.Dock = DockStyle.Fill;
             propertyGrid.PropertyValueChanged += delegate { SaveFocusedMaterial(); };

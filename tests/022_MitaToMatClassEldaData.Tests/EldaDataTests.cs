@@ -117,5 +117,54 @@ namespace MitaTo.MatClass.EldaData.Tests
             Assert.Equal(new[] { "GH-1001", "GH-1002" }, again.Select(m => (string)m.GetPropertyValue("Großhändler-Artikelnummer", DataFormat.EldaNorm2000)).OrderBy(n => n));
             Assert.Equal(12.34f, again.Single(m => (string)m.GetPropertyValue("EAN", DataFormat.EldaNorm2000) == "4001234567890").GetPropertyValue("Preis", DataFormat.EldaNorm2000));
         }
+
+        [Fact]
+        public void EachImportReportsOnlyItsOwnRun()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "eldadata-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            string header = "V 131226" + "Elektro Muster GmbH".PadRight(40) + "Preisliste 2026".PadRight(40) + "".PadRight(35) + "04EUR";
+            string failing = Path.Combine(directory, "AENDER.001");
+            File.WriteAllText(failing, header + "\r\nA;A;9999;;Unbekannt\r\n", Encoding.GetEncoding(437));
+            string clean = Path.Combine(directory, "PREISE.001");
+            File.WriteAllText(clean, header + "\r\nA;N;1001;00;Steckdose AP;grau IP44;1;0;ST;1234;RG1;HWG\r\n", Encoding.GetEncoding(437));
+            IEldaData eldaData = new EldaData();
+            eldaData.MaterialDatabase = new MaterialStore();
+
+            List<string>[] closed = new[] { failing, clean }.Select(file =>
+            {
+                using (DialogDriver driver = new DialogDriver(file, (int)DataFormat.DataNorm40))
+                {
+                    eldaData.ShowImportDialog();
+                    eldaData.DoImport();
+                    return driver.Closed;
+                }
+            }).ToArray();
+
+            Assert.Equal(new[] { "MessageBoxForm", "ReportForm" }, closed[0]);
+            Assert.Equal(new[] { "MessageBoxForm" }, closed[1]);
+            Assert.DoesNotContain(eldaData.GetReport().ReportItems.Cast<IEldaDataReportItem>(), i => i.Details == failing);
+        }
+
+        [Fact]
+        public void ExportDialogShowsEveryRowWithinItsTable()
+        {
+            List<string> hidden = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    ExportDialog dialog = Application.OpenForms.OfType<ExportDialog>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    TableLayoutPanel table = dialog.Controls.OfType<TableLayoutPanel>().Single();
+                    hidden = table.Controls.Cast<Control>().Where(c => c.Bottom > table.ClientSize.Height).Select(c => c.GetType().Name + " " + c.Text).ToList();
+                    dialog.Close();
+                };
+                timer.Start();
+                Assert.Equal(DialogResult.Cancel, ((IEldaData)new EldaData()).ShowExportDialog());
+            }
+            Assert.Empty(hidden);
+        }
     }
 }

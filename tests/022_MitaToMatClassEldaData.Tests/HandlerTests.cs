@@ -252,6 +252,24 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
     
         [Fact]
+        public void DataNorm40ChangeRecordKeepsTheTrailingFieldsItLeavesOut()
+        {
+            DataReport report;
+            MaterialStore store = new MaterialStore();
+            Import(DataFormat.DataNorm40, DataNorm40File(), store, new ImportSettings { DataFormat = DataFormat.DataNorm40 }, out report);
+
+            string change = Lines("V 131226" + Fix("Elektro Muster GmbH", 40) + Fix("Preisliste 2026", 40) + Fix("", 35) + "04EUR",
+                "A;A;1001;;Steckdose AP neu;;1;;;1299;;;;");
+            Import(DataFormat.DataNorm40, change, store,
+                new ImportSettings { DataFormat = DataFormat.DataNorm40, AllowMaterialCreation = false, AllowMaterialUpdate = true }, out report);
+
+            IEldaDataMaterial socket = store.FindMaterial("Artikelnummer", "1001");
+            Assert.Equal(12.99f, socket.GetPropertyValue("Preis", DataFormat.DataNorm40));
+            Assert.Equal("RG1", socket.GetPropertyValue("Rabattgruppe", DataFormat.DataNorm40));
+            Assert.Equal("Schuko-Steckdose Aufputz\nIP44 grau", ((string)socket.GetPropertyValue("Langtext", DataFormat.DataNorm40)).Replace("\r\n", "\n").TrimEnd('\n'));
+        }
+
+        [Fact]
         public void EldaNorm2000UpdateFindsArticlesByEanOrManufacturerNumber()
         {
             DataReport report;

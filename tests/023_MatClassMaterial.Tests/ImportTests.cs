@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using DevExpress.Xpo;
 using MitaTo.ImportServices;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -155,6 +156,26 @@ namespace MatClass.Material.Tests
             Assert.True(red.IsMapped("ProAlpha", "G1"));
             Assert.True(list.GetMaterial("IdentReference", "4711.BLUE").IsMapped("ProAlpha", "G1"));
             Assert.Null(list.GetMaterial("OrderReference", "4712"));
+        }
+
+        [Fact]
+        public void ProAlphaXml_IntoASecondList_WritesTheSystemAndGroupsIntoThatList()
+        {
+            string file = PathOf("proalpha.xml");
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><ProDataSet><Content><Buffer><Data>" +
+                "<Fields><Field name=\"parent\">-1</Field><Field name=\"child\">G1</Field><Field name=\"Bezeichnung1\">Schrauben</Field></Fields>" +
+                "<Fields><Field name=\"parent\">G1</Field><Field name=\"Artikel\">4711</Field></Fields>" +
+                "</Data></Buffer></Content></ProDataSet>", Encoding.UTF8);
+            NewList("ProAlpha").ImportProAlphaXML(file);
+            MaterialList second = NewList("ProAlpha2");
+
+            second.ImportProAlphaXML(file);
+
+            ClassificationSystem.ClassificationSystem system = Assert.Single(new XPCollection<ClassificationSystem.ClassificationSystem>(second.Session));
+            Assert.Equal("ProAlpha", system.Name);
+            Assert.Equal("Schrauben", system.GetClassificationGroup("G1").Name);
+            Assert.True(second.GetMaterial("IdentReference", "4711").IsMapped("ProAlpha", "G1"));
         }
     }
 }

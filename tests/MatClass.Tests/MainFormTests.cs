@@ -78,6 +78,20 @@ namespace MitaTo.MatClass.Tests
         }
 
         [Fact]
+        public void ClosingAViewWhoseMaterialHasPropertyValues_LeavesTheMainWindowRunning()
+        {
+            MaterialListForm view = OpenFromList("Elektro.MatClass");
+            view.FocusedMaterial.SetPropertyValue("ETIM", "EF000001", "42");
+            view.FocusedMaterial.Save();
+            view.RefreshView();
+
+            view.Close();
+
+            Assert.True(view.IsDisposed);
+            Assert.Empty(mainForm.MdiChildren);
+        }
+
+        [Fact]
         public void CsvImportCommand_FillsTheOpenedList()
         {
             MaterialListForm view = OpenFromList("Elektro.MatClass");

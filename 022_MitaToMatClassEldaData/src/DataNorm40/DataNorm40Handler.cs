@@ -484,9 +484,9 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                     }
                     break;
 
-                // In a change record an empty field ("") means "leave unchanged". Unlike "N", a
-                // "0" or " " here is written through, which lets a change clear a value. Fields 4
-                // and 5 still skip "0".
+                // In a change record an empty or missing field means "leave unchanged". Unlike
+                // "N", a "0" or " " here is written through, which lets a change clear a value.
+                // Fields 4 and 5 still skip "0".
                 case "A":
                     if (material == null)
                     {
@@ -503,7 +503,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                     // The currency is rewritten on every change, even if no other field changes.
                     material.SetPropertyValue("Währung", currentCurrency, dataFormat);
 
-                    if (record.FieldValues[3] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[3]))
                     {
                         long longValue;
                         if (Int64.TryParse(record.FieldValues[3], out longValue))
@@ -523,11 +523,11 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                     {
                         material.SetPropertyValue(record.FieldInfos[5].Name, record.FieldValues[5], dataFormat);
                     }
-                    if (record.FieldValues[6] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[6]))
                     {
                         material.SetPropertyValue(record.FieldInfos[6].Name, record.FieldValues[6], dataFormat);
                     }
-                    if (record.FieldValues[7] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[7]))
                     {
                         long longValue;
                         if (Int64.TryParse(record.FieldValues[7], out longValue))
@@ -539,11 +539,11 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                             LogEvent(ReportItemType.Error, RM.GetString("RowNumberRecordType", currentRow, "A") + RM.GetString("InvalidDataFieldValue", 8, record.FieldValues[7]));
                         }
                     }
-                    if (record.FieldValues[8] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[8]))
                     {
                         material.SetPropertyValue(record.FieldInfos[8].Name, record.FieldValues[8], dataFormat);
                     }
-                    if (record.FieldValues[9] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[9]))
                     {
                         string rawFloatValue = ConvertToDecimalValue(record.FieldValues[9], record.FieldInfos[9].DecimalPlaces);
                         float floatNumberValue;
@@ -556,15 +556,15 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                             LogEvent(ReportItemType.Error, RM.GetString("RowNumberRecordType", currentRow, "A") + RM.GetString("InvalidDataFieldValue", 10, record.FieldValues[9]));
                         }
                     }
-                    if (record.FieldValues[10] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[10]))
                     {
                         material.SetPropertyValue(record.FieldInfos[10].Name, record.FieldValues[10], dataFormat);
                     }
-                    if (record.FieldValues[11] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[11]))
                     {
                         material.SetPropertyValue(record.FieldInfos[11].Name, record.FieldValues[11], dataFormat);
                     }
-                    if (record.FieldValues[12] != "")
+                    if (!String.IsNullOrEmpty(record.FieldValues[12]))
                     {
                         material.SetPropertyValue("Langtext", GetTextBlock(record.FieldValues[12]), dataFormat);
                     }
