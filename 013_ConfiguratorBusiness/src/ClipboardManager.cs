@@ -673,7 +673,7 @@ namespace Configurator.Business
 			if (!canBuildIn)
 			{
 				element = element.GetParent();
-				engineering = (EngineeringElement) EngineeringFactory.CreateEngineeringElement(element, engineering.SystemUnit, engineering);
+				engineering = (EngineeringElement) EngineeringFactory.CreateEngineeringElement(element.Session, engineering.SystemUnit, engineering);
 				canBuildIn = element.CheckBuildIn(engineering);
 			}
 			if (!canBuildIn)

@@ -22,6 +22,8 @@ namespace Configurator
         readonly PropertyGrid propertyGrid = new PropertyGrid();
         EngineeringProject project;
         PreviewForm preview;
+        EngineeringElement watched;
+        bool updating;
 
         public MainForm()
         {
@@ -39,6 +41,8 @@ namespace Configurator
             tree.DragEnter += delegate (object s, DragEventArgs e) { e.Effect = DragDropEffects.Move; };
             tree.DragDrop += OnTreeDragDrop;
             propertyGrid.Dock = DockStyle.Fill;
+            propertyGrid.SelectedObjectsChanged += delegate { Watch(propertyGrid.SelectedObject as EngineeringElement); };
+            propertyGrid.PropertyValueChanged += delegate { EngineeringElement element = SelectedElement; RefreshTree(); SelectedElement = element; };
             split.Panel1.Controls.Add(tree);
             split.Panel2.Controls.Add(propertyGrid);
 
@@ -50,7 +54,8 @@ namespace Configurator
                 Item("Move up", delegate { MoveElement(m => m.MoveUp()); }), Item("Move down", delegate { MoveElement(m => m.MoveDown()); }),
                 Item("Move left", delegate { MoveElement(m => m.MoveLeft()); }), Item("Move right", delegate { MoveElement(m => m.MoveRight()); }));
             AddMenu("View", Item("Parts list...", delegate { ShowPartsList(); }), Item("Front view...", delegate { ShowFrontView(); }),
-                Item("Assembly plan...", delegate { ShowAssemblyPlan(); }), Item("Cutting stock...", delegate { ShowCuttingStock(); }));
+                Item("Assembly plan...", delegate { ShowAssemblyPlan(); }), Item("Cutting stock...", delegate { ShowCuttingStock(); }),
+                Item("News...", delegate { ShowNews(); }));
 
             Controls.Add(split);
             Controls.Add(menu);
@@ -201,20 +206,52 @@ namespace Configurator
             tree.BeginUpdate();
             tree.Nodes.Clear();
             if (project != null)
-                tree.Nodes.Add(CreateNode(project));
+                tree.Nodes.Add(CreateNode(project, new List<EngineeringElement>()));
             tree.ExpandAll();
             tree.EndUpdate();
             propertyGrid.SelectedObject = SelectedElement;
             Text = project == null ? Configurator.Business.LicenseManager.Instance.ApplicationName : project.Name;
         }
 
-        static TreeNode CreateNode(EngineeringElement element)
+        /// <summary>
+        /// The element's node with its children in location order; an element that stands in two
+        /// collections (a section on a busbar is also in its board's Sections) is shown once.
+        /// </summary>
+        static TreeNode CreateNode(EngineeringElement element, List<EngineeringElement> shown)
         {
             TreeNode node = new TreeNode(element.Name);
             node.Tag = element;
-            foreach (EngineeringElement child in element.ChildElements)
-                node.Nodes.Add(CreateNode(child));
+            shown.Add(element);
+            foreach (EngineeringElement child in element.GetLocationSortedChildElements())
+                if (!shown.Contains(child))
+                    node.Nodes.Add(CreateNode(child, shown));
             return node;
+        }
+
+        /// <summary>
+        /// The panel edits the selected element's engineering properties (its PropertyList) on the
+        /// properties themselves; each change runs the element's update, so its rules follow.
+        /// </summary>
+        void Watch(EngineeringElement element)
+        {
+            if (watched != null)
+                foreach (EngineeringProperty property in watched.Properties)
+                    property.ValueChanged -= OnEngineeringPropertyChanged;
+            watched = element;
+            if (watched != null)
+                foreach (EngineeringProperty property in watched.Properties)
+                    property.ValueChanged += OnEngineeringPropertyChanged;
+        }
+
+        void OnEngineeringPropertyChanged(object sender, EngineeringPropertyValueChangedEventArgs e)
+        {
+            // Values that the rules set themselves, or that are set within an update, are left to it.
+            if (updating || watched.IsUpdating)
+                return;
+            updating = true;
+            watched.BeginUpdate();
+            watched.EndUpdate();
+            updating = false;
         }
 
         static TreeNode FindNode(TreeNodeCollection nodes, EngineeringElement element)
@@ -383,6 +420,25 @@ namespace Configurator
                         if (string.Compare(stock.TypeReference, typeText, true) == 0)
                             return stock;
             return null;
+        }
+
+        /// <summary>
+        /// The items of the company's newsfeed, read from its address.
+        /// </summary>
+        void ShowNews()
+        {
+            Newsfeed newsfeed = CompanyManager.GetNewsfeed();
+            if (newsfeed == null)
+                return;
+            newsfeed.RetrieveData();
+            if (newsfeed.IsError)
+                return;
+            ListBox list = new ListBox();
+            list.Dock = DockStyle.Fill;
+            list.DisplayMember = "Title";
+            foreach (RssItem item in newsfeed.Reader.Feed.RssItems)
+                list.Items.Add(item);
+            CreateForm(newsfeed.Reader.Feed.Title, list).Show(this);
         }
 
         #endregion
