@@ -111,10 +111,11 @@ namespace Configurator.Tests
                 MenuStrip exports = FindAll<MenuStrip>(parts)[0];
                 Answer(sap, () => exports.Items[0].PerformClick());
                 Assert.True(File.Exists(sap) && new FileInfo(sap).Length > 0);
-                // The PPS copper row: the settings' quotation, the 3 enclosures' copper and its surcharge (1 per kg above the basis).
+                // The PPS copper row: the settings' quotation, the copper of the 2 enclosures of this material (the first
+                // section is 600 wide now) and its surcharge (1 per kg above the basis).
                 string pps = Path.Combine(folder, "parts.pps");
                 Answer(pps, () => exports.Items[1].PerformClick());
-                Assert.Contains("kpr;250;6;6", File.ReadAllLines(pps));
+                Assert.Contains("kpr;250;4;4", File.ReadAllLines(pps));
 
                 // Front view and assembly plan open a form each.
                 int owned = window.OwnedForms.Length;
