@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Belvefen.Drawing;
 using MitaTo.Designer;
@@ -61,13 +62,11 @@ namespace MitaTo.Designer.Tests
 			Assert.True(designer.Content.Elements.Contains(rectangle));
 		}
 
-		[Fact]
-		public void ElementDraggedOntoMountingAreaIsSnapped()
+		// Answers the designer's mounting events: the dragged picture at its location, and one rail
+		// at 0,200 (600 x 100) on a 10-unit grid.
+		static List<System.Tuple<Vector, IMountingArea>> MountOnRail(PictureDesigner designer, out MountingArea rail)
 		{
-			Host host = NewHost(out PictureDesigner designer);
-			Picture module = Module(10, 10);
-			designer.Content.Elements.Add(module);
-			var rail = new MountingArea
+			var area = new MountingArea
 			{
 				Name = "Rail",
 				Area = new Area { Location = new DsPoint { X = 0, Y = 200 }, Width = 600, Height = 100, AreaType = AreaType.Rectangle },
@@ -76,12 +75,23 @@ namespace MitaTo.Designer.Tests
 			designer.GetMountingElement += p => designer.OnSetMountingElement(new MountingElement
 			{
 				Element = p,
-				MountingBounds = new List<IArea> { new Area { Location = new DsPoint { X = 10, Y = 10 }, Width = 40, Height = 60, Layer = "" } }
+				MountingBounds = new List<IArea> { new Area { Location = new DsPoint { X = ((Element)p).Location.X, Y = ((Element)p).Location.Y }, Width = 40, Height = 60, Layer = "" } }
 			});
-			designer.GetMountingAreas += p => designer.OnSetMountingAreas(new[] { rail });
+			designer.GetMountingAreas += p => designer.OnSetMountingAreas(new[] { area });
 			designer.GetExcludeAreas += p => designer.OnSetExcludeAreas(null);
 			var results = new List<System.Tuple<Vector, IMountingArea>>();
-			designer.SetMountingAreaResult += (position, element, area) => results.Add(Tuple.Create(position, area));
+			designer.SetMountingAreaResult += (position, element, snapArea) => results.Add(Tuple.Create(position, snapArea));
+			rail = area;
+			return results;
+		}
+
+		[Fact]
+		public void ElementDraggedOntoMountingAreaIsSnapped()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			Picture module = Module(10, 10);
+			designer.Content.Elements.Add(module);
+			var results = MountOnRail(designer, out MountingArea rail);
 			designer.Selector.Replace(module);
 
 			// Enter the canvas where the module is, rest over the rail, drop there.
@@ -98,6 +108,65 @@ namespace MitaTo.Designer.Tests
 			Assert.Same(rail, result.Item2);
 			Assert.Equal(130f, result.Item1.X);
 			Assert.Equal(230f, result.Item1.Y);
+		}
+
+		[Fact]
+		public void ElementMovedTwiceByMouseStaysAndSnapsEachTime()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			Picture module = Module(10, 10);
+			designer.Content.Elements.Add(module);
+			var results = MountOnRail(designer, out MountingArea rail);
+			Control canvas = designer.Surface.Control;
+			canvas.Dock = DockStyle.Fill;
+			var form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
+			form.Controls.Add(canvas);
+
+			// The drag and drop runs on the real pointer, inside the form's message loop (timers tick
+			// only there): a timer moves it off the start, then over the rail, and once the module
+			// stands at x on the rail (or is gone), releases the button as Mono's X11 driver delivers
+			// a release.
+			var path = new Queue<System.Drawing.Point>();
+			float x = 0;
+			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+			object buttonUp = Enum.ToObject(msg, 0x0202); // WM_LBUTTONUP
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				if (path.Count > 0)
+					Cursor.Position = canvas.PointToScreen(path.Dequeue());
+				else if (module.Location.X == x || !designer.Content.Elements.Contains(module))
+				{
+					timer.Stop();
+					postMessage.Invoke(null, new object[] { canvas.Handle, buttonUp, IntPtr.Zero, IntPtr.Zero });
+				}
+			};
+			form.Shown += (s, e) =>
+			{
+				foreach (float target in new[] { 130f, 330f })
+				{
+					x = target;
+					var toDevice = module.GetParentToDeviceMatrix();
+					System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(module.Location + new Vector(20, 30)));
+					Cursor.Position = canvas.PointToScreen(from);
+					path.Enqueue(from + new System.Drawing.Size(1, 1));
+					path.Enqueue(from + new System.Drawing.Size(2, 2));
+					var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(x + 23, 263)));
+					path.Enqueue(to);
+					timer.Start();
+					designer.CurrentState.MouseDownLeft(from);
+					designer.CurrentState.MouseMoveLeft(to);
+				}
+				form.Close();
+			};
+			Application.Run(form);
+
+			Assert.Same(module, Assert.Single(designer.Content.Elements));
+			Assert.Equal(new Vector(330, 230), module.Location);
+			Assert.Equal(new[] { 130f, 330f }, results.ConvertAll(r => r.Item1.X));
+			Assert.All(results, r => Assert.Same(rail, r.Item2));
 		}
 
 		[Fact]

@@ -140,8 +140,14 @@ namespace MitaTo.Designer.States
 			scrollTimer.Enabled = false;
 			inHot = false;
 
+			// Under Mono DoDragDrop returns before a drop on this canvas is delivered. The drop is let
+			// in here, so ClientDragDrop runs in this state and the moved selection is not deleted.
+			while (effect != DragDropEffects.None && _lastDragDrop < _lastMovingStateEnter &&
+				Surface.Control.ClientRectangle.Contains(Surface.Control.PointToClient(Control.MousePosition)))
+				Application.DoEvents();
+
 			// clean up changes that stuck around if we exited in Out or Move mode
-			if (effect == DragDropEffects.Move)
+			if (effect == DragDropEffects.Move && _lastDragDrop < _lastMovingStateEnter)
 				Recorder.ElementsRemoveSelected(Strings.Editing.Delete); // Properly record this stuff
 			// Duplicate pictures are disposed on every exit, whether or not they were dropped.
 			Surface.DuplicatesPicture.Elements.DisposeAll();
