@@ -141,8 +141,10 @@ namespace MitaTo.Designer.States
 			inHot = false;
 
 			// Under Mono DoDragDrop returns before a drop on this canvas is delivered. The drop is let
-			// in here, so ClientDragDrop runs in this state and the moved selection is not deleted.
-			while (effect != DragDropEffects.None && _lastDragDrop < _lastMovingStateEnter &&
+			// in here (for a second at most), so ClientDragDrop runs in this state and the moved
+			// selection is not deleted.
+			DateTime returned = DateTime.Now;
+			while (effect != DragDropEffects.None && _lastDragDrop < _lastMovingStateEnter && DateTime.Now - returned < TimeSpan.FromSeconds(1) &&
 				Surface.Control.ClientRectangle.Contains(Surface.Control.PointToClient(Control.MousePosition)))
 				Application.DoEvents();
 
