@@ -1021,6 +1021,9 @@ namespace Configurator.Business
         public void ResetNeighbours()
         {
             if (this is EngineeringDistributionBoard) ((EngineeringDistributionBoard)this).ClearLocationSortedSections();
+            // The sections on a busbar are sorted among their board's sections too.
+            if (this is EngineeringMainBusbar && ((EngineeringMainBusbar)this).DistributionBoard != null)
+                ((EngineeringMainBusbar)this).DistributionBoard.ClearLocationSortedSections();
             foreach (EngineeringElement child in ChildElements)
             {
                 child.LeftElement = null;

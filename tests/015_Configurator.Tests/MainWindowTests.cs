@@ -61,11 +61,9 @@ namespace Configurator.Tests
                 EngineeringSection first = (EngineeringSection)board.LocationSortedSections[0];
                 window.SelectedElement = first;
                 Click(window, "Move right");
-                board.ClearLocationSortedSections();
                 Assert.Equal(1, board.LocationSortedSections.IndexOf(first));
                 Assert.Same(first, Nodes(window).Find(n => n.Tag == first.Parent).Nodes[1].Tag);
                 Click(window, "Move left");
-                board.ClearLocationSortedSections();
                 Assert.Equal(0, board.LocationSortedSections.IndexOf(first));
 
                 // Copy and paste a section into the board: one more section; dragged in the tree onto the
