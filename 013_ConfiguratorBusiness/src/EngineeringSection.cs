@@ -3890,8 +3890,9 @@ namespace Configurator.Business
             bool build_in = false;
             ArrayList lstCAr = GetComponentAreas();
 
-            // An empty section accepts any module without a geometric check.
-            if (Modules.Count == 0) return true; 
+            // An empty section, or one without component areas (its modules are placed in the mounting
+            // areas of its picture), accepts any module without a geometric check.
+            if (Modules.Count == 0 || lstCAr.Count == 0) return true; 
 
             bool dont_move_freeAr = IsSystem("X-Energy");
             if (target_element == null)

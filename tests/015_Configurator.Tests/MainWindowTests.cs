@@ -83,7 +83,7 @@ namespace Configurator.Tests
                 Click(window, "Delete");
                 Assert.Equal(sections, board.AllSections.Count);
 
-                // A module pasted onto a full section goes to its busbar, built in once.
+                // A module pasted onto a section is built into the section, not onto its board.
                 window.SelectedElement = (EngineeringElement)first.Modules[0];
                 Click(window, "Copy");
                 window.SelectedElement = first;
@@ -141,8 +141,10 @@ namespace Configurator.Tests
         {
             WithSectionPlan(delegate (Form plan, EngineeringSection section, string folder)
             {
+                // The added modules stand in the section in their order; their devices are stacked in one column.
+                Assert.Equal(new[] { "150", "300", "100", "450" }, section.Modules.GetSortedList().Cast<EngineeringElement>().Select(m => m.GetPropertyValue("ModuleHeight")));
                 List<RectangleF> devices = new List<RectangleF>();
-                foreach (EngineeringElement module in section.Modules)
+                foreach (EngineeringElement module in section.Modules.GetSortedList())
                 {
                     Assert.True(module.IsMounted);
                     Assert.Same(section.Picture, module.Picture.Parent);
@@ -152,7 +154,8 @@ namespace Configurator.Tests
                     Assert.DoesNotContain(devices, other => other.IntersectsWith(device));
                     devices.Add(device);
                 }
-                Assert.Equal(2, devices.Count);
+                Assert.Equal(4, devices.Count);
+                Assert.Single(devices.Select(device => device.X).Distinct());
             });
         }
 
@@ -170,8 +173,8 @@ namespace Configurator.Tests
         }
 
         /// <summary>
-        /// Shows in the assembly plan the page of a template board's outgoing section, into which the
-        /// reserve module was moved so that it holds two devices.
+        /// Shows in the assembly plan the page of a template board's outgoing section, into which three
+        /// modules of other heights were added by Edit > Add unit, so that it holds four devices.
         /// </summary>
         static void WithSectionPlan(Action<Form, EngineeringSection, string> check)
         {
@@ -186,8 +189,16 @@ namespace Configurator.Tests
                 EngineeringProject project = window.NewProject(system, "Board 1", folder);
                 EngineeringDistributionBoard board = (EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, system.Name, (SystemTemplate)system.TemplateList[0]);
                 project.DistributionBoards.Add(board);
+                window.Project = project;
                 EngineeringSection section = (EngineeringSection)board.LocationSortedSections[1];
-                Assert.True(ElementManager.MoveAfter((EngineeringElement)((EngineeringSection)board.LocationSortedSections[2]).Modules[0], (EngineeringElement)section.Modules[0]));
+                foreach (string[] unit in new[] { new[] { "Reserve module", "300" }, new[] { "Fuse switch disconnector module", "100" }, new[] { "Reserve module", "450" } })
+                {
+                    window.SelectedElement = section;
+                    Pick(unit[0], () => Click(window, "Add unit..."));
+                    EngineeringProperty height = Assert.IsType<EngineeringModule>(window.SelectedElement).GetProperty("ModuleHeight");
+                    TypeDescriptor.GetProperties(height)["StringValue"].SetValue(height, unit[1]);
+                }
+                Assert.Equal(section.Modules.GetSortedList().Cast<object>(), Nodes(window).Find(n => n.Tag == section).Nodes.Cast<TreeNode>().Select(n => n.Tag));
 
                 Click(window, "Assembly plan...");
                 Form plan = window.OwnedForms[window.OwnedForms.Length - 1];
@@ -306,6 +317,36 @@ namespace Configurator.Tests
                             if (box.DropDownStyle == ComboBoxStyle.DropDown)
                                 box.Text = fileName;
                         form.AcceptButton.PerformClick();
+                        return;
+                    }
+            };
+            timer.Start();
+            try
+            {
+                command();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs a command that shows a pick list and picks the item of that description.
+        /// </summary>
+        static void Pick(string description, System.Action command)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal && FindAll<ListBox>(form).Count == 1)
+                    {
+                        timer.Stop();
+                        ListBox list = FindAll<ListBox>(form)[0];
+                        list.SelectedItem = list.Items.Cast<SystemUnit>().First(unit => unit.Description == description);
+                        form.DialogResult = DialogResult.OK;
                         return;
                     }
             };
