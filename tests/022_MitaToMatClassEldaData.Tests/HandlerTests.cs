@@ -270,6 +270,23 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
 
         [Fact]
+        public void DataNorm40ChangeRecordKeepsTheShortTextsItLeavesEmpty()
+        {
+            DataReport report;
+            MaterialStore store = new MaterialStore();
+            Import(DataFormat.DataNorm40, DataNorm40File(), store, new ImportSettings { DataFormat = DataFormat.DataNorm40 }, out report);
+
+            string change = Lines("V 131226" + Fix("Elektro Muster GmbH", 40) + Fix("Preisliste 2026", 40) + Fix("", 35) + "04EUR",
+                "A;A;1001;;Steckdose AP neu",
+                "A;A;1002;;;3x2,5");
+            Import(DataFormat.DataNorm40, change, store,
+                new ImportSettings { DataFormat = DataFormat.DataNorm40, AllowMaterialCreation = false, AllowMaterialUpdate = true }, out report);
+
+            Assert.Equal("grau IP44", store.FindMaterial("Artikelnummer", "1001").GetPropertyValue("Kurztext 2", DataFormat.DataNorm40));
+            Assert.Equal("Leitung NYM-J", store.FindMaterial("Artikelnummer", "1002").GetPropertyValue("Kurztext 1", DataFormat.DataNorm40));
+        }
+
+        [Fact]
         public void EldaNorm2000UpdateFindsArticlesByEanOrManufacturerNumber()
         {
             DataReport report;

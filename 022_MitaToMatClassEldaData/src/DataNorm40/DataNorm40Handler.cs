@@ -486,7 +486,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
 
                 // In a change record an empty or missing field means "leave unchanged". Unlike
                 // "N", a "0" or " " here is written through, which lets a change clear a value.
-                // Fields 4 and 5 still skip "0".
+                // Fields 4 and 5 skip "0" as well as an empty field.
                 case "A":
                     if (material == null)
                     {
@@ -515,11 +515,11 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                             LogEvent(ReportItemType.Error, RM.GetString("RowNumberRecordType", currentRow, "A") + RM.GetString("InvalidDataFieldValue", 4, record.FieldValues[3]));
                         }
                     }
-                    if (record.FieldValues[4] != "0")
+                    if (!String.IsNullOrEmpty(record.FieldValues[4]) && record.FieldValues[4] != "0")
                     {
                         material.SetPropertyValue(record.FieldInfos[4].Name, record.FieldValues[4], dataFormat);
                     }
-                    if (record.FieldValues[5] != "0")
+                    if (!String.IsNullOrEmpty(record.FieldValues[5]) && record.FieldValues[5] != "0")
                     {
                         material.SetPropertyValue(record.FieldInfos[5].Name, record.FieldValues[5], dataFormat);
                     }
