@@ -287,6 +287,20 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
 
         [Fact]
+        public void EldaNorm0196ExportOfAnArticleWithoutEndDateReimportsWithoutError()
+        {
+            IEldaDataMaterial material = new MaterialStore().CreateMaterial();
+            material.SetPropertyValue("Großhändler-Artikelnummer", "GH-1", DataFormat.EldaNorm0196);
+            material.SetPropertyValue("Bezeichnung 1", "Schalter", DataFormat.EldaNorm0196);
+
+            DataReport report;
+            Import(DataFormat.EldaNorm0196, Export(DataFormat.EldaNorm0196, new List<IEldaDataMaterial> { material }), out report);
+
+            Assert.Equal(1, report.MaterialCreatedCount);
+            Assert.Empty(report.ReportItems.Cast<IEldaDataReportItem>().Where(i => i.ItemType != ReportItemType.Info).Select(i => i.Description));
+        }
+
+        [Fact]
         public void EldaNorm2000UpdateFindsArticlesByEanOrManufacturerNumber()
         {
             DataReport report;

@@ -15,8 +15,8 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
 		#region Constructors
 
 		/// <summary>
-		/// Numeric fields start as zeros and alpha fields as spaces, each at its full width, so
-		/// the record is 128 characters long.
+		/// Numeric fields start as zeros and alpha fields and the date (field 23) as spaces, each
+		/// at its full width, so the record is 128 characters long.
 		/// </summary>
 		public DataRecordB()
 		{
@@ -45,7 +45,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
 			fieldValues[19] = new string('0', fieldInfos[19].MaxLength);
 			fieldValues[20] = new string('0', fieldInfos[20].MaxLength);
 			fieldValues[21] = new string(' ', fieldInfos[21].MaxLength);
-			fieldValues[22] = new string('0', fieldInfos[22].MaxLength);
+			fieldValues[22] = new string(' ', fieldInfos[22].MaxLength);
 			fieldValues[23] = new string(' ', fieldInfos[23].MaxLength);
 			fieldValues[24] = new string(' ', fieldInfos[24].MaxLength);
 			fieldValues[25] = new string('0', fieldInfos[25].MaxLength);

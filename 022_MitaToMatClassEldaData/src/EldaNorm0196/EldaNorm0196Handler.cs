@@ -609,7 +609,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                 }
             }
             material.SetPropertyValue(record.FieldInfos[21].Name, record.FieldValues[21], dataFormat);
-            if (!string.IsNullOrEmpty(record.FieldValues[22]))
+            if (!string.IsNullOrWhiteSpace(record.FieldValues[22]))
             {
                 try
                 {
