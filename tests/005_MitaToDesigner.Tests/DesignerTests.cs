@@ -94,10 +94,11 @@ namespace MitaTo.Designer.Tests
 			var results = MountOnRail(designer, out MountingArea rail);
 			designer.Selector.Replace(module);
 
-			// Enter the canvas where the module is, rest over the rail, drop there.
+			// Grab the module and enter the canvas there, rest over the rail, drop there.
 			var moving = (MovingState)designer.States["Moving"];
 			Control canvas = designer.Surface.Control;
-			System.Drawing.Point from = canvas.PointToScreen(System.Drawing.Point.Round(module.GetParentToDeviceMatrix().TransformPoint(new Vector(12, 12))));
+			designer.MousePoint = System.Drawing.Point.Round(module.GetParentToDeviceMatrix().TransformPoint(new Vector(12, 12)));
+			System.Drawing.Point from = canvas.PointToScreen(designer.MousePoint);
 			System.Drawing.Point over = System.Drawing.Point.Round(module.GetParentToDeviceMatrix().TransformPoint(new Vector(133, 233)));
 			var data = new DataObject();
 			moving.DragEnter(new DragEventArgs(data, 1, from.X, from.Y, DragDropEffects.Move, DragDropEffects.None));
@@ -111,7 +112,7 @@ namespace MitaTo.Designer.Tests
 		}
 
 		[Fact]
-		public void ElementMovedTwiceByMouseStaysAndSnapsEachTime()
+		public void ElementMovedByMouseSnapsWhereDroppedAndStaysWhenDroppedOutside()
 		{
 			Host host = NewHost(out PictureDesigner designer);
 			Picture module = Module(10, 10);
@@ -123,11 +124,15 @@ namespace MitaTo.Designer.Tests
 			form.Controls.Add(canvas);
 
 			// The drag and drop runs on the real pointer, inside the form's message loop (timers tick
-			// only there): a timer moves it off the start, then over the rail, and once the module
-			// stands at x on the rail (or is gone), releases the button as Mono's X11 driver delivers
-			// a release.
+			// only there): a timer moves it off the grab (Mono's DragEnter comes only after that
+			// travel), then over the rail (and beyond the window when x is 0), and once the module
+			// stands at x (or the drag has left, or the module is gone, or two seconds passed),
+			// releases the button as Mono's X11 driver delivers a release.
 			var path = new Queue<System.Drawing.Point>();
 			float x = 0;
+			int waited = 0;
+			bool left = false;
+			canvas.DragLeave += (s, e) => left = true;
 			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
 			MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
 				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
@@ -137,7 +142,7 @@ namespace MitaTo.Designer.Tests
 			{
 				if (path.Count > 0)
 					Cursor.Position = canvas.PointToScreen(path.Dequeue());
-				else if (module.Location.X == x || !designer.Content.Elements.Contains(module))
+				else if ((x > 0 ? module.Location.X == x : left) || !designer.Content.Elements.Contains(module) || ++waited == 40)
 				{
 					timer.Stop();
 					postMessage.Invoke(null, new object[] { canvas.Handle, buttonUp, IntPtr.Zero, IntPtr.Zero });
@@ -145,16 +150,21 @@ namespace MitaTo.Designer.Tests
 			};
 			form.Shown += (s, e) =>
 			{
-				foreach (float target in new[] { 130f, 330f })
+				// Two drops on the rail, then one beyond the window's right edge, which keeps the module.
+				foreach (float target in new[] { 130f, 330f, 0f })
 				{
 					x = target;
+					waited = 0;
 					var toDevice = module.GetParentToDeviceMatrix();
 					System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(module.Location + new Vector(20, 30)));
-					Cursor.Position = canvas.PointToScreen(from);
-					path.Enqueue(from + new System.Drawing.Size(1, 1));
-					path.Enqueue(from + new System.Drawing.Size(2, 2));
-					var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(x + 23, 263)));
+					path.Enqueue(from + new System.Drawing.Size(40, 0));
+					var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector((x > 0 ? x : 500) + 23, 263)));
 					path.Enqueue(to);
+					if (x == 0)
+					{
+						path.Enqueue(to + new System.Drawing.Size(10, 0));
+						path.Enqueue(canvas.PointToClient(new System.Drawing.Point(form.Right + 100, form.Top + 100)));
+					}
 					timer.Start();
 					designer.CurrentState.MouseDownLeft(from);
 					designer.CurrentState.MouseMoveLeft(to);

@@ -141,16 +141,16 @@ namespace MitaTo.Designer.States
 			inHot = false;
 
 			// Under Mono DoDragDrop returns before a drop on this canvas is delivered. The drop is let
-			// in here (for a second at most), so ClientDragDrop runs in this state and the moved
-			// selection is not deleted.
+			// in here (for a second at most), so ClientDragDrop runs in this state and the move is
+			// not put back.
 			DateTime returned = DateTime.Now;
 			while (effect != DragDropEffects.None && _lastDragDrop < _lastMovingStateEnter && DateTime.Now - returned < TimeSpan.FromSeconds(1) &&
 				Surface.Control.ClientRectangle.Contains(Surface.Control.PointToClient(Control.MousePosition)))
 				Application.DoEvents();
 
-			// clean up changes that stuck around if we exited in Out or Move mode
+			// a Move with no drop on this canvas is a cancelled move: put the selection back
 			if (effect == DragDropEffects.Move && _lastDragDrop < _lastMovingStateEnter)
-				Recorder.ElementsRemoveSelected(Strings.Editing.Delete); // Properly record this stuff
+				UndoMove();
 			// Duplicate pictures are disposed on every exit, whether or not they were dropped.
 			Surface.DuplicatesPicture.Elements.DisposeAll();
 			ChangeState("ObjectsSelected");
@@ -276,8 +276,8 @@ namespace MitaTo.Designer.States
 				// origin area (no layer). This throws if the mounting element has no bounds.
 				_dragEnterPosition = new Vector(_currentMountingElement.MountingBounds.First().Location.X, _currentMountingElement.MountingBounds.First().Location.Y);
 
-				// Calulate _dx and _dy
-				CalculateElementToMousePointerOffset(new Vector(drgevent.X, drgevent.Y));
+				// Calulate _dx and _dy from the point where the element was grabbed
+				CalculateElementToMousePointerOffset((Vector)Surface.GetCanvas().PointToScreen(Designer.MousePoint));
 
 				GetMountingAreas(Selector.Primary as Picture);
 				GetExcludeAreas(Selector.Primary as Picture);
@@ -1052,7 +1052,7 @@ namespace MitaTo.Designer.States
 			Check.Argument(sourceDesigner == Designer, "sourceDesigner", "Must be equal to target.");
 
 			// Effect None makes DoDragDrop return something other than Move, so Enter does not
-			// delete the selection after a drop on this canvas.
+			// put the selection back after a drop on this canvas.
 			drgevent.Effect = DragDropEffects.None;
 
 			Adorner.Invalidate();
