@@ -7,8 +7,8 @@ namespace Configurator.Business
 	public class ElementManager
 	{
 		/// <summary>
-		/// Returns false for a null element or target; otherwise reports the collection's own
-		/// result.
+		/// Returns false for a null element or target, or a target among elements of another
+		/// kind; otherwise reports the collection's own result.
 		/// </summary>
 		public static bool MoveBefore(EngineeringElement element, EngineeringElement targetElement)
 		{
@@ -20,9 +20,11 @@ namespace Configurator.Business
 			IEngineeringElementCollection targetCollection = targetElement.GetParentCollection();
 			bool result = false;
 			// When the parents differ the element is detached first, then inserted into the
-			// target's collection.
+			// target's collection; only a collection of the element's kind takes it.
 			if (collection != targetCollection)
 			{
+				if (GetElementOfCollection(element, targetElement.Parent, targetElement.Position) != targetElement)
+					return false;
 				element.Remove();
 				result = targetCollection.InsertBefore(element, targetElement);
 			}

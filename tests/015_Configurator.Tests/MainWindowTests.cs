@@ -74,14 +74,17 @@ namespace Configurator.Tests
                 Click(window, "Paste");
                 Assert.Equal(sections + 1, board.AllSections.Count);
                 EngineeringElement pasted = (EngineeringElement)board.Sections[0];
-                TreeView tree = FindAll<TreeView>(window)[0];
-                System.Drawing.Point target = tree.PointToScreen(Nodes(window).Find(n => n.Tag == first).Bounds.Location);
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] {
-                    new DragEventArgs(new DataObject(Nodes(window).Find(n => n.Tag == pasted)), 0, target.X + 2, target.Y + 2, DragDropEffects.Move, DragDropEffects.Move) });
+                Drag(window, pasted, first);
                 Assert.Single(Nodes(window), n => n.Tag == pasted);
                 window.SelectedElement = pasted;
                 Click(window, "Delete");
                 Assert.Equal(sections, board.AllSections.Count);
+
+                // Dragged onto the busbar's node, a section stays where it stands.
+                EngineeringElement parent = first.Parent;
+                Drag(window, first, (EngineeringElement)board.MainBusbars[0]);
+                Assert.Same(parent, first.Parent);
+                Assert.Single(Nodes(window), n => n.Tag == first);
 
                 // A module pasted onto a full section goes to its busbar, built in once.
                 window.SelectedElement = (EngineeringElement)first.Modules[0];
@@ -258,6 +261,15 @@ namespace Configurator.Tests
                 all.AddRange(Nodes(window, node.Nodes));
             }
             return all;
+        }
+
+        /// <summary>Drops the element's tree node onto the target's node, as a drag in the tree ends.</summary>
+        static void Drag(Form window, EngineeringElement element, EngineeringElement target)
+        {
+            TreeView tree = FindAll<TreeView>(window)[0];
+            System.Drawing.Point at = tree.PointToScreen(Nodes(window).Find(n => n.Tag == target).Bounds.Location);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] {
+                new DragEventArgs(new DataObject(Nodes(window).Find(n => n.Tag == element)), 0, at.X + 2, at.Y + 2, DragDropEffects.Move, DragDropEffects.Move) });
         }
 
         /// <summary>
