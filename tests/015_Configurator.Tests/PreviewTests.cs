@@ -235,6 +235,17 @@ namespace Configurator.Tests
                 Assert.Equal(page, preview.PreviewPage);
                 Assert.Equal(page == 1 ? sections.Take(5) : sections.Skip(5),
                     sections.Where(s => ((GR_Section)s.Gro).start_x < 100000));
+
+                // What ExportToPDF does once its dialog is answered: a PDF of this page.
+                FrontViewState vs = Get<FrontViewState>(preview, "vs");
+                string pdf = Path.Combine(folder, page + ".pdf");
+                float w = 0, h = 0;
+                vs.PDF = new MyPDF(vs, pdf);
+                ((GR_Project)project.Gro).Paint(Get<DBGraphics>(preview, "memGraphics").gr, vs, ref w, ref h);
+                vs.PDF.Save();
+                vs.PDF = null;
+                using (PdfDocument document = PdfReader.Open(pdf, PdfDocumentOpenMode.ReadOnly))
+                    Assert.Contains("Outgoing section", Strings(ContentReader.ReadContent(document.Pages[0])));
             }
         }
 

@@ -108,13 +108,9 @@ namespace Configurator.Preview
 		{
 			_Graphics.DrawRectangle(GetPen(color), (double) x, (double) y, (double) w, (double) h);
 		}
-		/// <summary>
-		/// Coordinates are rounded to Int16, which loses fractions. Values outside -32768..32767
-		/// throw OverflowException.
-		/// </summary>
 		public void Line(Color color, float width, float x1, float y1, float x2, float y2)
 		{
-			_Graphics.DrawLine(GetPen(color), Convert.ToInt16(x1), Convert.ToInt16(y1), Convert.ToInt16(x2), Convert.ToInt16(y2));
+			_Graphics.DrawLine(GetPen(color), (double) x1, (double) y1, (double) x2, (double) y2);
 		}
 		public void Polygon(Color color, float width, int points_nr, PointF[] points)
 		{
