@@ -27,7 +27,7 @@ namespace Configurator
 
         public MainForm()
         {
-            Text = Configurator.Business.LicenseManager.Instance.ApplicationName;
+            Text = Configurator.Business.LicenseManager.Instance.CompanyApplicationName;
             Width = 1000;
             Height = 700;
 
@@ -210,7 +210,7 @@ namespace Configurator
             tree.ExpandAll();
             tree.EndUpdate();
             propertyGrid.SelectedObject = SelectedElement;
-            Text = project == null ? Configurator.Business.LicenseManager.Instance.ApplicationName : project.Name;
+            Text = project == null ? Configurator.Business.LicenseManager.Instance.CompanyApplicationName : project.Name;
         }
 
         /// <summary>
