@@ -317,30 +317,13 @@ namespace Configurator.Tests
         /// </summary>
         static void Answer(string fileName, System.Action command)
         {
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += delegate
+            WhenModal(form => form.AcceptButton != null, form =>
             {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Modal && form.AcceptButton != null)
-                    {
-                        timer.Stop();
-                        foreach (ComboBox box in FindAll<ComboBox>(form))
-                            if (box.DropDownStyle == ComboBoxStyle.DropDown)
-                                box.Text = fileName;
-                        form.AcceptButton.PerformClick();
-                        return;
-                    }
-            };
-            timer.Start();
-            try
-            {
-                command();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                foreach (ComboBox box in FindAll<ComboBox>(form))
+                    if (box.DropDownStyle == ComboBoxStyle.DropDown)
+                        box.Text = fileName;
+                form.AcceptButton.PerformClick();
+            }, command);
         }
 
         /// <summary>
@@ -348,17 +331,28 @@ namespace Configurator.Tests
         /// </summary>
         static void Pick(string description, System.Action command)
         {
+            WhenModal(form => FindAll<ListBox>(form).Count == 1, form =>
+            {
+                ListBox list = FindAll<ListBox>(form)[0];
+                list.SelectedItem = list.Items.Cast<SystemUnit>().First(unit => unit.Description == description);
+                form.DialogResult = DialogResult.OK;
+            }, command);
+        }
+
+        /// <summary>
+        /// Runs a command; the first modal window it shows that fits is answered once.
+        /// </summary>
+        static void WhenModal(Func<Form, bool> fits, Action<Form> answer, System.Action command)
+        {
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
-                    if (form.Modal && FindAll<ListBox>(form).Count == 1)
+                    if (form.Modal && fits(form))
                     {
                         timer.Stop();
-                        ListBox list = FindAll<ListBox>(form)[0];
-                        list.SelectedItem = list.Items.Cast<SystemUnit>().First(unit => unit.Description == description);
-                        form.DialogResult = DialogResult.OK;
+                        answer(form);
                         return;
                     }
             };
