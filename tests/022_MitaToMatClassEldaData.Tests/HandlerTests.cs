@@ -252,38 +252,24 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
     
         [Fact]
-        public void DataNorm40ChangeRecordKeepsTheTrailingFieldsItLeavesOut()
+        public void DataNorm40ChangeRecordKeepsTheFieldsItLeavesEmptyOrOut()
         {
             DataReport report;
             MaterialStore store = new MaterialStore();
             Import(DataFormat.DataNorm40, DataNorm40File(), store, new ImportSettings { DataFormat = DataFormat.DataNorm40 }, out report);
 
             string change = Lines("V 131226" + Fix("Elektro Muster GmbH", 40) + Fix("Preisliste 2026", 40) + Fix("", 35) + "04EUR",
-                "A;A;1001;;Steckdose AP neu;;1;;;1299;;;;");
+                "A;A;1001;;Steckdose AP neu;;1;;;1299;;;;",
+                "A;A;1002;;;3x2,5");
             Import(DataFormat.DataNorm40, change, store,
                 new ImportSettings { DataFormat = DataFormat.DataNorm40, AllowMaterialCreation = false, AllowMaterialUpdate = true }, out report);
 
             IEldaDataMaterial socket = store.FindMaterial("Artikelnummer", "1001");
             Assert.Equal(12.99f, socket.GetPropertyValue("Preis", DataFormat.DataNorm40));
             Assert.Equal("RG1", socket.GetPropertyValue("Rabattgruppe", DataFormat.DataNorm40));
-            Assert.Equal("Schuko-Steckdose Aufputz\nIP44 grau", ((string)socket.GetPropertyValue("Langtext", DataFormat.DataNorm40)).Replace("\r\n", "\n").TrimEnd('\n'));
-        }
-
-        [Fact]
-        public void DataNorm40ChangeRecordKeepsTheShortTextsItLeavesEmpty()
-        {
-            DataReport report;
-            MaterialStore store = new MaterialStore();
-            Import(DataFormat.DataNorm40, DataNorm40File(), store, new ImportSettings { DataFormat = DataFormat.DataNorm40 }, out report);
-
-            string change = Lines("V 131226" + Fix("Elektro Muster GmbH", 40) + Fix("Preisliste 2026", 40) + Fix("", 35) + "04EUR",
-                "A;A;1001;;Steckdose AP neu",
-                "A;A;1002;;;3x2,5");
-            Import(DataFormat.DataNorm40, change, store,
-                new ImportSettings { DataFormat = DataFormat.DataNorm40, AllowMaterialCreation = false, AllowMaterialUpdate = true }, out report);
-
-            Assert.Equal("grau IP44", store.FindMaterial("Artikelnummer", "1001").GetPropertyValue("Kurztext 2", DataFormat.DataNorm40));
+            Assert.Equal("grau IP44", socket.GetPropertyValue("Kurztext 2", DataFormat.DataNorm40));
             Assert.Equal("Leitung NYM-J", store.FindMaterial("Artikelnummer", "1002").GetPropertyValue("Kurztext 1", DataFormat.DataNorm40));
+            Assert.Equal("Schuko-Steckdose Aufputz\nIP44 grau", ((string)socket.GetPropertyValue("Langtext", DataFormat.DataNorm40)).Replace("\r\n", "\n").TrimEnd('\n'));
         }
 
         [Fact]
