@@ -65,6 +65,13 @@ namespace Configurator.Tests
                 Assert.Same(first, Nodes(window).Find(n => n.Tag == first.Parent).Nodes[1].Tag);
                 Click(window, "Move left");
                 Assert.Equal(0, board.LocationSortedSections.IndexOf(first));
+                // Dragged in the tree onto the first section, the last one stands first; Move right on the section
+                // now last changes nothing.
+                EngineeringSection middle = (EngineeringSection)board.LocationSortedSections[1], last = (EngineeringSection)board.LocationSortedSections[2];
+                Drag(window, last, first);
+                window.SelectedElement = middle;
+                Click(window, "Move right");
+                Assert.Equal(new object[] { last, first, middle }, board.LocationSortedSections.ToArray());
 
                 // Copy and paste a section into the board: one more section; dragged in the tree onto the
                 // first section it stands on the busbar too, and the tree lists it once; delete it again.

@@ -197,7 +197,7 @@ namespace Configurator
             TreeNode target = tree.GetNodeAt(tree.PointToClient(new System.Drawing.Point(e.X, e.Y)));
             if (node == null || target == null || node == target)
                 return;
-            if (ElementManager.MoveBefore((EngineeringElement)node.Tag, (EngineeringElement)target.Tag))
+            if (((EngineeringElement)node.Tag).MoveBefore((EngineeringElement)target.Tag))
                 RefreshTree();
         }
 
