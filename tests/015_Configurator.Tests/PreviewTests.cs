@@ -250,6 +250,37 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void TwoExcelExportsInARowWriteThePositionsOfTheViewExported()
+        {
+            EngineeringDistributionBoard board = (EngineeringDistributionBoard)project.DistributionBoards[0];
+            for (int i = 0; i < 4; i++)
+            {
+                window.SelectedElement = board;
+                window.AddUnit(EngineeringSystemsManager.GetSystem("privaRen").Units["XFSection"]);
+            }
+            Get<DevExpress.XtraBars.BarEditItem>(preview, "itemViewDocumentation").EditValue = 1;
+            for (int page = 1; page <= 2; page++)
+            {
+                Call(panel, "OnKeyDown", new KeyEventArgs(Keys.PageDown));
+                Render();
+            }
+            // Exported while page 2 is shown, twice: each time the view of all pages, the toolbar's
+            // Sections, is written with its six sections from left to right.
+            string xlsx = Path.Combine(preview.ApplicationTempPath, project.Name + ".xlsx");
+            for (int export = 0; export < 2; export++)
+            {
+                Answer<Form>(f => { }, () => Call(preview, "ExportSelectedViewsToExcel"));
+                using (FileStream stream = File.OpenRead(xlsx))
+                {
+                    ISheet sheet = new XSSFWorkbook(stream).GetSheet("Distribution Sections");
+                    double[] x = Enumerable.Range(3, 6).Select(r => sheet.GetRow(r).GetCell(1).NumericCellValue).ToArray();
+                    Assert.Equal(x.Distinct().OrderBy(v => v), x);
+                }
+            }
+            File.Delete(xlsx);
+        }
+
+        [Fact]
         public void ATextPrimitiveIsWrittenEditedAndDeleted()
         {
             FrontViewState vs = Get<FrontViewState>(preview, "vs");

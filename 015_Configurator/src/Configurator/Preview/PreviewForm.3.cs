@@ -367,12 +367,13 @@ namespace Configurator.Preview
 
             // This works like printing: for each selected view the mode is switched, the view is
             // laid out again, and optionName is set before exporting, so the export is tagged with
-            // the text of that option.
+            // the text of that option. Each export starts a new workbook for its sheets.
+            office.ExcelWorkbook=null;
             foreach(int i in indices)
             {
                 SelectShowModeByIndex(i);
                 eyqpUFacA();
-                panel2.Invalidate();
+                panel2.Refresh();
                 optionName=ExportExcelOptions.GetOptionTextByIndex(i);
                 eD4oVsThuu();
                 System.Windows.Forms.Application.DoEvents();

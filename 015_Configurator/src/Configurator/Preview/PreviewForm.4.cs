@@ -741,7 +741,7 @@ namespace Configurator.Preview
                     row++;
                 }
             }
-            // Excel is not shown here: the workbook, with the sheets of the views exported so
+            // Excel is not shown here: the workbook, with the sheets of this export's views so
             // far, is saved in the program's temporary folder under the project's name.
             office.ExcelDocumentSave(Path.Combine(ApplicationTempPath, proj.Name + ".xlsx"));
         }
