@@ -82,7 +82,8 @@ namespace Configurator.Tests
 
                 // Cutting stock: the bar parts of a board built from the system's template reach the
                 // bar-cutting window.
-                project.DistributionBoards.Add((EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, system.Name, (SystemTemplate)system.TemplateList[0]));
+                EngineeringDistributionBoard template = (EngineeringDistributionBoard)EngineeringFactory.CreateEngineeringElement(project.Session, system.Name, (SystemTemplate)system.TemplateList[0]);
+                project.DistributionBoards.Add(template);
                 foreach (System.Windows.Forms.ToolStripMenuItem menu in window.MainMenuStrip.Items)
                     foreach (System.Windows.Forms.ToolStripItem item in menu.DropDownItems)
                         if (item.Text == "Cutting stock...")
@@ -98,7 +99,13 @@ namespace Configurator.Tests
                 System.Windows.Forms.DataGridView stock = (System.Windows.Forms.DataGridView)solver.Controls.Find("stockGridControl", true)[0].Controls[0];
                 Assert.Equal("60 x 10", stock.Rows[0].Cells["typeStockGridColumn"].Value);
                 Assert.Equal(4000.0, stock.Rows[0].Cells["lengthStockGridColumn"].Value);
-                MainWindowTests.FindAll<System.Windows.Forms.ToolStrip>(solver).SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>()).First(i => i.Text == "Berechnen").PerformClick();
+                var buttons = MainWindowTests.FindAll<System.Windows.Forms.ToolStrip>(solver).SelectMany(s => s.Items.Cast<System.Windows.Forms.ToolStripItem>());
+                // Aktualisieren refills the parts from the project: the busbar's 4 conductors become 3.
+                template.MainBusbars[0].Properties["BusbarConductorsCount"].StringValue = "3";
+                buttons.First(i => i.Text == "Aktualisieren").PerformClick();
+                System.Windows.Forms.DataGridView parts = (System.Windows.Forms.DataGridView)solver.Controls.Find("partGridControl", true)[0].Controls[0];
+                Assert.Equal(3, parts.Rows[0].Cells["quantityGridColumn"].Value);
+                buttons.First(i => i.Text == "Berechnen").PerformClick();
                 project.Session.Disconnect();
             }
             finally

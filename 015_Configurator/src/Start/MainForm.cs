@@ -454,19 +454,24 @@ namespace Configurator
             mitato.cuttingstocksolverui.CuttingStockSolverUi solver = new mitato.cuttingstocksolverui.CuttingStockSolverUi();
             solver.Dock = DockStyle.Fill;
             solver.SetListCategory(categories.ConvertAll(c => new string[] { c.Name, c.Description }));
-            solver.ClearData();
-            foreach (CuttingStockPart part in CuttingStockPart.GetCuttingStockParts(project))
+            Action<string> fill = delegate
             {
-                CuttingStockSolverPart stock = FindStock(categories, part.ListCategoryName, part.TypeText);
-                solver.AddPart(stock == null ? string.Empty : stock.OrderReference, part.ListCategoryName, part.TypeText, part.Description, part.Length, part.Quantity);
-            }
+                solver.ClearData();
+                foreach (CuttingStockPart part in CuttingStockPart.GetCuttingStockParts(project))
+                {
+                    CuttingStockSolverPart stock = FindStock(categories, part.ListCategoryName, part.TypeText);
+                    solver.AddPart(stock == null ? string.Empty : stock.OrderReference, part.ListCategoryName, part.TypeText, part.Description, part.Length, part.Quantity);
+                }
+                solver.PrepareData();
+            };
             solver.RefreshStock += delegate (string category)
             {
                 foreach (ListCategory listCategory in categories)
                     foreach (CuttingStockSolverPart stock in listCategory.CuttingStockSolverParts)
                         solver.AddStock(stock.OrderReference, listCategory.Name, category, stock.TypeReference, stock.Length, 0, 0, 0);
             };
-            solver.PrepareData();
+            solver.RefreshData += fill;
+            fill(null);
             CreateForm("Cutting stock", solver).Show(this);
         }
 
