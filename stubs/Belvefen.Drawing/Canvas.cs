@@ -77,11 +77,10 @@ namespace Belvefen.Drawing
 		Picture capture;
 		readonly List<Element> hover = new List<Element>();
 		Element pressed;
-		Point lastDragPoint = new Point(int.MinValue, int.MinValue);
 
-		/// <summary>Drag over the control, X and Y in client coordinates, while the mouse moves.</summary>
+		/// <summary>Drag over the control, X and Y in client coordinates, on each DragOver.</summary>
 		public event DragEventHandler ClientDragOver;
-		/// <summary>Drag over the control, X and Y in client coordinates, while the mouse stands still.</summary>
+		/// <summary>Drag over the control, X and Y in client coordinates, on each DragOver after ClientDragOver.</summary>
 		public event DragEventHandler ClientIdleDragOver;
 		/// <summary>Drop on the control, X and Y in client coordinates.</summary>
 		public event DragEventHandler ClientDragDrop;
@@ -226,26 +225,14 @@ namespace Belvefen.Drawing
 		{
 			base.OnDragOver(e);
 			DragEventArgs client = ToClient(e);
-			Point p = new Point(client.X, client.Y);
-			DragEventHandler h = p == lastDragPoint ? ClientIdleDragOver : ClientDragOver;
-			lastDragPoint = p;
-			if (h != null)
-			{
-				h(this, client);
-				e.Effect = client.Effect;
-			}
-		}
-
-		protected override void OnDragLeave(EventArgs e)
-		{
-			lastDragPoint = new Point(int.MinValue, int.MinValue);
-			base.OnDragLeave(e);
+			if (ClientDragOver != null) ClientDragOver(this, client);
+			if (ClientIdleDragOver != null) ClientIdleDragOver(this, client);
+			e.Effect = client.Effect;
 		}
 
 		protected override void OnDragDrop(DragEventArgs e)
 		{
 			base.OnDragDrop(e);
-			lastDragPoint = new Point(int.MinValue, int.MinValue);
 			DragEventArgs client = ToClient(e);
 			if (ClientDragDrop != null)
 			{
