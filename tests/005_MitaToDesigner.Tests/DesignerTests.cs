@@ -124,10 +124,11 @@ namespace MitaTo.Designer.Tests
 			form.Controls.Add(canvas);
 
 			// The drag and drop runs on the real pointer, inside the form's message loop (timers tick
-			// only there): a timer moves it off the grab (Mono's DragEnter comes only after that
-			// travel), then over the rail (and beyond the window when x is 0), and once the module
-			// stands at x (or the drag has left, or the module is gone, or two seconds passed),
-			// releases the button as Mono's X11 driver delivers a release.
+			// only there): a timer moves it from the grab onto the rail in four steps (Mono's
+			// DragEnter comes only after the first travel), then beyond the window when x is 0, and
+			// on the next tick, with no rest after the last move (beyond the window once the drag has
+			// left, or the module is gone, or two seconds passed), releases the button as Mono's X11
+			// driver delivers a release.
 			var path = new Queue<System.Drawing.Point>();
 			float x = 0;
 			int waited = 0;
@@ -142,7 +143,7 @@ namespace MitaTo.Designer.Tests
 			{
 				if (path.Count > 0)
 					Cursor.Position = canvas.PointToScreen(path.Dequeue());
-				else if ((x > 0 ? module.Location.X == x : left) || !designer.Content.Elements.Contains(module) || ++waited == 40)
+				else if (x > 0 || left || !designer.Content.Elements.Contains(module) || ++waited == 40)
 				{
 					timer.Stop();
 					postMessage.Invoke(null, new object[] { canvas.Handle, buttonUp, IntPtr.Zero, IntPtr.Zero });
@@ -157,9 +158,9 @@ namespace MitaTo.Designer.Tests
 					waited = 0;
 					var toDevice = module.GetParentToDeviceMatrix();
 					System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(module.Location + new Vector(20, 30)));
-					path.Enqueue(from + new System.Drawing.Size(40, 0));
 					var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector((x > 0 ? x : 500) + 23, 263)));
-					path.Enqueue(to);
+					for (int i = 1; i <= 4; i++)
+						path.Enqueue(new System.Drawing.Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
 					if (x == 0)
 					{
 						path.Enqueue(to + new System.Drawing.Size(10, 0));
