@@ -215,8 +215,8 @@ namespace Configurator.Tests
             });
         }
 
-        [Fact]
-        public void EachPrintPreviewPageShowsItsOwnSections()
+        // Four more sections added by Add unit, shown in the print preview: two pages.
+        EngineeringDistributionBoard ShowTwoPageBoard()
         {
             EngineeringDistributionBoard board = (EngineeringDistributionBoard)project.DistributionBoards[0];
             for (int i = 0; i < 4; i++)
@@ -224,8 +224,14 @@ namespace Configurator.Tests
                 window.SelectedElement = board;
                 window.AddUnit(EngineeringSystemsManager.GetSystem("privaRen").Units["XFSection"]);
             }
-            EngineeringSection[] sections = board.AllSections.Cast<EngineeringSection>().ToArray();
             Get<DevExpress.XtraBars.BarEditItem>(preview, "itemViewDocumentation").EditValue = 1;
+            return board;
+        }
+
+        [Fact]
+        public void EachPrintPreviewPageShowsItsOwnSections()
+        {
+            EngineeringSection[] sections = ShowTwoPageBoard().AllSections.Cast<EngineeringSection>().ToArray();
             // Six sections 80 mm wide on a 410 mm sheet: five on page 1, the sixth on page 2; the others
             // are laid out far off the sheet.
             foreach (int page in new[] { 1, 2 })
@@ -252,13 +258,7 @@ namespace Configurator.Tests
         [Fact]
         public void TwoExcelExportsInARowWriteThePositionsOfTheViewExported()
         {
-            EngineeringDistributionBoard board = (EngineeringDistributionBoard)project.DistributionBoards[0];
-            for (int i = 0; i < 4; i++)
-            {
-                window.SelectedElement = board;
-                window.AddUnit(EngineeringSystemsManager.GetSystem("privaRen").Units["XFSection"]);
-            }
-            Get<DevExpress.XtraBars.BarEditItem>(preview, "itemViewDocumentation").EditValue = 1;
+            ShowTwoPageBoard();
             for (int page = 1; page <= 2; page++)
             {
                 Call(panel, "OnKeyDown", new KeyEventArgs(Keys.PageDown));
