@@ -57,16 +57,23 @@ namespace mitato.cuttingstocksolver.algorithm
 
 		private static TCaseRec Data;
 
+		private static int InitSource(int i)
+		{
+			for (int A = 1; A <= Data.NSource; A++)
+				if (Data.Partlengths[i] <= SL[A]) return A;
+			return 1;
+		}
+
 		public static void Solvecase_inisolc()
 		{ //Calculate initial solution
-			// Starting basis uses only stock 1: pattern i cuts as many of part i as fit. Example:
-			// stock 100, part 30 gives 3.
+			// Starting basis uses stock 1, or else the first stock that holds part i: pattern i
+			// cuts as many of part i as fit. Example: stock 100, part 30 gives 3.
 			for (int i = 1; i <= Data.NPart; i++)
 			{
 				for (int j = 1; j <= Data.NPart; j++)
 				{
 					if (i == j)
-						Data.A[i, j] = (int)(SL[1] / Data.Partlengths[i]);
+						Data.A[i, j] = (int)(SL[InitSource(i)] / Data.Partlengths[i]);
 					else
 						Data.A[i, j] = 0;
 				}
@@ -75,7 +82,7 @@ namespace mitato.cuttingstocksolver.algorithm
 			{
 				for (int j = 1; j <= Data.NPart; j++)
 				{
-					// A zero count (part longer than stock 1) leaves a zero column in BI, so that
+					// A zero count (part longer than every stock) leaves a zero column in BI, so that
 					// part stays unserved by the start basis.
 					if ((i == j) && (Data.A[j, i] > 0))
 						BI[j, i] = (double)(1.0d / Data.A[j, i]);
@@ -95,8 +102,8 @@ namespace mitato.cuttingstocksolver.algorithm
 			}
 			for (int i = 1; i <= Data.NPart; i++)
 			{
-				Data.C1[i] = SC[1];
-				StockLength[i] = SL[1];
+				Data.C1[i] = SC[InitSource(i)];
+				StockLength[i] = SL[InitSource(i)];
 			}
 
 			ZB = 0.0d;
