@@ -1037,16 +1037,16 @@ namespace mitato.cuttingstocksolverui
 
 		internal void stockGridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
 		{
-			// Every saved entry whose type appears in the stock grid is replaced by the grid's
-			// current object. Saved entries of other types are kept, so the file gathers values
-			// for all types and categories.
+			// Every saved entry whose type and category appear in the stock grid is replaced by the
+			// grid's current object. Saved entries of other types or categories are kept, so the
+			// file gathers values for all types and categories.
 			List<StockGridEntry> removeList = new List<StockGridEntry>();
 			foreach (StockGridEntry stockGridEntry in this.StockEntries)
 			{
 				foreach (StockGridEntry se in this.StockGridEntries)
 				{
 					StockGridEntry entry = se;
-					if (string.Compare(stockGridEntry.Type, entry.Type, true) == 0) removeList.Add(stockGridEntry);
+					if (string.Compare(stockGridEntry.Type, entry.Type, true) == 0 && string.Compare(stockGridEntry.Category, entry.Category, true) == 0) removeList.Add(stockGridEntry);
 				}
 			}
 			foreach (StockGridEntry stockGridEntry in removeList) this.StockEntries.Remove(stockGridEntry);
