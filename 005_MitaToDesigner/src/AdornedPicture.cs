@@ -259,7 +259,7 @@ namespace MitaTo.Designer
 
         private void UpdateContentScrollableArea()
         {
-            if (!updateContentScrollableArea)
+            if (!updateContentScrollableArea || content == null)
                 return;
 
             FRectangle visible = VisibleArea;
