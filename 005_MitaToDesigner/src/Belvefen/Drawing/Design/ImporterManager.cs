@@ -82,8 +82,10 @@ namespace Belvefen.Drawing.Design {
             var useWin32Clipboard = false;
             var win32ClipboardFormat = 0;
             var fileExtensions = new string[0];
+            var advanced = false;
 
-            while (xml.Read()) {
+            while (advanced || xml.Read()) {
+                advanced = false;
                 switch (xml.NodeType) {
                     case System.Xml.XmlNodeType.Element:
 
@@ -97,6 +99,7 @@ namespace Belvefen.Drawing.Design {
                                 // value used for lookups. For example "png,jpg" works but "png,
                                 // JPG" does not.
                                 fileExtensions = xml.ReadInnerXml().Split(',');
+                                advanced = true;
                                 isimporter = true;
                                 break;
                             case "UseWin32Clipboard":
@@ -104,6 +107,7 @@ namespace Belvefen.Drawing.Design {
                                 // FileExtensions element has been seen.
                                 if (isimporter) {
                                     useWin32Clipboard = xml.ReadInnerXml() == "true";
+                                    advanced = true;
                                 }
 
                                 break;
@@ -118,6 +122,8 @@ namespace Belvefen.Drawing.Design {
                                             System.Globalization.CultureInfo.InvariantCulture, out d)) {
                                         win32ClipboardFormat = (int) d;
                                     }
+
+                                    advanced = true;
                                 }
 
                                 break;
