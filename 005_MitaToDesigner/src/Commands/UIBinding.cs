@@ -29,9 +29,10 @@ namespace MitaTo.Designer.Commands
             if (command != null)
                 command.UIBindings.Remove(this);
 
+            InternalDetachEvents();
             command = value;
-            // Events are attached again without a detach, so a binding whose UI object is set has
-            // its handlers attached once per command change.
+            // Events are detached and attached again, so a binding whose UI object is set keeps
+            // a single set of handlers across command changes.
             InternalAttachEvents();
         }
 
