@@ -47,7 +47,13 @@ namespace MitaTo.Designer
             // and the rotation is 90°.
             double topAngle = 1 - (C * C) / (2 * (lineLength * lineLength));
             // A zero-length line makes this division 0/0, so the angle becomes NaN.
-            Rotate((float)(Math.Acos(topAngle) * 180 / Math.PI - 90), new Vector(reference.X, reference.Y));
+            double rotation = Math.Acos(topAngle) * 180 / Math.PI - 90;
+            // The cosine does not tell left from right, so mirror the angle when the end lies left of the start.
+            if (excludeEnd.X < excludeStart.X)
+            {
+                rotation = 180 - rotation;
+            }
+            Rotate((float)rotation, new Vector(reference.X, reference.Y));
             
         }
 
