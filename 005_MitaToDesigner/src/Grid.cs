@@ -714,15 +714,15 @@ namespace MitaTo.Designer {
 			int maxCount = minorLineCount * minCount;
 			FSize majorSpacing = this.spacing;
 			Vector vSpacing = GetDeviceSpacing();
-			// The tick step is multiplied or divided by MinorLineCount until it is between 5 and 5
-			// × MinorLineCount device pixels; with count 10 and 0.4 pixels it grows to 4, then to
-			// 40.
-			while(vSpacing.X < minCount) {
+			// When MinorLineCount is above 1, the tick step is multiplied or divided by it until it
+			// is between 5 and 5 × MinorLineCount device pixels; with count 10 and 0.4 pixels it
+			// grows to 4, then to 40.
+			while(minorLineCount > 1 && vSpacing.X < minCount) {
 				vSpacing *= minorLineCount;
 				majorSpacing *= minorLineCount;
 			}
 
-			while(vSpacing.X > maxCount) {
+			while(minorLineCount > 1 && vSpacing.X > maxCount) {
 				vSpacing /= minorLineCount;
 				majorSpacing /= minorLineCount;
 			}
