@@ -262,6 +262,11 @@ namespace MitaTo.Designer
             {
                 command = Commands[commandName];
 
+                BindData data = commandMap[uiObject] as BindData;
+
+                if (data != null && data.Command != null && data.Command != command && data.Command.IsBoundTo(uiObject))
+                    data.Command.UIBindings.Remove(data.Command.UIBindings[uiObject]);
+
                 // Unknown names are kept so that EndInit or CommandAdded can resolve them later.
                 if (command == null)
                     commandMap[uiObject] = new BindData(commandName);
