@@ -58,10 +58,12 @@ namespace MitaTo.Designer
 				// Turned to degrees and shifted by 90, so -0.8 gives about 143.13 - 90 = 53.13
 				// degrees, the slope of 4 over 3.
 				double degreeA = Math.Acos(cosA) * 180 / Math.PI - 90;
+				if (endPoint.X < startPoint.X)
+					degreeA = 180 - degreeA;
 
-				// Width is the horizontal run plus 30 before rotating about the start point;
+				// Width is the line's length plus 30 before rotating about the start point;
 				// height stays at 100.
-				this.Size = new FSize(Math.Abs(endPoint.X - startPoint.X) + 30, this.Size.Height);
+				this.Size = new FSize((float)sideA + 30, this.Size.Height);
 				this.Rotate((float)(degreeA), new Vector(startPoint.X, startPoint.Y));
 			}
 		}
