@@ -462,6 +462,7 @@ namespace MitaTo.Designer
 
 				CurrentState.Abort( );
 				content = value;
+				UpdateActiveComposite( );
 				surface.Content = content;
 				selector.SelectDefault( );
 			}
