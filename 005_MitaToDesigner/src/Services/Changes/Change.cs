@@ -63,7 +63,9 @@ namespace MitaTo.Designer.Services.Changes
 				{
 					// Matching needs each declared parameter type to accept the given type; the
 					// first fitting overload wins.
-					if (!paramInfos[i].ParameterType.IsAssignableFrom(parameterTypes[i]))
+					if (parameterTypes[i] == null
+						? (paramInfos[i].ParameterType.IsValueType && Nullable.GetUnderlyingType(paramInfos[i].ParameterType) == null)
+						: !paramInfos[i].ParameterType.IsAssignableFrom(parameterTypes[i]))
 					{
 						paramsMatch = false;
 						break;
@@ -97,7 +99,7 @@ namespace MitaTo.Designer.Services.Changes
 			{
 				Type[] types = new Type[parameters.Length];
 				for (int i = 0; i < parameters.Length; i++)
-					types[i] = parameters[i].GetType();
+					types[i] = parameters[i] == null ? null : parameters[i].GetType();
 				methodInfo = FindMethod(target, methodName, types);
 			}
 
