@@ -321,7 +321,13 @@ namespace MitaTo.Designer.Services
 			{
 				// package multiple elements as a group
 				Group group = new Group();
-				group.Elements.AddRange( p.Elements );
+				Element[] children = new Element[ p.Elements.Count ];
+				p.Elements.CopyTo( children, 0 );
+				foreach( Element child in children )
+				{
+					p.Elements.Remove( child );
+					group.Elements.Add( child );
+				}
 				element = group;
 			}
 			
