@@ -167,7 +167,7 @@ namespace MitaTo.Designer.Services
 		//  SelectAll selects all the objects on the active composite.
 		public virtual void ElementsSelectAll ()
 		{
-			if (Designer.CurrentState.Name == "Magnifying") return;
+			if (Designer != null && Designer.CurrentState.Name == "Magnifying") return;
 			PictureDesigner designer = Designer;
 			if (designer == null)
 				return;
@@ -181,9 +181,9 @@ namespace MitaTo.Designer.Services
 
 		protected virtual void OnSelectionChanged (EventArgs args)
 		{
-			if (Designer.CurrentState.Name == "Magnifying") return;
-			// Designer is read on the line above before this null check, so a null Designer fails
-			// there first.
+			if (Designer != null && Designer.CurrentState.Name == "Magnifying") return;
+			// Designer is read on the line above only when it is not null, so a null Designer
+			// still reaches the event below.
 			if (Designer != null)
 				Designer.SelectionChanged ();
 			if (SelectionChanged != null)
