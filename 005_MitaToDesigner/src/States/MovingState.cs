@@ -108,9 +108,9 @@ namespace MitaTo.Designer.States
 			foreach (Belvefen.Drawing.Element element in Selector.Elements)
 			{
 				// One location is stored per selected element, in the same order as
-				// Selector.Elements. UndoMove and DragElements rely on this order. Non-pictures
-				// give an empty vector.
-				originalLocations.Add(GetPictureLocation(element as Picture));
+				// Selector.Elements. UndoMove and DragElements rely on this order. Each entry is
+				// the element's own location.
+				originalLocations.Add(element.Location);
 				var picture = element as Picture;
 				if (picture != null && picture.ClipRectangleIsSet)
 					originalClipRectangles.Add(picture.ClipRectangle);
@@ -683,10 +683,11 @@ namespace MitaTo.Designer.States
 		internal mitato.datastructures.contracts.Tuple<Vector, IMountingArea> ProcessSnapper( Vector dragCoords )
 		{
 			IPoint point = new mitato.datastructures.Point();
+			_snapMountingArea = null;
 			_snapper = new Snapper();
 			// A new snapper is created on every call. The handler writes point and
 			// _snapMountingArea, so these are only valid after in_Snap returns. If no snap fires,
-			// point stays at its default and the mounting area keeps its previous value.
+			// point stays at its default and the mounting area stays null.
 			_snapper.out_Snap += ( x, y ) =>
 			{
 				point = x;
