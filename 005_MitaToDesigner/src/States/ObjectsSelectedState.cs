@@ -111,10 +111,11 @@ namespace MitaTo.Designer.States
 						// merge
 						using (Transaction t = Recorder.CreateTransaction (Strings.Editing.Paste))
 						{
-							// A failed merge cancels the transaction before the commit.
+							// A failed merge cancels the transaction instead of committing it.
 							if (!Converter.MergeData(clipboardData))
 								t.Cancel();
-							t.Commit ();
+							else
+								t.Commit ();
 						}
 					}
 					break;
