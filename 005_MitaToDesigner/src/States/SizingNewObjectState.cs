@@ -31,10 +31,13 @@ namespace MitaTo.Designer.States
 
 			// Create a new Element.
 			this.newObject = this.Creator.Create(this.Designer.RibbonItemTemplate);
-			// With no creator result, the state stays with newObject null; later handlers do not
-			// check for it.
+			// With no creator result, the creation ends at once so later handlers never see a
+			// null newObject.
 			if (this.newObject == null)
+			{
+				this.Abort();
 				return;
+			}
 			this.newObject.Visible = false;
 			// The object is added hidden so Bounds and grid conversions work during the drag;
 			// MouseUpLeft takes it off again before recording.
