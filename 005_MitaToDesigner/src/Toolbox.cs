@@ -383,9 +383,13 @@ namespace MitaTo.Designer
 				return;
 			float totalHeight = bounds.Height - 2 * margin;
 			float requiredTotalHeight = labelHeight * ToolboxItems.Count - labelPadding;
-			//  With no items there is nothing for us to do.
+			//  With no items only the old hit rectangles need clearing.
 			if (ToolboxItems.Count == 0)
+			{
+				if (hitRectangles != null)
+					hitRectangles.Elements.DisposeAll ();
 				return;
+			}
 			// Each tile gets an equal share of the height left over after the labels. With a
 			// background 200 high, margin 20, labels 20 high, padding 4 and 3 items: (160 - 56) /
 			// 3 is about 34.7.
@@ -560,7 +564,7 @@ namespace MitaTo.Designer
 		private void InvokeItemCommand (bool doubleClick)
 		{
 			ToolboxItem selectedItem = SelectedItem;
-			if (selectedItem == null)
+			if (selectedItem == null || host == null)
 				return;
 			if (selectedItem.IsPointer)
 			{
