@@ -104,6 +104,8 @@ namespace MitaTo.Designer
 
 				// Position scaled the same way; values below Minimum clamp to 0.
 				float val = (this.current - this.minimum) / range * IntegerRange;
+				if (val >= IntegerRange)
+					return IntegerRange;
 				return (int)(val < 0f ? 0f : val);
 			}
 		}
