@@ -731,13 +731,13 @@ namespace MitaTo.ImportServices
     public void SetRowWrapText(int row, bool wrapText)
     {
       Range range = (Range)ExcelWorksheet.Cells[row, 1];
-      range.WrapText = false;
+      range.EntireRow.WrapText = wrapText;
     }
 
     public void SetRowMergeCells(int row, bool mergeCells)
     {
       Range range = (Range)ExcelWorksheet.Cells[row, 1];
-      range.EntireRow.MergeCells = true;
+      range.EntireRow.MergeCells = mergeCells;
     }
     
     public void SetWeightValue(int row, int column, float weightValue)
@@ -881,7 +881,7 @@ namespace MitaTo.ImportServices
     public static void SetSum(Worksheet worksheet, int row, int column, int row1, int column1, int row2, int column2, ArrayList rowList, int rowListColumn)
     {
       // A zero is written only when the range is empty and there are no extra rows. If extra rows
-      // exist, the range part is still built.
+      // exist, the empty range part counts as zero.
       if (row2 < row1 && rowList.Count == 0)
       {
 				SetValue(worksheet, row, column, 0);
@@ -894,7 +894,7 @@ namespace MitaTo.ImportServices
       // The range part is the same as in the overload without a row list. Each extra row is then
       // appended as "+address", so with rowList {9, 12} on column D the formula gets
       // "+$D$9+$D$12".
-      string formula = string.Format("=SUM({0}:OFFSET({1},-1,0))", cell1, cell2);
+      string formula = row2 < row1 ? "=0" : string.Format("=SUM({0}:OFFSET({1},-1,0))", cell1, cell2);
 
       foreach (int extraRow in rowList)
       {
