@@ -872,7 +872,7 @@ namespace MitaTo.MainServices
         {
 			string srcConnToCrypt = "Jet OLEDB:Global Partial Bulk Ops=2;Jet OLEDB:Registry Path=;Jet OLEDB:Database Locking Mode=1;Jet OLEDB:Database Password=;Data Source=\""+filename+"\";Password=;Jet OLEDB:Engine Type=5;Jet OLEDB:Global Bulk Transactions=1;Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;Extended Properties=;Mode=Share Deny None;Jet OLEDB:New Database Password=;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;Jet OLEDB:Compact Without Replica Repair=False;User ID=Admin;Jet OLEDB:Encrypt Database=False";
 			// The compacted copy is written to a fixed temp file in the startup folder, which is
-			// then moved over the original. A temp file left over from earlier makes
+			// then copied over the original. A temp file left over from earlier makes
 			// CompactDatabase fail, and false is returned.
 			string tmpFile = string.Format("{0}\\tempdb.mdb", Application.StartupPath);
 			string destConnCryptNew = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\""+tmpFile+"\";Jet OLEDB:Engine Type=5";
@@ -881,10 +881,10 @@ namespace MitaTo.MainServices
             try
             {
                 jro.CompactDatabase(srcConnToCrypt, destConnCryptNew);
-                // The original is deleted before the move. If the move fails, only the temp copy
-                // remains, and false is returned.
-                System.IO.File.Delete(filename);
-                System.IO.File.Move(tmpFile, filename);
+                // The compacted copy is copied over the original, so the original stays in place
+                // if the copy fails, and false is returned.
+                System.IO.File.Copy(tmpFile, filename, true);
+                System.IO.File.Delete(tmpFile);
             }
             catch (Exception)
             {
