@@ -159,7 +159,8 @@ namespace MitaTo.MainServices {
                 object obj = btf.Deserialize(mem);
                 Type type = appSettings.GetType();
                 PropertyInfo info = type.GetProperty(name);
-                info.SetValue(appSettings, obj, null);
+                if (info != null)
+                  info.SetValue(appSettings, obj, null);
               }
             }
           }
