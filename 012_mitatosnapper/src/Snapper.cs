@@ -388,14 +388,16 @@ namespace mitato.snapper
 			List<IPoint> result = new List<IPoint>();
 			// Points lie on a lattice starting at the area's origin and are listed column by
 			// column. The counts round up, so 95 / 10 gives 10 columns, the last at offset 90.
-			float xValues = mountingArea.Area.Width / mountingArea.Grid.SnapIncrementX;
-			float yValues = mountingArea.Area.Height / mountingArea.Grid.SnapIncrementY;
+			float xValues = mountingArea.Grid.SnapIncrementX <= 0 ? mountingArea.Area.Width : mountingArea.Area.Width / mountingArea.Grid.SnapIncrementX;
+			float yValues = mountingArea.Grid.SnapIncrementY <= 0 ? mountingArea.Area.Height : mountingArea.Area.Height / mountingArea.Grid.SnapIncrementY;
 			for (int x = 0; x < xValues; x++)
 			{
 				for (int y = 0; y < yValues; y++)
 				{
 					float posX = mountingArea.Area.Location.X + mountingArea.Grid.SnapIncrementX * x;
 					float posY = mountingArea.Area.Location.Y + mountingArea.Grid.SnapIncrementY * y;
+					if (mountingArea.Grid.SnapIncrementX <= 0) posX = mountingArea.Area.Location.X + x;
+					if (mountingArea.Grid.SnapIncrementY <= 0) posY = mountingArea.Area.Location.Y + y;
 					result.Add(new Datastructures.Point()
 					{
 						X = posX,
@@ -829,7 +831,7 @@ namespace mitato.snapper
 						newPoint = new Point()
 						{
 							X = point.X, 
-							Y = point.Y - area.Location.Y - mountingBound.Height
+							Y = point.Y - area.Location.Y - area.Height
 						};
 						if (!LineElement_is_out_of_MountingArea(newPoint, mountingBound, mountingArea) &&
 						!LineElement_intersects_ExcludeAreas(newPoint, mountingBound, mountingArea) &&
@@ -1353,7 +1355,7 @@ namespace mitato.snapper
 					// For each layered bound, every valid position is shifted so the layered
 					// part's edges, rather than the main bound's edges, line up with the found
 					// corner. The results are added alongside the unshifted positions.
-					var newPosition = new Datastructures.Point() { X = tempPoint.X, Y = tempPoint.Y + area.Location.Y };
+					var newPosition = new Datastructures.Point() { X = tempPoint.X, Y = tempPoint.Y - area.Location.Y };
 					if (!Area_intersects_with_ExcludeAreas(newPosition, mountingBound, mountingArea.ExcludeAreas)
 						&& !Area_intersects_with_LayerAreas(newPosition, mountingElement, mountingArea.ExcludeAreas)
 						&& Element_is_in_MountingArea(newPosition, mountingBound, mountingArea.Area))
