@@ -543,6 +543,7 @@ namespace Configurator.Business.AssemblyPlan
                 {
                     group.Ungroup();
                     group.Dispose();
+                    BoundsElement = null;
                 }
 
             }
@@ -561,8 +562,8 @@ namespace Configurator.Business.AssemblyPlan
                 if (accessory.Visible)
                     elements.Add(accessory);
 
-            // With nothing visible the previous BoundsElement is left as it is, so the outline may
-            // still refer to the old group.
+            // With nothing visible the previous BoundsElement is left as it is; a group disposed
+            // above has already been cleared from the outline.
             if (elements.Count == 0) 
                 return;
 
