@@ -108,17 +108,17 @@ namespace Configurator.Business.AssemblyPlan
         /// </summary>
         private void UpdatePictureViewProc()
         {
+            BeginUpdate();
             try
             {
-                BeginUpdate();
                 UpdateProperties();
                 UpdateAccessoryProperties();
+            }
+            finally
+            {
                 EndUpdate();
             }
-            catch (Exception)
-            {
-            }
-            // Raised whether or not the update above throws, because the exception is swallowed.
+            // Raised only when the update above completes without throwing.
             OnPropertyValueChanged();
         }
 
@@ -453,8 +453,8 @@ namespace Configurator.Business.AssemblyPlan
             element.Picture.Location = location;
             this.Elements.Add(element.Picture);
             // Repositions the new picture in this picture's element list relative to the picture
-            // returned by GetMountingPicture. Behind moves it to just before the item preceding
-            // it; Onto moves it to directly after it.
+            // returned by GetMountingPicture. Behind moves it to directly before it; Onto moves it
+            // to directly after it.
             var result = GetMountingPicture(element);
             if (result.Item1 != null)
             {
@@ -464,7 +464,7 @@ namespace Configurator.Business.AssemblyPlan
                     switch (result.Item2)
                     {
                         case MountingPosition.Behind:
-                            this.Elements.MoveToIndex(element.Picture, index - 1);
+                            this.Elements.MoveToIndex(element.Picture, index);
                             break;
                         case MountingPosition.Onto:
                             this.Elements.MoveToIndex(element.Picture, index + 1);
