@@ -424,6 +424,7 @@ namespace Configurator.Business
 		{
 			ListCategory listCategory = null;
 			string listCategoryName = GetListCategoryName(part);
+			if (listCategoryName == null) return;
 			string listCategoryDescription = this.GetListCategoryDescription(part);
 			UnusedListCategoryList.Remove(listCategoryName);
 			
