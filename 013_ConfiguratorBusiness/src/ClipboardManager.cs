@@ -673,6 +673,7 @@ namespace Configurator.Business
 			if (!canBuildIn)
 			{
 				element = element.GetParent();
+				if (element == null) return;
 				engineering = (EngineeringElement) EngineeringFactory.CreateEngineeringElement(element.Session, engineering.SystemUnit, engineering);
 				canBuildIn = element.CheckBuildIn(engineering);
 			}
