@@ -55,7 +55,7 @@ namespace Configurator.Business
 		public T Clone<T>(T source, Session targetSession, bool synchronize)
 			where T : IXPSimpleObject
 		{
-			return (T)Clone(source, targetSession, synchronize);
+			return (T)Clone((IXPSimpleObject)source, targetSession, synchronize);
 		}
 		public object Clone(IXPSimpleObject source, Session targetSession, bool synchronize)
 		{
