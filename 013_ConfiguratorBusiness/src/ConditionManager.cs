@@ -156,9 +156,9 @@ namespace Configurator.Business
             // CheckCondition that turns into a false result.
             if (operandName.ToLower().StartsWith("count(\""))
             {
-                // Substring(8) skips `count("`, leaving for example `size.large` from
+                // Substring(7) skips `count("`, leaving for example `size.large` from
                 // `count("size.large")`, which must split into exactly property and value.
-                var s = operandName.ToLower().Substring(8).Replace("\")", string.Empty);
+                var s = operandName.ToLower().Substring(7).Replace("\")", string.Empty);
                 string[] x = s.Split(".".ToCharArray());
                 if (x.Length != 2) return "Unbekannte Eigenschaft";
                 EngineeringProperty p = element.GetProperty(x[0]);
@@ -172,9 +172,8 @@ namespace Configurator.Business
 
             if (operandName.ToLower().StartsWith("counttypetext(\""))
             {
-                // Substring(8) here is shorter than the `counttypetext("` prefix, so the text
-                // passed on still carries part of that prefix.
-                var s = operandName.ToLower().Substring(8).Replace("\")", string.Empty);
+                // Substring(15) skips the `counttypetext("` prefix.
+                var s = operandName.ToLower().Substring(15).Replace("\")", string.Empty);
                 string[] x = s.Split(".".ToCharArray());
                 if (x.Length != 2) return "Unbekannte Eigenschaft";
                 EngineeringProperty p = element.GetProperty(x[0]);
@@ -196,9 +195,8 @@ namespace Configurator.Business
             // sum für Zahlenwert eine Parameters
             if (operandName.ToLower().StartsWith("sum(\""))
             {
-                // Substring(8) skips only `sum("` plus three more characters, so the first three
-                // characters of the argument are dropped.
-                var s = operandName.ToLower().Substring(8);
+                // Substring(5) skips the `sum("` prefix.
+                var s = operandName.ToLower().Substring(5);
                 s = s.Replace("\")", string.Empty);
                 string propertyName = string.Empty;
                 string[] x = s.Split(".".ToCharArray());
@@ -215,8 +213,9 @@ namespace Configurator.Business
             // Drehung um Y
             if (operandName.ToLower().StartsWith("rotationy(\""))
             {
-                // Case is kept here, unlike most other operands, and only trailing ']' is trimmed.
-                string s = operandName.Substring(13).Trim(']');
+                // Case is kept here, unlike most other operands; the closing `")` and trailing ']'
+                // are removed.
+                string s = operandName.Substring(11).Replace("\")", string.Empty).Trim(']');
                 return element.GetUnitRotation(s).ToString();
             }
 
@@ -250,7 +249,7 @@ namespace Configurator.Business
             // Anzahl der Elemente ohne normalen Text
             if (operandName.ToLower().StartsWith("countno(\""))
             {
-                var s = operandName.ToLower().Substring(12);
+                var s = operandName.ToLower().Substring(9);
                 s = s.Replace("\")", string.Empty);
                 return element.CountNo(s).ToString();
             }
@@ -362,9 +361,9 @@ namespace Configurator.Business
 
         public static EngineeringElement GetElementInOperandName(EngineeringElement element, string operandName){
             if (operandName.ToLower().StartsWith("appartent(\"")){
-                // Substring(8) is shorter than the `appartent("` prefix; the name taken is the
-                // text up to the next quote.
-                string a = operandName.ToLower().Substring(8);
+                // Substring(11) skips the `appartent("` prefix; the name taken is the text up to
+                // the next quote.
+                string a = operandName.ToLower().Substring(11);
                 a = a.Substring(0, a.IndexOf("\""));
                 // Looks for a direct element first and only then searches more widely by name.
                 EngineeringElement e = element.GetElement(a);
