@@ -248,9 +248,16 @@ namespace Configurator.Parser
         public static bool EvaluateConditionExpression(EngineeringElement element, string condition)
         {
             SaveHTValuesStacks();
-            CreateHTValues(element, condition);
-            bool value = (bool)Parser.EvaluateRPN(ExpressionArray, typeof(bool));
-            RestoreHTValuesStacks();
+            bool value;
+            try
+            {
+                CreateHTValues(element, condition);
+                value = (bool)Parser.EvaluateRPN(ExpressionArray, typeof(bool));
+            }
+            finally
+            {
+                RestoreHTValuesStacks();
+            }
 
             return value;
         }
