@@ -762,10 +762,10 @@ namespace Configurator.Business
 					}
 
 			}
-			// This unit is snapped to one of two heights: anything below 125 becomes 125, anything
-			// at or above becomes 250.
+			// This unit is snapped to one of two heights: anything up to 125 becomes 125, anything
+			// above becomes 250.
 			if( IsSystemUnit( enAkQMNOeibTindkDj.eNIdU1fskLnTOdi2eq.esMf7wiKr(69590) ) )
-				if( A.Dy < 125 )
+				if( A.Dy <= 125 )
 					A.Dy = 125f;
 				else
 					A.Dy = 250f;
