@@ -931,8 +931,8 @@ namespace Configurator.Business
 
                     float depth_back = Modan_Const.const_busbar_back_depth;
                     float constr_height = Modan_Const.const_constr_height;
-                    float connect_area = Modan_Const.const_connect_area_200; //400 for octopussy
-                    if (CheckCondition("octopussy_ready")) connect_area = Modan_Const.const_connect_area_400;
+                    float connect_area = Modan_Const.const_connect_area_400; //600 for octopussy
+                    if (CheckCondition("octopussy_ready")) connect_area = Modan_Const.const_connect_area_600;
                     float prohibited_area_top = Modan_Const.const_prohibited_comp_area_top;
                     float prohibited_area_bottom = Modan_Const.const_prohibited_comp_area_bottom;
 
