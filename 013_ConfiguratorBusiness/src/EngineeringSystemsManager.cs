@@ -125,6 +125,11 @@ namespace Configurator.Business
             }
 
             if (path == string.Empty) return;
+            if (!Directory.Exists(path))
+            {
+                IsAdvancedSystem = false;
+                return;
+            }
             DirectoryInfo[] mainSystemDescriptionDirectoryList = new DirectoryInfo(path).GetDirectories(
                 @"systemdescription*");
             foreach (DirectoryInfo mainSystemDescriptionDirectory in mainSystemDescriptionDirectoryList)
