@@ -96,8 +96,7 @@ namespace Configurator.Business
         public void SetDefaultValues()
         {
             // These three colours come from program settings and fall back to the given RGB values
-            // when no setting exists. The door colour is read but not assigned below, so the door
-            // outline uses the section colour.
+            // when no setting exists.
             Color section_color = ColorManager.GetColor("GlobalSectionLineColor", Color.FromArgb(230, 230, 230));
             Color section_door_handle_color = ColorManager.GetColor("GlobalSectionDoorHandleColor", Color.FromArgb(30, 170, 50));
             Color section_door_color = ColorManager.GetColor("GlobalSectionDoorColor", Color.FromArgb(230, 255, 250));
@@ -124,7 +123,7 @@ namespace Configurator.Business
             Current_measure_pa.align = Text_Align.al_left_bottom;
             Current_measure_pa.text_dir = Text_Dir.td_horizontal;
 
-            // Section, door, module and blind outlines all use the same section colour.
+            // Section, module and blind outlines all use the same section colour.
             Section_pa.color = section_color;
             Section_pa.fill = false;
             Section_pa.pen_width = 0.300f;
@@ -148,7 +147,7 @@ namespace Configurator.Business
             Section_descr_pa.align = Text_Align.al_middle_middle;
             Section_descr_pa.text_dir = Text_Dir.td_horizontal;
 
-            Section_door_pa.color = section_color;
+            Section_door_pa.color = section_door_color;
             Section_door_pa.fill = false;
             Section_door_pa.pen_width = 0.300f;
             Section_door_pa.font = new Font("GOST type A", 10.0f);
