@@ -16,10 +16,11 @@ namespace Configurator.Business {
         /// <param name="y"></param>
         /// <returns></returns>
         public int Compare(object x, object y) {
-            // Only x is checked: an Accessories x always sorts after y, even against another
-            // Accessories item. The reverse comparison is not mirrored, so the order is not
-            // symmetric. A non-ListCategory argument throws.
-            if (string.Compare((x as ListCategory).Name, "Accessories", true) == 0) return 1;
+            // An Accessories item always sorts after any other item; two Accessories items
+            // fall through to the description order. A non-ListCategory argument throws.
+            bool xAccessories = string.Compare((x as ListCategory).Name, "Accessories", true) == 0;
+            bool yAccessories = string.Compare((y as ListCategory).Name, "Accessories", true) == 0;
+            if (xAccessories != yAccessories) return xAccessories ? 1 : -1;
             // Everything else is ordered by description, ignoring case.
             return string.Compare((x as ListCategory).Description, (y as ListCategory).Description, true);
         }
