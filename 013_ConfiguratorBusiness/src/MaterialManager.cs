@@ -345,6 +345,8 @@ namespace Configurator.Business
         /// <returns>zu dem Keyword passende Materialliste</returns>
         public static MaterialList GetMaterialListByKeyword(string keyword)
         {
+            if (keyword == null)
+                return null;
             foreach (MaterialList materialList in MaterialLists)
             {
                 if (materialList.Keywords != null)
