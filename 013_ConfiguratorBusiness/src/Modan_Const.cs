@@ -252,6 +252,7 @@ namespace Configurator.Business
 			new ConFixConst("const_connect_area_400",const_connect_area_400),
 			new ConFixConst("const_connect_area_600",const_connect_area_600),
 			new ConFixConst("const_prohibited_comp_area_top",const_prohibited_comp_area_top),
+			new ConFixConst("const_prohibited_comp_area_top_SSKL",const_prohibited_comp_area_top_SSKL),
 			new ConFixConst("const_prohibited_comp_area_bottom",const_prohibited_comp_area_bottom),
 			new ConFixConst("const_comp_area_SSL_middle",const_comp_area_SSL_middle),
 			new ConFixConst("const_prohibited_comp_area_SLL_top",const_prohibited_comp_area_SLL_top),
