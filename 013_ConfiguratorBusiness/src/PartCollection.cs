@@ -91,7 +91,7 @@ namespace Configurator.Business
                 {
                     if (summarize)
                     {
-                        IPart containedPart = (IPart)this[typeReference];
+                        IPart containedPart = (IPart)base[typeReference];
                         // Incoming placement numbers are shifted past the existing quantity; e.g.
                         // 3 held plus 2 added gives placements 4 and 5.
                         int offset = containedPart.Quantity;
@@ -124,10 +124,10 @@ namespace Configurator.Business
                     if (containedPart is BarPart)
                         if ((part as BarPart).BarQuantity > 0)
                         {
-                            (containedPart as BarPart).BarQuantity = (containedPart as BarPart).BarQuantity + (part as BarPart).BarQuantity;
-                            // For bars the placement offset becomes the incoming bar count, not
+                            // For bars the placement offset becomes the existing bar count, not
                             // the existing quantity as set above.
-                            offset = (part as BarPart).BarQuantity;
+                            offset = (containedPart as BarPart).BarQuantity;
+                            (containedPart as BarPart).BarQuantity = (containedPart as BarPart).BarQuantity + (part as BarPart).BarQuantity;
                         }
                         else (containedPart as BarPart).Length += (part as BarPart).Length;
 
