@@ -239,8 +239,9 @@ namespace Configurator.Business
                     {
                         Part part = new Part(systemPart.Position, typeref, part_desc, count);
                         part.OptionalTypeReference = type_opt_ref;
-                        // Assumes element.EngineeringSystem is set whenever a part is produced.
-                        part.TypeAttributes = element.EngineeringSystem.GetTypeAttributes(element, typeref);
+                        // Type attributes are only available when element.EngineeringSystem is set.
+                        if (element.EngineeringSystem != null)
+                            part.TypeAttributes = element.EngineeringSystem.GetTypeAttributes(element, typeref);
                         part.Name = systemPart.Name;
                         part.SumLevel = systemPart.SumLevel;
                         part.DeliveryMethod = systemPart.DeliveryMethod;
@@ -615,15 +616,15 @@ namespace Configurator.Business
 
             if (valueText.ToLower().StartsWith("[countpresent(") == true)
             {
-                string value = valueText.Substring(10);
-                string clause = value.Trim(new char[] {']'});
+                string value = valueText.Substring(14);
+                string clause = value.Trim(new char[] {']', ')'});
                 return element.Count(clause);
             }
 
             if (valueText.ToLower().StartsWith("[countquantitypresent(") == true)
             {
-                string value = valueText.Substring(10);
-                string clause = value.Trim(new char[] {']'});
+                string value = valueText.Substring(22);
+                string clause = value.Trim(new char[] {']', ')'});
 
                 // Returns the quantity of the first part at that position, or 0 if no part is
                 // there. Clause text that is not an integer throws.
