@@ -55,10 +55,11 @@ namespace Configurator.Business
 			description = "";
 			string enclosures = "";
 
-			if ((MaxItems == 0) || (MaxItems > Feed.RssItems.Count))
-				MaxItems = Feed.RssItems.Count;
+			int itemCount = MaxItems;
+			if ((itemCount == 0) || (itemCount > Feed.RssItems.Count))
+				itemCount = Feed.RssItems.Count;
 
-			for (i = 0; i < MaxItems; i++)
+			for (i = 0; i < itemCount; i++)
 			{
 				rssItem = (RssItem) Feed.RssItems[i];
 			
