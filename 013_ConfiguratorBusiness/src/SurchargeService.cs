@@ -311,7 +311,7 @@ namespace Configurator.Business
 
             // The cast truncates toward zero. Example DA: basis 600, threshold 50, quotation 730
             // gives 130 / 50 = 2.6, so factor 2.
-            int factor = (int)((quotationPrice - materialBasis) / materialBasisTreshold);
+            int factor = materialBasisTreshold == 0 ? 0 : (int)((quotationPrice - materialBasis) / materialBasisTreshold);
 
             //assign base proportion and asjust by multiples of .1
             decimal newPercentage = percentageInitialValue + factor * percentage;
