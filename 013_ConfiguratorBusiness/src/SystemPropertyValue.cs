@@ -106,9 +106,8 @@ namespace Configurator.Business
 
 		public int ToInt()
 		{
-			// Unlike IntValue, this parses as a short and throws on bad input; "40000" fails here
-			// although IntValue returns 40000.
-			return short.Parse(this.stringValue);
+			// Unlike IntValue, this throws on bad input rather than returning 0.
+			return int.Parse(this.stringValue);
 		}
 
 		public bool IsDefault
