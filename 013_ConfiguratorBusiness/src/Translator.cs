@@ -200,9 +200,10 @@ namespace Configurator.Business
             keyName = keyName.Replace(".Resources.Translator." + cultureName, string.Empty);
             AddResourceManagerFromAssembly(keyName.ToLower(), resourceMgr);
 
-            // Unlike the manager registration above, this Add has no duplicate check, so calling
-            // it twice for the same assembly throws ArgumentException.
-            SystemToResourceReferenceList.Add(keyName.ToLower(), keyName);
+            // Like the manager registration above, an existing entry is kept, so calling it
+            // twice for the same assembly leaves the first reference in place.
+            if (!SystemToResourceReferenceList.ContainsKey(keyName.ToLower()))
+                SystemToResourceReferenceList.Add(keyName.ToLower(), keyName);
             
         }
 
