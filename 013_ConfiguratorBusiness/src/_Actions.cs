@@ -73,11 +73,10 @@ namespace Configurator.Business
 	public class Actions
 	{
 		/// <summary>
-		/// The table is static, but it is created in the instance constructor. RegisterAction
-		/// throws NullReferenceException before any Actions is constructed, and each new Actions
-		/// discards every earlier registration.
+		/// The table is static and created once with the class, so registrations are shared
+		/// by every Actions instance and may be made before any Actions is constructed.
 		/// </summary>
-		private static Hashtable registeredActions;
+		private static Hashtable registeredActions = new Hashtable();
 		private Hashtable supportedActions;
 
 		/// <summary>
@@ -85,7 +84,8 @@ namespace Configurator.Business
 		/// </summary>
 		public Actions()
 		{
-			registeredActions = new Hashtable();
+			if(registeredActions == null)
+				registeredActions = new Hashtable();
 		}
 
 		/// <summary>
