@@ -30,7 +30,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
 		public void Initialize()
 		{
-			InitializeComponent();
+			if (this.group1 == null)
+				InitializeComponent();
 			// The bounds come from rectangleSize, which is 60 wide and 1900 high.
 			SetBoundsElement(rectangleSize);
 			OnPropertyValueChanged();
