@@ -219,17 +219,17 @@ namespace Configurator.Pictures.Dallatia.privaRen
         if (connectionAreaPosition == "right")
         {
           // On the right, busbars sit 90 from the area's left edge. With Left -20,
-          // groupBusbars.Left = 70.
-          groupBusbars.Left = rectangleSize.Left + 90;
-          // Order matters: groupN must already be placed with the group before PE is offset 80
+          // groupN.Left = 70.
+          groupN.Left = rectangleSize.Left + 90;
+          // Order matters: groupN must already be placed before PE is offset 80
           // from it, to its left here and to its right on the left side.
           groupPE.Left = groupN.Left - 80;
         }
         if (connectionAreaPosition == "left")
         {
           // On the left, busbars sit 130 from the area's right edge, so they hug the section side.
-          // With Left -20 and width 200, groupBusbars.Left = -20 + 200 - 130 = 50.
-          groupBusbars.Left = rectangleSize.Left + rectangleSize.Width - 130;
+          // With Left -20 and width 200, groupN.Left = -20 + 200 - 130 = 50.
+          groupN.Left = rectangleSize.Left + rectangleSize.Width - 130;
           groupPE.Left = groupN.Left + 80;
         }
       }
@@ -237,7 +237,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
       {
           // XW keeps whatever width rectangleSize already has and is always laid out as the
           // left-side case, ignoring ConnectionAreaPosition.
-          groupBusbars.Left = rectangleSize.Left + rectangleSize.Width - 130;
+          groupN.Left = rectangleSize.Left + rectangleSize.Width - 130;
           groupPE.Left = groupN.Left + 80;
       }
 
