@@ -42,7 +42,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             set { sectionWidth = value; OnPropertyValueChanged(); }
         }
 
-        [XmlAttribute("switchTwoType", DataType = "bool")]
+        [XmlAttribute("switchTwoType", DataType = "boolean")]
         public bool SwitchTwoType
         {
             get { return switchTwoType; }
