@@ -105,6 +105,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
             set 
             {
                 switchType = value;
+
+                OnPropertyValueChanged();
             }
         }
 
@@ -118,6 +120,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     return;
 
                 typeOfPowerModul = value;
+
+                OnPropertyValueChanged();
             }
         }
 
