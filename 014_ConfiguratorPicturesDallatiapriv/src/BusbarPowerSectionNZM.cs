@@ -57,8 +57,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             }
         }
         /// <summary>
-        /// This setter raises no change notification, so a new type is drawn only after some other
-        /// property refreshes the view.
+        /// This setter raises a change notification, so a new type is drawn when it is set.
         /// </summary>
         private string switchType = "IZM";
 
@@ -68,6 +67,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             set
             {
                 switchType = value;
+                OnPropertyValueChanged();
             }
         }    
         private string mainBusbarLocation = "top";
