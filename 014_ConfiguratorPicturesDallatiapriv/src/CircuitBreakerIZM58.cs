@@ -1021,12 +1021,12 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     rectangleRail.Left = rectangleSizeIZM58.Left + (rectangleSizeIZM58.Width - rectangleRail.Width) / 2;
                 }
             }
-            // The width stays at 847, but groupWidth200c and groupWidth67 are also shown. For a
-            // width of 847, they are placed at Left - 174 and Left - 241, which is left of the
-            // bounds rectangle.
+            // This block also shows groupWidth200c and groupWidth67: 847 + 200 + 67 = 1114. For a
+            // width of 1114, they are placed at Left + 93 and Left + 26, inside the bounds
+            // rectangle.
             if (this.SwitchType == "IZM8" && this.PoleofSwitches == "4")
             {
-                rectangleSizeIZM58.Width = 847f;
+                rectangleSizeIZM58.Width = 1114f;
                 groupCover.Left = rectangleSizeIZM58.Left + rectangleSizeIZM58.Width - 321f;
                 groupWithdrawableBelow.Left = rectangleSizeIZM58.Left + rectangleSizeIZM58.Width - 321f;
                 groupRailHolderRight.Left = rectangleSizeIZM58.Left + rectangleSizeIZM58.Width - 26f;
