@@ -796,16 +796,16 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			this.groupRotateSwitchNZM1.Visible = SwitchType == "4" && Handling == "Rotation";
 			this.groupHandleSwitchNZM2.Visible = SwitchType == "5" && Handling == "Toggle";
 			this.groupRotateSwitchNZM2.Visible = SwitchType == "5" && Handling == "Rotation";
-			this.groupHandleSwitchNZM3.Visible = ( SwitchType == "6" || SwitchType == "2NZM3" ) && Handling == "Toggle";
+			this.groupHandleSwitchNZM3.Visible = ( SwitchType == "6" || SwitchType == "NZM3" || SwitchType == "2NZM3" ) && Handling == "Toggle";
 			// "RotationToggle" shows the rotary handle for this frame, the same as "Rotation". The
 			// toggle group is shown only for plain "Toggle", so the two groups are never visible
 			// together.
-			this.groupRotateSwitchNZM3.Visible = ( SwitchType == "6" || SwitchType == "2NZM3" ) && ( Handling == "Rotation" || Handling == "RotationToggle" );
+			this.groupRotateSwitchNZM3.Visible = ( SwitchType == "6" || SwitchType == "NZM3" || SwitchType == "2NZM3" ) && ( Handling == "Rotation" || Handling == "RotationToggle" );
 			this.groupHandleSwitchNZM4.Visible = (SwitchType == "NZM4" || SwitchType == "2NZM4") && Handling == "Toggle";
 			// As with the NZM3 rotary group, "RotationToggle" counts as a rotary handle here.
 			this.groupRotateSwitchNZM4.Visible = ( SwitchType == "NZM4" || SwitchType == "2NZM4" ) && ( Handling == "Rotation" || Handling == "RotationToggle" );
 			this.groupMotorSwitchNZM2.Visible = SwitchType == "5" && Handling == "MotorOperation";
-			this.groupMotorSwitchNZM3.Visible = ( SwitchType == "6" || SwitchType == "2NZM3" ) && Handling == "MotorOperation";
+			this.groupMotorSwitchNZM3.Visible = ( SwitchType == "6" || SwitchType == "NZM3" || SwitchType == "2NZM3" ) && Handling == "MotorOperation";
 			this.groupMotorSwitchNZM4.Visible = (SwitchType == "NZM4" || SwitchType == "2NZM4" ) && Handling == "MotorOperation";
 		}
 		#endregion		
