@@ -167,6 +167,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				groupSize640BottomLeft.Width = 592f;
 				// Panel and right stile positions are chained from the left stile, so Left and
 				// Width must be set in this order.
+				rectangleTransparent.Width = polylineSize.Width - 100f;
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -197,6 +198,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			{
 				// An 800 section is drawn 792 wide, and ventilation groups up to 792 are shown.
 				polylineSize.Width = 792f;
+				rectangleTransparent.Width = polylineSize.Width - 100f;
 				groupWidth.Width = 792f;
 				groupSize640BottomLeft.Width = 792f;
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
@@ -228,6 +230,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			{
 				// A 1000 section is drawn 992 wide, and ventilation groups up to 992 are shown.
 				polylineSize.Width = 992f;
+				rectangleTransparent.Width = polylineSize.Width - 100f;
 				groupWidth.Width = 992f;
 				groupSize640BottomLeft.Width = 992f;
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
@@ -292,6 +295,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			if (sectionWidth == 600f)
 			{
 				polylineSize.Width = 592f;
+				rectangleTransparent.Width = polylineSize.Width - 100f;
 				groupWidth.Width = 592f;
 				groupSize640BottomLeft.Width = 592f;
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
@@ -322,6 +326,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			if (sectionWidth == 800f)
 			{
 				polylineSize.Width = 792f;
+				rectangleTransparent.Width = polylineSize.Width - 100f;
 				groupWidth.Width = 792f;
 				groupSize640BottomLeft.Width = 792f;
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
@@ -352,6 +357,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			if (sectionWidth == 1000f)
 			{
 				polylineSize.Width = 992f;
+				rectangleTransparent.Width = polylineSize.Width - 100f;
 				groupWidth.Width = 992f;
 				groupSize640BottomLeft.Width = 992f;
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
