@@ -80,6 +80,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 417f;
                 groupWidth.Width = 417f;
                 groupSize640BottomLeft.Width = 417f;
+                rectangleTransparent.Width = polylineSize.Width - 100f;
 
                 // The panel starts where the left strip ends, and the right strip starts where the
                 // panel ends. The right strip keeps the left strip's width so both sides match.
@@ -122,6 +123,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 592f;
                 groupWidth.Width = 592f;
                 groupSize640BottomLeft.Width = 592f;
+                rectangleTransparent.Width = polylineSize.Width - 100f;
 
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
@@ -157,6 +159,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 792f;
                 groupWidth.Width = 792f;
                 groupSize640BottomLeft.Width = 792f;
+                rectangleTransparent.Width = polylineSize.Width - 100f;
 
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
@@ -192,6 +195,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 992f;
                 groupWidth.Width = 992f;
                 groupSize640BottomLeft.Width = 992f;
+                rectangleTransparent.Width = polylineSize.Width - 100f;
 
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
@@ -228,6 +232,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 1192f;
                 groupWidth.Width = 1192f;
                 groupSize640BottomLeft.Width = 1192f;
+                rectangleTransparent.Width = polylineSize.Width - 100f;
 
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
