@@ -411,6 +411,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             }
             if (this.doorStyle == "window")
             {
+                this.groupVentilation.Visible = false;
                 this.rectangleTransparent.Style = "TransparentStyle";
                 this.rectangleDoor2Transparent.Style = "TransparentStyle";
             }
@@ -466,6 +467,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             if (this.sectionWidth == 425.0f)
             {
                 this.polylineSize.Width = 417.0f;
+                this.rectangleTransparent.Width = this.polylineSize.Width - 100.0f;
                 this.groupWidth.Width = 417.0f;
                 this.groupSize640BottomLeft.Width = 417.0f;
                 // The middle band starts right after the left strip, and the right strip starts
@@ -502,6 +504,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             if (this.sectionWidth == 600.0f)
             {
                 this.polylineSize.Width = 592.0f;
+                this.rectangleTransparent.Width = this.polylineSize.Width - 100.0f;
                 this.groupWidth.Width = 592.0f;
                 this.groupSize640BottomLeft.Width = 592.0f;
                 this.rectangleTransparent.Left = this.rectangleDoorLeft.Left + this.rectangleDoorLeft.Width;
@@ -533,6 +536,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             if (this.sectionWidth == 800f)
             {
                 this.polylineSize.Width = 792.0f;
+                this.rectangleTransparent.Width = this.polylineSize.Width - 100.0f;
                 this.groupWidth.Width = 792.0f;
                 this.groupSize640BottomLeft.Width = 792.0f;
                 this.rectangleTransparent.Left = this.rectangleDoorLeft.Left + this.rectangleDoorLeft.Width;
@@ -564,6 +568,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             if (this.sectionWidth == 1000f)
             {
                 this.polylineSize.Width = 992.0f;
+                this.rectangleTransparent.Width = this.polylineSize.Width - 100.0f;
                 this.groupWidth.Width = 992.0f;
                 this.groupSize640BottomLeft.Width = 992.0f;
                 this.rectangleTransparent.Left = this.rectangleDoorLeft.Left + this.rectangleDoorLeft.Width;
@@ -595,6 +600,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             if (this.sectionWidth == 1200.0f)
             {
                 this.polylineSize.Width = 1192.0f;
+                this.rectangleTransparent.Width = this.polylineSize.Width - 100.0f;
                 this.groupWidth.Width = 1192.0f;
                 this.groupSize640BottomLeft.Width = 1192.0f;
                 this.rectangleTransparent.Left = this.rectangleDoorLeft.Left + this.rectangleDoorLeft.Width;
