@@ -57,6 +57,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 417;
                 groupWidth.Width = 417;
                 groupSize640BottomLeft.Width = 417;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -96,6 +97,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 592;
                 groupWidth.Width = 592;
                 groupSize640BottomLeft.Width = 592;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -135,6 +137,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 792;
                 groupWidth.Width = 792;
                 groupSize640BottomLeft.Width = 792;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -173,6 +176,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 992;
                 groupWidth.Width = 992;
                 groupSize640BottomLeft.Width = 992;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -213,6 +217,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 1092;
                 groupWidth.Width = 1092;
                 groupSize640BottomLeft.Width = 1092;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -252,6 +257,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 1192;
                 groupWidth.Width = 1192;
                 groupSize640BottomLeft.Width = 1192;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
@@ -291,6 +297,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 polylineSize.Width = 667;
                 groupWidth.Width = 667;
                 groupSize640BottomLeft.Width = 667;
+                rectangleTransparent.Width = polylineSize.Width - 100;
                 rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
                 rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
                 rectangleDoorRight.Width = rectangleDoorLeft.Width;
