@@ -2506,16 +2506,16 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 
 
 
-				// The side width here is taken from polylineSizeDoor2's width as it stands at this
-				// point, before line 2477 sets it for this call.
+				// The side width here is taken from door 1's own outline, polylineSize, as set
+				// above for this call.
 				if (measureCutOutList == "96") {
-					rectangleDoorLeft.Width = (polylineSizeDoor2.Width - 96) / 2;
+					rectangleDoorLeft.Width = (polylineSize.Width - 96) / 2;
 					rectangleTransparent.Width = 96;
 				}
 
 
 				if (measureCutOutList == "144") {
-					rectangleDoorLeft.Width = (polylineSizeDoor2.Width - 144) / 2;
+					rectangleDoorLeft.Width = (polylineSize.Width - 144) / 2;
 					rectangleTransparent.Width = 144;
 				}
 
