@@ -432,9 +432,8 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 			// Butts column 2 against column 1. This must run after the screw move above, since the
 			// screws can change groupColumn1.Width.
 			groupColumn2.Left = groupColumn1.Left + groupColumn1.Width;
-			// Only the bottom-right screw of column 2 is moved. The top-right screw keeps its
-			// designer position.
-			groupScrewBottomRightColumn2.Left = rectangleSizeColumn2.Left + rectangleSizeColumn2.Width-10-groupScrewBottomRightColumn2.Width;
+			// Both right-hand screws of column 2 are moved together, 10 inside its right edge.
+			groupScrewsRightColumn2.Left = rectangleSizeColumn2.Left + rectangleSizeColumn2.Width-10-groupScrewsRightColumn2.Width;
 		}
 
 		#endregion
