@@ -1192,10 +1192,10 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 this.rectangleSize.Height = ModuleWidth;
                 // A short panel has no room for a second screw row, so only the top pair is shown.
                 this.groupScrewsBottom.Visible = false;
-                // This moves the top screw pair to half the panel height plus half the pair's own
+                // This moves the top screw pair to half the panel height minus half the pair's own
                 // height, measured from the panel top. The pair then sits on the panel's middle
                 // line instead of near the top edge.
-                groupScrewsTop.Top = rectangleSize.Top + (rectangleSize.Height + groupScrewsTop.Height) / 2;
+                groupScrewsTop.Top = rectangleSize.Top + (rectangleSize.Height - groupScrewsTop.Height) / 2;
                 // This centres the slot block vertically. For example, the slot rows run from 8.5
                 // to 66.5, so the block is 58 high; on a 150 panel its top goes to (150 - 58) / 2
                 // = 46.
