@@ -143,6 +143,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			get { return balancePlateHeight; }
             set {
                 balancePlateHeight = value;
+                this.OnPropertyValueChanged();
             }
         }
 
