@@ -491,7 +491,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
         }
 
         /// <summary>
-        /// Unlike the other setters, this one and MountingType's do not call
+        /// Like the other setters, this one and MountingType's call
         /// OnPropertyValueChanged.
         /// </summary>
         public string PoleofSwitches
@@ -503,6 +503,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             set
             {
                 this.poleofSwitches = value;
+                this.OnPropertyValueChanged();
             }
         }
 
@@ -515,6 +516,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             set
             {
                 this.mountingType = value;
+                this.OnPropertyValueChanged();
             }
         }
 
@@ -586,9 +588,9 @@ namespace Configurator.Pictures.Dallatia.privaRen
             // This uses the frame height from before the branches run, which may be stale. It is
             // set again after the branches from the final height.
             groupHeight.Height = polylineRander.Height;
-            // The first opening always starts right after the left cover plate. Its Left is fixed
-            // here, before any branch changes rectangleLeft.Width, so it uses the previous width.
-            // The column chain at the end is built from this Left.
+            // The first opening always starts right after the left cover plate. Its Left is set
+            // here and set again after the branches from the final rectangleLeft.Width.
+            // The column chain at the end is built from that Left.
             rectangleOpen1.Left = rectangleLeft.Left + rectangleLeft.Width;
 
             // Single NZM1 breaker, horizontal. These branches test ModuleWidth for exactly 425 or
@@ -825,8 +827,9 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
                     // 21.5 + 132 + 18 + 132 + 21.5 = 325.
                     rectangleOpen1.Height = 50f;
-                    // This uses rectangleTop.Height before it is set to 132 a few lines below, so
-                    // the bottom plate is derived from the top height of the previous pass.
+                    // The top plate is set to 132 first, so the bottom plate is derived from the
+                    // current top height.
+                    rectangleTop.Height = 132;
                     rectangleBottom.Height = polylineRander.Height - rectangleOpen1.Height - rectangleTop.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1050,8 +1053,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupC.Visible = true;
 
                     rectangleOpen1.Height = 103.0f;
-                    // The bottom plate is computed before rectangleTop.Height is set below, so it
-                    // uses the top height from the previous pass.
+                    // The top plate is set first, so the bottom plate uses the current top height.
+                    rectangleTop.Height = 268.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1073,6 +1076,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupC.Visible = true;
 
                     rectangleOpen1.Height = 103.0f;
+                    rectangleTop.Height = 231.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1098,6 +1102,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
                     // 45.5 + 104 + 26 + 104 + 45.5 = 325.
                     rectangleOpen1.Height = 97.0f;
+                    rectangleTop.Height = 134.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1121,6 +1126,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
                     // 58 + 3*104 + 2*36 + 58 = 500.
                     rectangleOpen1.Height = 97.0f;
+                    rectangleTop.Height = 134.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1143,6 +1149,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupC.Visible = true;
 
                     rectangleOpen1.Height = 97.0f;
+                    rectangleTop.Height = 234.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1165,6 +1172,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupC.Visible = true;
 
                     rectangleOpen1.Height = 97.0f;
+                    rectangleTop.Height = 234.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1187,6 +1195,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupC.Visible = true;
 
                     rectangleOpen1.Height = 103f;
+                    rectangleTop.Height = 139f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1194,7 +1203,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupScrewTopRigth.Top = polylineRander.Top + 19;
                     rectangleTop.Height = 139f;
                     polylineRander.Width = 500;
-                    rectangleLeft.Width = 109f;
+                    rectangleLeft.Width = 84f;
                     rectangleOpen1.Width = 142f;
                     rectangleTop2.Width = 48f;
                     groupColumn3.Visible = false;
@@ -1209,6 +1218,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupC.Visible = true;
 
                     rectangleOpen1.Height = 103f;
+                    rectangleTop.Height = 231.0f;
                     rectangleBottom.Height = polylineRander.Height - rectangleTop.Height - rectangleOpen1.Height;
                     groupScrewBottomLeft.Visible = true;
                     groupScrewBottomRight.Visible = true;
@@ -1216,7 +1226,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     groupScrewTopRigth.Top = polylineRander.Top + 19;
                     rectangleTop.Height = 231.0f;
                     polylineRander.Width = 500;
-                    rectangleLeft.Width = 109f;
+                    rectangleLeft.Width = 84f;
                     rectangleOpen1.Width = 142f;
                     rectangleTop2.Width = 48f;
                     groupColumn3.Visible = false;
@@ -1584,6 +1594,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             // The columns are chained left to right: opening 1, bar 2, opening 2, bar 3, opening
             // 3. Each Left depends on the one before, so this order must be kept. Hidden columns
             // are still positioned.
+            rectangleOpen1.Left = rectangleLeft.Left + rectangleLeft.Width;
             rectangleTop2.Left = rectangleOpen1.Left + rectangleOpen1.Width;
             rectangleOpen2.Left = rectangleTop2.Left + rectangleTop2.Width;
             rectangleTop3.Left = rectangleOpen2.Left + rectangleOpen2.Width;
