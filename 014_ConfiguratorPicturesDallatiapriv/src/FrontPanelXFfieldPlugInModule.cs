@@ -88,7 +88,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
         public float NumberOfDinRails
         {
             get { return numberOfDinRails; }
-            set { numberOfDinRails = value; }
+            set { numberOfDinRails = value; OnPropertyValueChanged(); }
         }
 
         #endregion
@@ -346,7 +346,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
             // Checked last and not exclusive, so a non-zero rail count overrides whatever a
             // breaker or motor switch branch just laid out. This is the only place
-            // NumberOfDinRails is read, and its setter does not raise OnPropertyValueChanged.
+            // NumberOfDinRails is read.
             if (NumberOfDinRails != 0)
             {
                 rectangleOpenTHR.Visible = true;
