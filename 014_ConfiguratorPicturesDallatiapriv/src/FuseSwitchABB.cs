@@ -1069,9 +1069,9 @@ namespace Configurator.Pictures.Dallatia.privaRen
         {
             get { return nHFuse; }
             set {
-                // Setting the fuse size does not redraw; UpdateView has to be called afterwards
-                // for the new size to show.
+                // Setting the fuse size redraws the view so the new size shows.
                 nHFuse = value;
+                UpdateView();
                
             }
         }
