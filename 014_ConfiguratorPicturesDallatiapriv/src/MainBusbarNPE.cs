@@ -346,27 +346,42 @@ namespace Configurator.Pictures.Dallatia.privaRen
              {
                  rectangleFrame.Width = (float)SectionWidth;
              }
-             // With an intermediate frame and depth over 1000, none of the three checks matches.
-             // The frame keeps whatever width it had before.
+             // With an intermediate frame and depth over 1000, only the last check matches, which
+             // adds 150.
              if (IntermediateFrame && SectionDepth <= 1000)
              {
                  rectangleFrame.Width = (float)SectionWidth + 75;
              }
-             if (IntermediateFrame && SectionDepth == 1000)
+             if (IntermediateFrame && SectionDepth >= 1000)
              {
                  rectangleFrame.Width = (float)SectionWidth + 150;
              }
              #region DifoltNPE
-             // These two steps only hide. This method never sets groupTransport visible again, and
-             // it sets group12 visible again only inside the branches below.
+             // These steps set the default visibility. This method sets group12 visible again only
+             // inside the branches below.
              if (TransportSplitOption == false)
              {
                  groupTransport.Visible = false;
+             }
+             else
+             {
+                 groupTransport.Visible = true;
              }
              if (frameNPELeft == false)
              {
                  group12.Visible = false;
              }
+             rectangle1.Visible = true;
+             rectangle3.Visible = true;
+             groupNPETop.Visible = true;
+             groupNPEBottom.Visible = true;
+             groupTransportN.Visible = true;
+             groupTransportPE.Visible = true;
+             group2.Visible = true;
+             group3.Visible = true;
+             group4.Visible = true;
+             group10.Visible = true;
+             group11.Visible = true;
              #endregion
              #region NPETop
              // The four position blocks are independent ifs, not else-ifs. If both the N and PE
@@ -653,6 +668,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
              if (positionBusbarNConductor == "bottom")
              {
                  #region TransportNPE
+                 group12.Top = rectangleFrame.Top + 455;
                  if (pENBusbarLeft == "PENleftBottom" && pENBusbarRight == "PENrightBottom")
                  {
                      groupWidthNPETop.Width = rectangleFrame.Width;
@@ -672,8 +688,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
                      groupTransport.Left = rectangleFrame.Left + rectangleFrame.Width - 75;
 
-                     // group12.Top is not set in the bottom cases. The left piece keeps the Top
-                     // from an earlier run, or its designer position.
+                     // group12.Top is set before these cases, while all its parts are shown, so
+                     // it lies level with the bars.
                      group12.Left = rectangleFrame.Left - 65;
                      if (frameNPELeft == true)
                      {
@@ -778,6 +794,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
              if (positionBusbarPEConductor == "bottom")
              {
                  #region TransportPE
+                 group12.Top = rectangleFrame.Top + 455;
                  if (pENBusbarLeft == "PENleftBottom" && pENBusbarRight == "PENrightBottom")
                  {
                      groupWidthNPETop.Width = rectangleFrame.Width;
