@@ -403,7 +403,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 			groupRow2.Top = rectangleOpen.Top + rectangleOpen.Height;
 			rectangleOpenRow2.Height = rectangleOpen.Height;
 			rectangleTopRow2.Height = rectangleTop.Height*2;
-			rectangleBottomRow2.Height = rectangleOpen.Height;
+			rectangleBottomRow2.Height = polylineRander.Top + polylineRander.Height - (rectangleTopRow2.Top + rectangleTopRow2.Height + rectangleOpenRow2.Height);
 			rectangleOpenRow2.Top = rectangleTopRow2.Top + rectangleTopRow2.Height;
 			rectangleBottomRow2.Top = rectangleOpenRow2.Top + rectangleOpenRow2.Height;
 
