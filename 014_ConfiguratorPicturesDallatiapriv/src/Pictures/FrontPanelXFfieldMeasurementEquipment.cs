@@ -156,9 +156,9 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
                 polylineRander.Height = 200;
                 rectangleOpenTop1.Height = 68;
                 rectangleRow2.Height = 22;
-                // rectangleOpenBottom1.Height still holds the value from the previous UpdateView
-                // call or the designer (68), because it is only synced to rectangleOpenTop1
-                // further down. With 68 the margins are (200 - 68 - 22 - 68) / 2 = 21 each.
+                // rectangleOpenBottom1.Height is synced to rectangleOpenTop1 here, before the
+                // margins are computed. With 68 the margins are (200 - 68 - 22 - 68) / 2 = 21 each.
+                rectangleOpenBottom1.Height = rectangleOpenTop1.Height;
                 rectangleTop.Height = (polylineRander.Height - rectangleOpenTop1.Height-rectangleRow2.Height-rectangleOpenBottom1.Height) / 2;
                 groupOpenRow2.Visible = true;
                 rectangleRow2.Visible = true;
