@@ -556,7 +556,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 			{
 				// These section types use the XF flange layout. All other types use the standard
 				// flange group.
-				if (sectionType == "XF" || sectionType == "SSL" || sectionType == "XW")
+				if (sectionType == "XF" || sectionType == "XSSLH" || sectionType == "XSSLV" || sectionType == "XW")
 				{
 					groupFlanges.Visible = false;
 					groupFlangesXF.Visible = true;
@@ -713,7 +713,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 			rectangleMultipart1BottomBrush.Top=(groupMultipart1Bottom.Top-30f);
 			groupMultipart2Top.Top=rectangleMultipart2.Top-(groupMultipart2Top.Height/2);
 			groupMultipart2Bottom.Top=(rectangleMultipart2.Top+rectangleMultipart2.Height)-(groupMultipart2Top.Height/2);
-			rectangleMultipart2Bottom.Top=(groupMultipart2Top.Top+groupMultipart2Top.Height);
+			rectangleMultipart2TopBrush.Top=(groupMultipart2Top.Top+groupMultipart2Top.Height);
 			rectangleMultipart2BottomBrush.Top=(groupMultipart2Bottom.Top-30f);
 
 			// The rain shield is 115 units narrower and offset by 57.5, which centres it. For
