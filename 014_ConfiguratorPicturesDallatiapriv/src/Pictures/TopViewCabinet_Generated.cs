@@ -99,7 +99,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
             rectangleMultipart1BottomBrush.Top = groupMultipart1Bottom.Top - 30;
             groupMultipart2Top.Top = rectangleMultipart2.Top - groupMultipart2Top.Height / 2;
             groupMultipart2Bottom.Top = rectangleMultipart2.Top + rectangleMultipart2.Height - groupMultipart2Top.Height / 2;
-            rectangleMultipart2Bottom.Top = groupMultipart2Top.Top + groupMultipart2Top.Height;
+            rectangleMultipart2TopBrush.Top = groupMultipart2Top.Top + groupMultipart2Top.Height;
             rectangleMultipart2BottomBrush.Top = groupMultipart2Bottom.Top - 30;
             // The top panel leaves 57.5 on each side: 57.5 + 485 + 57.5 = 600.
             rectangleTopPanel.Width = rectangleSize.Width - 115;
