@@ -30,10 +30,11 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			get { return sectionType; }
 			set
 			{
-				// The setter raises no change, so a new value shows only on the next UpdateView.
+				// The setter raises a change, so a new value is shown right away.
 				if (sectionType == value) return;
 
 				sectionType = value;
+				OnPropertyValueChanged();
 			}
 		}
 
