@@ -606,9 +606,9 @@ namespace Configurator.Pictures.Dallatia.privaRen
         /// <param name="height">Высота модуля</param>
         private void CreatePowerModulFrame(float width, float height)
         {
-            // If the enclosure layer is hidden, nothing is built at all, not even the breakers.
+            // If the enclosure, components and panels layers are all hidden, nothing is built at all.
             // SwitchPositionX/Y and SwitchWidth then keep the values from the last draw.
-            if (!PictureViewContext.IsLayerVisible("enclosure"))
+            if (!PictureViewContext.IsLayerVisible("enclosure") && !PictureViewContext.IsLayerVisible("components") && !PictureViewContext.IsLayerVisible("panels"))
             {
                 return;
             }
