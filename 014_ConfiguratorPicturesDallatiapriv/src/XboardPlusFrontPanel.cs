@@ -124,14 +124,14 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			groupHeight.Height = (float)panelHeight;
 			// The top strip's height is taken from the current border and open-area heights, so
 			// those must be set before this line.
-			rectangleTop.Height =  (polylineBorder.Height + rectangleOpen.Height) / (float)2 ;
+			rectangleTop.Height =  (polylineBorder.Height - rectangleOpen.Height) / (float)2 ;
 
 
 			// The open area starts directly under the top strip, so the top strip's height must be
 			// set first.
 			rectangleOpen.Top =  rectangleTop.Top + rectangleTop.Height ;
 			
-			rectangleBottom.Top = rectangleOpen.Height;
+			rectangleBottom.Top = rectangleOpen.Top + rectangleOpen.Height;
 			// Centres the 25-unit lock vertically on the border. With the default border, 100 +
 			// (150 - 25) / 2 = 162.5.
 			groupLock.Top = polylineBorder.Top + (polylineBorder.Height-25) / (float)2 ;
