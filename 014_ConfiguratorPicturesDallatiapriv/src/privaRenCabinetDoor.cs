@@ -1931,10 +1931,10 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				// This overwrites the handle position set in the hinge branches above. So whenever
-				// the width matches a branch, the handle sits 12.5 inside the right stile whatever
-				// the hinge side is.
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				// Unless the door is hinged on the right, this overwrites the handle position set in
+				// the hinge branches above. So whenever the width matches a branch, the handle then
+				// sits 12.5 inside the right stile.
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				// Every width branch hides the second door, so with the widths handled here only
 				// the single-door layout is drawn.
 				groupDoor2.Visible = false;
@@ -1975,7 +1975,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
@@ -2010,7 +2010,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
@@ -2045,7 +2045,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
@@ -2079,7 +2079,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
@@ -2114,7 +2114,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
@@ -2149,7 +2149,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
@@ -2185,7 +2185,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 				rectangleTransparent.Left = rectangleDoorLeft.Left + rectangleDoorLeft.Width;
 				rectangleDoorRight.Left = rectangleTransparent.Left + rectangleTransparent.Width;
 				rectangleDoorRight.Width = rectangleDoorLeft.Width;
-				groupHandle.Left = rectangleDoorRight.Left + 12.5f;
+				if (DoorHinged != "right") groupHandle.Left = rectangleDoorRight.Left + 12.5f;
 				groupDoor2.Visible = false;
 
 				groupVentilation369.Visible = true;
