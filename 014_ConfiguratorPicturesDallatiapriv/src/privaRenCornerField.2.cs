@@ -109,10 +109,14 @@ namespace Configurator.Pictures.Dallatia.privaRen
             // Placement runs after sizing, and only when a left neighbour with a picture exists;
             // otherwise the current location is kept.
             UpdateLocation();
-            // A new socket is added on every redraw, and only when the enclosure layer is visible
-            // and a plinth is chosen.
-            CreatecornerFieldSocket(); 
+            // The socket is replaced on every redraw, and a new one is added only when the enclosure
+            // layer is visible and a plinth is chosen.
+            if (lastCornerFieldSocket != null)
+                this.Elements.Remove(lastCornerFieldSocket);
+            lastCornerFieldSocket = CreatecornerFieldSocket(); 
         }
+
+        private privaRenCornerFieldSocket lastCornerFieldSocket;
 
         private void RemoveAll()
         {
