@@ -48,7 +48,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             this.groupWidthColumn2.Width = this.polylineRander.Width;
             this.rectangleOpenRow2.Width = this.rectangleOpen.Width;
             this.rectangleOpenColumn2.Width = this.rectangleOpen.Width;
-            this.rectangleRight.Width = this.polylineRander.Width - this.rectangleLeft.Width;
+            this.rectangleRight.Width = this.polylineRander.Width - this.rectangleLeft.Width - this.rectangleOpen.Width;
             this.rectangleOpen.Left = this.rectangleLeft.Left + this.rectangleLeft.Width;
             this.rectangleOpenRow2.Left = this.rectangleLeft.Left + this.rectangleLeft.Width;
             this.rectangleRight.Left = this.rectangleOpen.Left + this.rectangleOpen.Width;
