@@ -1368,6 +1368,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             /// </summary>
             public override void OnAfterChildElementChanged()
             {
+                CheckModulProperties();
                 UpdateView();
             }
 
