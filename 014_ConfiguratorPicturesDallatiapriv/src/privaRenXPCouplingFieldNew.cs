@@ -894,6 +894,9 @@ namespace Configurator.Pictures.Dallatia.privaRen
             if (!PictureViewContext.IsLayerVisible("busbars"))
                 return null;
 
+            if (SecondMainBusbarRatingMax == "without")
+                return null;
+
             // Writes the same busbarLeft, busbarRight and TransportSplitOptionLeft fields as
             // CreateBusbarL123. Whichever of the two runs later leaves its values behind for any
             // reader afterwards.
@@ -1001,12 +1004,11 @@ namespace Configurator.Pictures.Dallatia.privaRen
                     pENBusbarLeft = "PENleftBottom";
                     if (String.Compare(positionBusbarNConductor, "none", true) == 0)
                         pENBusbarLeft = "none";
-                // The split option applies only when the left side has a transport split. Because
-                // of the else, any state other than a left-bottom connection ends as "none", which
-                // includes the "NTop" just set.
+                // The split option applies only when the left side has a transport split. Any
+                // state other than a left-top or left-bottom connection ends as "none".
                 if (TransportSplitOptionLeft && pENBusbarLeft == "PENleftTop")
                     PENSplitOptionLeft = "NTop";
-                if (TransportSplitOptionLeft && pENBusbarLeft == "PENleftBottom")
+                else if (TransportSplitOptionLeft && pENBusbarLeft == "PENleftBottom")
                     PENSplitOptionLeft = "NBottom";
                 else PENSplitOptionLeft = "none";
             }
@@ -1137,7 +1139,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 					pENBusbarLeft = "none";
 				if (TransportSplitOptionLeft && pENBusbarLeft == "PENleftTop")
 					PENSplitOptionLeft = "PETop";
-				if (TransportSplitOptionLeft && pENBusbarLeft == "PENleftBottom")
+				else if (TransportSplitOptionLeft && pENBusbarLeft == "PENleftBottom")
 					PENSplitOptionLeft = "PEBottom";
 				else PENSplitOptionLeft = "none";
 			}
