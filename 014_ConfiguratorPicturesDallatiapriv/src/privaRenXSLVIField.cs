@@ -1572,8 +1572,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 {
                     this.PENSplitOptionLeft = "NTop";
                 }
-
-                if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
+                else if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
                 {
                     this.PENSplitOptionLeft = "NBottom";
                 }
@@ -1770,8 +1769,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 {
                     this.PENSplitOptionLeft = "PETop";
                 }
-
-                if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
+                else if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
                 {
                     this.PENSplitOptionLeft = "PEBottom";
                 }
