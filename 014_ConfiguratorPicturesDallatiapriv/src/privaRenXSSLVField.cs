@@ -1276,14 +1276,13 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 {
                     this.pENBusbarLeft = "none";
                 }
-                // This pair is not an if/else-if chain. If the left busbar is "PENleftTop", the
-                // second test fails and its else branch resets PENSplitOptionLeft to "none", so
-                // "NTop" never survives.
+                // The tests form an if/else-if chain, so a "PENleftTop" result keeps "NTop", a
+                // "PENleftBottom" result gives "NBottom", and any other case gives "none".
                 if (TransportSplitOptionLeft == true && this.PENBusbarLeft == "PENleftTop")
                 {
                     this.PENSplitOptionLeft = "NTop";
                 }
-                if (TransportSplitOptionLeft == true && this.PENBusbarLeft == "PENleftBottom")
+                else if (TransportSplitOptionLeft == true && this.PENBusbarLeft == "PENleftBottom")
                 {
                     this.PENSplitOptionLeft = "NBottom";
                 }
@@ -1453,13 +1452,12 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 {
                     this.pENBusbarLeft = "none";
                 }
-                // This has the same sequence as the N bar: a "PENleftTop" result is overwritten by
-                // "none" through the following else branch.
+                // This has the same sequence as the N bar: a "PENleftTop" result keeps "PETop".
                 if (TransportSplitOptionLeft == true && this.PENBusbarLeft == "PENleftTop")
                 {
                     this.PENSplitOptionLeft = "PETop";
                 }
-                if (TransportSplitOptionLeft == true && this.PENBusbarLeft == "PENleftBottom")
+                else if (TransportSplitOptionLeft == true && this.PENBusbarLeft == "PENleftBottom")
                 {
                     this.PENSplitOptionLeft = "PEBottom";
                 }
@@ -1773,9 +1771,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			picture.MeasureCutOutList = MeasureCutOutList;
 			picture.Interlocking = Interlocking;
             picture.EndUpdate();
-			// Top is an absolute 30, not relative to yPos, so the door does not follow a section
-			// moved vertically.
-			picture.Top = 30f;
+			// Top is 30 below yPos, so the door follows a section moved vertically.
+			picture.Top = yPos + 30f;
 			picture.Left = xPos + 4;
 
             return picture;
