@@ -216,10 +216,10 @@ namespace Configurator.Preview
                 prim.xprim.pa = proj.FVProps.Current_pa.Clone();
             if (hor)
             {
-                // The X reference comes from Gro_2 but the Y reference still comes from Gro. Only
-                // the horizontal offset is measured against the second view.
+                // Both the X and the Y reference come from Gro_2. The whole offset is measured
+                // against the second view.
                 prim.xprim.ref_point = new PointF(xw - ((GR_Object)owner.Gro_2).start_x,
-                                                 yw - ((GR_Object)owner.Gro).start_y);
+                                                 yw - ((GR_Object)owner.Gro_2).start_y);
                 prim.xprim.gro_nr = 1;
             }
             else
