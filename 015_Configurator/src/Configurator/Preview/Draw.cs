@@ -530,10 +530,11 @@ namespace Configurator.Preview
 			char[] chrT = { '\n' };
 			string strT = new string( chrT );
 
-			// MeasureString returns page units that include page_scale, so dividing by it gives
-			// the width at zoom level only, comparable with b_w, which is the box width times
-			// zoom.
-			float new_box_width = text_size.Width / vs.page_scale;
+			// MeasureString returns page units that include the active page or frame scale, so
+			// dividing by it gives the width at zoom level only, comparable with b_w, which is
+			// the box width times zoom.
+			float text_scale = ( vs.frame_page_scale_ok == true ) ? vs.frame_page_scale : vs.page_scale;
+			float new_box_width = text_size.Width / text_scale;
 			float new_box_hight;
 			float b_w = box_width * vs.zoom_factor;
 
@@ -590,7 +591,7 @@ namespace Configurator.Preview
 				}
 
 				text_size = _gr.MeasureString( text1, font1, new System.Drawing.PointF( eDraw_GetXPos( p.X ), eDraw_GetYPos( p.Y ) ), string_format );
-				new_box_width = text_size.Width / vs.page_scale;
+				new_box_width = text_size.Width / text_scale;
 
 				// A single word can be wider than the box; the box is widened to the widest piece
 				// so the re-joining pass below does not fight it.
@@ -606,7 +607,7 @@ namespace Configurator.Preview
 					text1 = text1.Remove( m, 1 );
 
 					text_size = _gr.MeasureString( text1, font1, new System.Drawing.PointF( eDraw_GetXPos( p.X ), eDraw_GetYPos( p.Y ) ), string_format );
-					new_box_width = text_size.Width / vs.page_scale;
+					new_box_width = text_size.Width / text_scale;
 
 					if( new_box_width > b_w )
 						text1 = text1.Insert( m, strT );
@@ -616,7 +617,7 @@ namespace Configurator.Preview
 			}
 
 			text_size = _gr.MeasureString( text1, font1, new System.Drawing.PointF( eDraw_GetXPos( p.X ), eDraw_GetYPos( p.Y ) ), string_format );
-			new_box_hight = text_size.Height / vs.page_scale;
+			new_box_hight = text_size.Height / text_scale;
 
 			// The returned height is in unzoomed millimetres, so callers can lay out further text
 			// independent of zoom.
@@ -632,11 +633,13 @@ namespace Configurator.Preview
 					int i0 = 0;
 					while( m_n >= 0 )
 					{
-						// Each exported line drops the character before the newline, which is the
-						// break character itself (usually the space) after which the newline was
-						// inserted.
-						char[] chrT2 = new char[m_n - i0 - 1];
-						text1.CopyTo( i0, chrT2, 0, m_n - i0 - 1 );
+						// Each exported line drops a whitespace character before the newline,
+						// usually the space after which the newline was inserted.
+						int n2 = m_n - i0;
+						if( n2 > 0 && char.IsWhiteSpace( text1[m_n - 1] ) )
+							n2--;
+						char[] chrT2 = new char[n2];
+						text1.CopyTo( i0, chrT2, 0, n2 );
 						if( chrT2 != null )
 						{
 							if( chrT2.Length != 0 )
@@ -715,8 +718,11 @@ namespace Configurator.Preview
 					int i0 = 0;
 					while( m_n >= 0 )
 					{
-						char[] chrT2 = new char[m_n - i0 - 1];
-						text1.CopyTo( i0, chrT2, 0, m_n - i0 - 1 );
+						int n2 = m_n - i0;
+						if( n2 > 0 && char.IsWhiteSpace( text1[m_n - 1] ) )
+							n2--;
+						char[] chrT2 = new char[n2];
+						text1.CopyTo( i0, chrT2, 0, n2 );
 						if( chrT2 != null )
 						{
 							if( chrT2.Length != 0 )
