@@ -187,10 +187,10 @@ namespace Configurator.Preview
             if (extra_height)
             {
                 // left middle
-                ShowScrew(system_name, dr, r.X + w, r.Y + r.Height / 2, highlight, Screw_Type.Normal);
+                ShowScrew(system_name, dr, r.X + h, r.Y + r.Height / 2, highlight, Screw_Type.Normal);
 
                 // right middle
-                ShowScrew(system_name, dr, r.X + r.Width - w, r.Y + r.Height / 2, highlight, Screw_Type.Normal);
+                ShowScrew(system_name, dr, r.X + r.Width - h, r.Y + r.Height / 2, highlight, Screw_Type.Normal);
             }
         }
 
