@@ -730,7 +730,7 @@ namespace Configurator.Preview
 						return;
 					}
 				}
-				if(xobj.IsSystemUnit("ES2_2Loch"))//Blindmodule mit vertikale Aussparungen 2-Loch (5250_BL) Fuer CIRCON-MIP und CIRCON-MKIP
+				if(xobj.CheckCondition("ES2_2Loch"))//Blindmodule mit vertikale Aussparungen 2-Loch (5250_BL) Fuer CIRCON-MIP und CIRCON-MKIP
 				{
 					float wd=r.Width*0.05f;
 					RectangleF rK1=new RectangleF(r.Left+wd , r.Top+r.Height/2-r.Height*0.4f, r.Width-2*wd, r.Height*0.35f);
