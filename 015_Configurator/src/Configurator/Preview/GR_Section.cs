@@ -27,6 +27,18 @@ namespace Configurator.Preview
 			return e6NffdCO9NTJp4MQib.eR5SMU3kWwGedN1KBt.e9q3mTaPZ(id);
 		}
 
+		private static string ToFormatString(string text)
+		{
+			int n=0;
+			int i;
+			while((i=text.IndexOf("%s"))>=0)
+			{
+				text=text.Substring(0,i)+"{"+n+"}"+text.Substring(i+2);
+				n++;
+			}
+			return text;
+		}
+
 		//--------------------------------------------------
 		// Diese Funktion liefert die zur Verfügung stehende
 		// Höhe zur Aufnahme der Komponenten.
@@ -2294,7 +2306,7 @@ namespace Configurator.Preview
 				float af1=((Configurator.Business.EngineeringSection)this.xobj).GetAvailableComponentAreaDx();
 				float em=((Configurator.Business.EngineeringSection)this.xobj).GetEmptyComponentAreaDx();
 
-				string myStr=Configurator.Business.Translator.Translate("Freier Platz: %s / %s mm ");
+				string myStr=ToFormatString(Configurator.Business.Translator.Translate("Freier Platz: %s / %s mm "));
 				return this.xobj.LocationDescription + " | " + this.xobj.Name + " | " + this.xobj.Description + " | " +
 					Configurator.Business.Translator.Translate("Breite") + this.width  + " mm | "+string.Format(myStr, Convert.ToInt16(em), Convert.ToInt16(af1));
 			}
@@ -2303,7 +2315,7 @@ namespace Configurator.Preview
 				float af2=((Configurator.Business.EngineeringSection)this.xobj).GetAvailableComponentAreaDy();
 				float em2=((Configurator.Business.EngineeringSection)this.xobj).GetEmptyComponentAreaDy();
 
-				string myStr2=Configurator.Business.Translator.Translate("Freie Höhe: %s / %s mm ");
+				string myStr2=ToFormatString(Configurator.Business.Translator.Translate("Freie Höhe: %s / %s mm "));
 				return this.xobj.LocationDescription + " | " + this.xobj.Name + " | " + this.xobj.Description + " | " +
 					Configurator.Business.Translator.Translate("Breite") + this.width  + " mm | "+string.Format(myStr2, Convert.ToInt16(em2), Convert.ToInt16(af2));			
 			}
