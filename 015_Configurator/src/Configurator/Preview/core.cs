@@ -165,7 +165,7 @@ namespace Configurator.Preview
                     local_text.IndexOf(Total_Hight, Pos, Total_Hight.Length) == Pos	)
                 {
                     local_text = local_text.Remove(Pos, Total_Hight.Length);
-                    local_text = local_text.Insert(Pos, System.Convert.ToString(vs.proj.A.Dx));
+                    local_text = local_text.Insert(Pos, System.Convert.ToString(vs.proj.A.Dy));
                 }
                 else if (local_text.Length >= Pos + Current_Date.Length && 
                     local_text.IndexOf(Current_Date, Pos, Current_Date.Length) == Pos	)
