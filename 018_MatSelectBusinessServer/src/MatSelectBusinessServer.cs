@@ -235,7 +235,7 @@ namespace MatSelectBusinessServer {
             System.Threading.Monitor.Enter(this);
             try {
                 // Iterate the vector of helpers to find the one with this delegate
-                int nCount = this.m_aEventSinkHelpers.Count;
+                int nCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 // A do-while runs its body before testing. Without this check, an empty list would
                 // be indexed at 0.
@@ -396,7 +396,7 @@ namespace MatSelectBusinessServer {
             System.Threading.Monitor.Enter(this);
             try {
                 // Iterate the vector of helpers to find the one with this delegate
-                int nCount = this.m_aEventSinkHelpers.Count;
+                int nCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 // Skips the loop on an empty list, since the do-while would otherwise read index
                 // 0.
@@ -486,7 +486,7 @@ namespace MatSelectBusinessServer {
             System.Threading.Monitor.Enter(this);
             try {
                 // Iterate the vector of helpers to find the one with this delegate
-                int nCount = this.m_aEventSinkHelpers.Count;
+                int nCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < nCount)) {
                     do  {
@@ -560,7 +560,7 @@ namespace MatSelectBusinessServer {
             System.Threading.Monitor.Enter(this);
             try {
                 // Iterate the vector of helpers to find the one with this delegate
-                int nCount = this.m_aEventSinkHelpers.Count;
+                int nCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < nCount)) {
                     do  {
@@ -635,7 +635,7 @@ namespace MatSelectBusinessServer {
             System.Threading.Monitor.Enter(this);
             try {
                 // Iterate the vector of helpers to find the one with this delegate
-                int nCount = this.m_aEventSinkHelpers.Count;
+                int nCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < nCount)) {
                     do  {
@@ -978,7 +978,7 @@ namespace MatSelectBusinessServer {
             System.Threading.Monitor.Enter(this);
             try {
                 // Iterate the vector of helpers to find the one with this delegate
-                int nCount = this.m_aEventSinkHelpers.Count;
+                int nCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 // The do-while needs a non-empty list to read index 0 safely.
                 if ((0 < nCount)) {
