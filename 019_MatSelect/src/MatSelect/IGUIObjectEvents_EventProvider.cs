@@ -86,6 +86,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				// Count is taken before RemoveAt, so a value of 1 means the list has just become
 				// empty. For example, count 1, remove at 0, and then the connection point is
 				// released.
@@ -150,6 +152,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
@@ -194,6 +198,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
@@ -238,6 +244,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
@@ -286,6 +294,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
@@ -330,6 +340,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
@@ -374,6 +386,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
@@ -418,6 +432,8 @@ namespace MatSelect
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+					return;
 				int numEventSinkHelpers = m_aEventSinkHelpers.Count;
 
 				for (int index = 0; index < numEventSinkHelpers; ++index)
