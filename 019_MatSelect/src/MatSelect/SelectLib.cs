@@ -155,7 +155,7 @@ internal sealed partial class IGUIObjectCollectionEvents_EventProvider : IGUIObj
 		{
 			// Read once before the loop. This is safe because the loop exits right after any
 			// RemoveAt, so the stale count never drives further indexing.
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			// If the handler was never added, nothing matches and the call returns without
 			// changing anything.
@@ -237,7 +237,7 @@ internal sealed partial class IGUIObjectCollectionEvents_EventProvider : IGUIObj
 		Monitor.Enter(this);
 		try
 		{
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			if (num < count)
 			{
@@ -302,7 +302,7 @@ internal sealed partial class IGUIObjectCollectionEvents_EventProvider : IGUIObj
 		Monitor.Enter(this);
 		try
 		{
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			if (num < count)
 			{
@@ -367,7 +367,7 @@ internal sealed partial class IGUIObjectCollectionEvents_EventProvider : IGUIObj
 		Monitor.Enter(this);
 		try
 		{
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			if (num < count)
 			{
@@ -583,7 +583,7 @@ internal sealed partial class IGUIDatabaseEvents_EventProvider : IGUIDatabaseEve
 		Monitor.Enter(this);
 		try
 		{
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			if (num < count)
 			{
@@ -699,7 +699,7 @@ internal sealed partial class IGUIFormEvents_EventProvider : IGUIFormEvents_Even
 		Monitor.Enter(this);
 		try
 		{
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			if (num < count)
 			{
@@ -865,7 +865,7 @@ internal sealed partial class IGUIPreviewEvents_EventProvider : IGUIPreviewEvent
 		Monitor.Enter(this);
 		try
 		{
-			int count = m_aEventSinkHelpers.Count;
+			int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			int num = 0;
 			if (num < count)
 			{
