@@ -15,7 +15,7 @@ namespace MatClass.ClassificationSystem
         /// collection.
         /// </summary>
         [DevExpress.Xpo.AssociationAttribute("Classification-AllowedValues")]
-        public ClassificationSystem Classification;
+        public ClassificationSystem Classification { get { return classification; } set { SetPropertyValue<ClassificationSystem>("Classification", ref classification, value); } } ClassificationSystem classification;
         public AllowedValue() : base() { }
         public AllowedValue(Session session) : base(session) { }
         public override void AfterConstruction(){ base.AfterConstruction(); }
