@@ -242,10 +242,9 @@ namespace MatClass.ClassificationSystem
     public string Definition
     {
       get { return definition; }
-      // Sets the field directly without SetPropertyValue, so this change raises no change
-      // notification.
+      // Sets the field through SetPropertyValue, so this change raises a change notification.
       set {
-        definition = value;
+        SetPropertyValue("Definition", ref definition, value);
       }
     }
 
@@ -380,13 +379,12 @@ namespace MatClass.ClassificationSystem
     }
 
     /// <summary>
-    /// Appends the templates of every ancestor to this group's own FeatureTemplates collection
-    /// itself, not to a copy, so the group's association collection also receives the parents'
-    /// items.
+    /// Appends the templates of every ancestor to a copy of this group's FeatureTemplates
+    /// collection, so the group's association collection does not receive the parents' items.
     /// </summary>
     public XPCollection<ClassificationGroupFeatureTemplate> GetFeatureTemplatesInherited()
     {
-      XPCollection<ClassificationGroupFeatureTemplate> featureTemplates = FeatureTemplates;
+      XPCollection<ClassificationGroupFeatureTemplate> featureTemplates = new XPCollection<ClassificationGroupFeatureTemplate>(FeatureTemplates, null);
       return AddParentFeatureTemplates(this, featureTemplates);
     }
 
