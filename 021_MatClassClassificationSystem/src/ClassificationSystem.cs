@@ -908,8 +908,8 @@ namespace MatClass.ClassificationSystem
         }
 
         /// <summary>
-        /// A load failure returns an empty list instead of throwing. Callers cannot tell a failure
-        /// apart from an empty database.
+        /// A load failure is passed on to the caller, so an empty list always means an empty
+        /// database.
         /// </summary>
         public static List<ClassificationSystem> GetClassificationSystems(Session session)
         {
@@ -925,6 +925,7 @@ namespace MatClass.ClassificationSystem
             }
             catch (Exception)
             {
+                throw;
             }
 
             return rv;
