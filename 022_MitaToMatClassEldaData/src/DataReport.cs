@@ -49,7 +49,7 @@ namespace MitaTo.MatClass.EldaData
             if (startTime == DateTime.MinValue)
             {
                 startTime = DateTime.Now;
-                endTime = DateTime.Now;
+                endTime = startTime;
                 materialCount = 0;
                 materialCreatedCount = 0;
                 materialUpdatedCount = 0;
