@@ -79,8 +79,8 @@ namespace MitaTo.MatClass.EldaData
         #region Private properties
         /// <summary>
         /// Stored under the column "MaterialDatabaseID". Without a material the getter gives an
-        /// empty string, but the setter rejects null or empty values, so loading a row where this
-        /// column is empty throws.
+        /// empty string, and the setter ignores null or empty values, so a row where this
+        /// column is empty loads without a material.
         /// </summary>
         [Persistent("MaterialDatabaseID")]
         protected string MaterialDatabaseID
@@ -91,7 +91,7 @@ namespace MitaTo.MatClass.EldaData
             {
                 if (string.IsNullOrEmpty(value))
                 {
-                    throw new ArgumentException("MaterialDatabaseID");
+                    return;
                 }
 
                 // Whichever of the two ID setters runs first creates the material, and the other
@@ -107,7 +107,7 @@ namespace MitaTo.MatClass.EldaData
 
         /// <summary>
         /// Follows the same rules as MaterialDatabaseID: an empty string without a material, and
-        /// empty input rejected on set.
+        /// empty input ignored on set.
         /// </summary>
         [Persistent("MaterialID")]
         protected string MaterialID
@@ -118,7 +118,7 @@ namespace MitaTo.MatClass.EldaData
             {
                 if (string.IsNullOrEmpty(value))
                 {
-                    throw new ArgumentException("MaterialID");
+                    return;
                 }
 
                 if (material == null)
