@@ -280,7 +280,7 @@ namespace MitaTo.MatClass.EldaData
 				{
 					// An existing destination that is at least as new as the source is reused
 					// without copying.
-					if (File.Exists(destinationDirectory) && File.GetCreationTime(fileName) <= File.GetCreationTime(destinationDirectory))
+					if (File.Exists(destinationDirectory) && File.GetLastWriteTime(fileName) <= File.GetLastWriteTime(destinationDirectory))
 					{
 						return destinationDirectory;
 					}
