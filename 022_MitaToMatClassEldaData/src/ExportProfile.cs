@@ -60,9 +60,17 @@ namespace MitaTo.MatClass.EldaData
         public ExportProfile(Session session)
             : base(session)
         {
+        }
+
+        /// <summary>
+        /// Initialize a newly created object (not called when loading from the database)
+        /// </summary>
+        public override void AfterConstruction()
+        {
+            base.AfterConstruction();
             // Assigned to the field directly so that every new profile has settings without going
             // through the setter.
-            this.exportSettings = new ExportSettings(session);
+            this.exportSettings = new ExportSettings(Session);
         }
     }
 }
