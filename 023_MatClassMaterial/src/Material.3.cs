@@ -136,6 +136,13 @@ namespace MatClass.Material
                         propertyValueList.Add(materialPropertyValue);
                         materialPropertyValue = null;
                     }
+
+                    // An open entry that has both minimum and maximum is complete and is added here.
+                    if ((materialPropertyValue != null) && (!string.IsNullOrEmpty(materialPropertyValue.MinValueText)) && (!string.IsNullOrEmpty(materialPropertyValue.MaxValueText)))
+                    {
+                        propertyValueList.Add(materialPropertyValue);
+                        materialPropertyValue = null;
+                    }
                 }
             }
             else 
@@ -188,7 +195,7 @@ namespace MatClass.Material
         {
             // Stores the flag in the field that CreateSystemNode reads for the "base" system.
             this.convertAllPropertyValues = convertAllPropertyValues;
-            return ConvertToPropertyValues(propertyValuesList, focusedPropertyValue);
+            return ConvertToPropertyValues(materialValuesList, focusedPropertyValue);
         }
 
         private string ConvertToPropertyValues(Dictionary<string, Dictionary<string, List<MaterialPropertyValue>>> materialValuesList, PropertyValueItem focusedPropertyValue)
