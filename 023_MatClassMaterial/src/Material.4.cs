@@ -255,7 +255,7 @@ namespace MatClass.Material
                 case "Int16":
                     if (string.IsNullOrEmpty(propertyValue))
                     {
-                        propertyInfo.SetValue(this, 0, null);
+                        propertyInfo.SetValue(this, (Int16)0, null);
                         return true;
                     }
                     Int16 intValue16 = 0;
@@ -359,7 +359,7 @@ namespace MatClass.Material
                 case "Int16":
                     if (string.IsNullOrEmpty(propertyValue))
                     {
-                        propertyInfo.SetValue(this, 0, null);
+                        propertyInfo.SetValue(this, (Int16)0, null);
                         return true;
                     }
                     propertyInfo.SetValue(this, Int16.Parse(propertyValue), null);
@@ -716,7 +716,7 @@ namespace MatClass.Material
         {
             if (string.Compare(systemName, "base", true) == 0)
             {
-                PropertyInfo properyInfo = GetType().GetProperty(propertyName);
+                PropertyInfo properyInfo = GetPropertyInfo(propertyName);
                 if (properyInfo == null)
                 {
                     return string.Empty;
@@ -775,7 +775,7 @@ namespace MatClass.Material
         {
             if (string.Compare(systemName, "base", true) == 0)
             {
-                PropertyInfo properyInfo = GetType().GetProperty(propertyName);
+                PropertyInfo properyInfo = GetPropertyInfo(propertyName);
                 if (properyInfo == null)
                 {
                     // A missing base property yields string.Empty, not null. Callers always get a
