@@ -200,6 +200,7 @@ namespace MatClass.Material
                             material.Save();
 
                             Material newMaterial = CloneTo(materialList);
+                            if (newMaterial == null) return null;
                             string newID = newMaterial.ID;
                             // Without this step, combinations in the destination would keep the ID
                             // of the deleted material.
@@ -209,6 +210,7 @@ namespace MatClass.Material
                         }
                     case ResolutionMode.Create:
                         Material newMaterial1 = CloneTo(materialList);
+                        if (newMaterial1 == null) return null;
                         // The clone first takes the clashing ident from UpdateWith and is renamed
                         // only afterwards, so it is saved a second time here.
                         newMaterial1.IdentReference = newIdentReference;
@@ -314,6 +316,7 @@ namespace MatClass.Material
                 // This is recursive. A nested combination goes through CopyTo, and therefore
                 // through the same conflict handling and dialog, before the item is rewired.
                 Material unterMaterial_destinationMaterialList = unterMaterial_sourceMaterialList.CopyTo(materialList);
+                if (unterMaterial_destinationMaterialList == null) continue;
                 combinationItem.DatabaseID = materialList.ID;
                 combinationItem.MaterialID = unterMaterial_destinationMaterialList.ID;
             }
@@ -475,7 +478,7 @@ namespace MatClass.Material
             if (!materialContainsClassificationSystemValues) return;
 
             // Feature values are shared by reference with the source key, not copied one by one.
-            this.PropertyValuesList.Add(destinationClassificationSystemName, features);
+            this.PropertyValuesList[destinationClassificationSystemName] = features;
         }
                
         public int GetMappingFieldSize(string propertyName)
