@@ -1097,9 +1097,9 @@ namespace MatClass.Material
         }
         if (newPropertyValues.Count > 0)
         {
-          // Add throws if featureID was already added as a mapped destination feature by an
-          // earlier source feature in this loop.
-          newPropertyValuesList.Add(featureID, newPropertyValues);
+          // The directly carried values replace any entry that an earlier source feature in this
+          // loop added as a mapped destination feature.
+          newPropertyValuesList[featureID] = newPropertyValues;
         }
       }
       // Datenbasis zur Klassifikationsgruppe hinzufügen
@@ -1282,9 +1282,12 @@ namespace MatClass.Material
       MaterialDiscountGroup materialDiscountGroup = null;
       if (supplier == null)
       {
-        // Without a supplier, the material's own discount group is resolved through Owner, which
-        // must not be null here.
-        materialDiscountGroup = this.Owner.GetDiscountGroup(this.DiscountGroup);
+        // Without a supplier, the material's own discount group is resolved through Owner; without
+        // an Owner no group is found.
+        if (this.Owner != null)
+        {
+          materialDiscountGroup = this.Owner.GetDiscountGroup(this.DiscountGroup);
+        }
       }
       else
       {
