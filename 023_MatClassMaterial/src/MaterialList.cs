@@ -424,10 +424,10 @@ namespace MatClass.Material {
 
 		public void UpdateMappingCountList(string classificationSystemName) {
 			isUpdatingMappingCount = true;
+			try {
 			string lowerCaseClassificationSystemName = classificationSystemName.ToLower();
-			// This uses the backing field, not MappingCountLists, so it expects the dictionary to
-			// exist already. That is the case when it is called through GetMappingCount.
-			if (mappingCountLists.ContainsKey(lowerCaseClassificationSystemName)) {
+			// The dictionary is created through MappingCountLists if it does not exist yet.
+			if (MappingCountLists.ContainsKey(lowerCaseClassificationSystemName)) {
 				mappingCountLists.Remove(lowerCaseClassificationSystemName);
 			} 
 			Dictionary<string, int> classificationGroupCount = new Dictionary<string, int>();
@@ -445,8 +445,10 @@ namespace MatClass.Material {
 			}
 			ApplicationServices.HideProgress();
 			mappingCountLists.Add(lowerCaseClassificationSystemName, classificationGroupCount);
-			// If the loop throws, this flag stays true and every later GetMappingCount returns 0.
-			isUpdatingMappingCount = false;
+			} finally {
+				// The flag is cleared even if the loop throws.
+				isUpdatingMappingCount = false;
+			}
 		}
 
 		public List<Material> GetMappedMaterial(ClassificationGroup group) {
@@ -1800,6 +1802,7 @@ namespace MatClass.Material {
 				return 0;
 			}
 			ApplicationServices.ShowProgress(ProgressType.Marquee, "BMEcat Datei analysieren");
+			importBMEcatFNAMEType = BMEcatFNAMEType.Unknown;
 			string articleObjectName = "ARTICLE";
 			string articleIDObjectName = "AID";
 
@@ -1811,8 +1814,7 @@ namespace MatClass.Material {
 			textReader.Read(); 
 
 			if (textReader.NodeType == XmlNodeType.XmlDeclaration) {
-				textReader.MoveToAttribute("encoding");
-				BMEcatEncoding = textReader.Value;
+				BMEcatEncoding = textReader.MoveToAttribute("encoding") ? textReader.Value : "utf-8";
 			}
 			textReader.Close();
 
@@ -1856,6 +1858,10 @@ namespace MatClass.Material {
 			} catch (Exception ex) {
 				string message = String.Format("{0}\n{1}\n\n{2}", Resources.ImportBMEcatError, ex.Message, Resources.ProcessCancelled);
 				MessageBox.Show(message, Resources.ImportBMEcatHeader, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				textReader.Close();
+				streamReader.Close();
+				ApplicationServices.HideProgress();
+				return 0;
 			}
 			textReader.Close();
 			streamReader.Close();
@@ -1956,6 +1962,7 @@ namespace MatClass.Material {
 			}
 			string articleObjectName = "ARTICLE";
 			string articleIDObjectName = "AID";
+			importBMEcatFNAMEType = BMEcatFNAMEType.Unknown;
 			string version = catalogNode.Attributes[@"version"].InnerText;
 			if (String.Compare(version, "2005", true) == 0) {
 				articleObjectName = "PRODUCT";
@@ -2138,7 +2145,7 @@ namespace MatClass.Material {
 					string featureName = featureNode.SelectSingleNode(@"FNAME").InnerText;
 					// The FNAME kind (feature id or feature name) is decided once, from the first
 					// feature that matches a template, and is then kept for every later article in
-					// the same MaterialList instance. It is never reset between imports.
+					// the same import. It is reset when an import starts.
 					if (importBMEcatFNAMEType == BMEcatFNAMEType.Unknown) {
 						importBMEcatFNAMEType = CheckBMEcatFNAMEType(systemName, featureName);
 					}
@@ -2403,12 +2410,22 @@ namespace MatClass.Material {
 			ApplicationServices.ShowProgress(ProgressType.Process, progressText, materials.Count);
 			foreach (MaterialListItem materialItem in materials) {
 				ApplicationServices.ProgressStep(true);
-				// Here materialItem.Material must not be null. The source is deleted only when the
-				// copy succeeded.
-				Material material = materialItem.Material.CopyTo(destinationMaterialList);
+				// Items without a loaded material are resolved by database and material ID. The
+				// source is deleted only when the copy succeeded.
+				Material sourceMaterial = materialItem.Material;
+				if (sourceMaterial == null) {
+					MaterialList mList = MaterialManager.GetMaterialListByID(materialItem.DatabaseID);
+					if (mList != null) {
+						sourceMaterial = mList.FindByID(materialItem.MaterialID);
+					}
+				}
+				if (sourceMaterial == null) {
+					continue;
+				}
+				Material material = sourceMaterial.CopyTo(destinationMaterialList);
 				if (material != null) {
-					materialItem.Material.Delete();
-					materialItem.Material.Save();
+					sourceMaterial.Delete();
+					sourceMaterial.Save();
 				}
 			}
 			ApplicationServices.HideProgress();
