@@ -212,22 +212,33 @@ namespace Belvefen.Designer.Commands
 
 		int IList.Add(object value)
 		{
-			return base.Add(value);
+			return Add((Command) value);
 		}
 
 		void IList.Insert(int index, object value)
 		{
-			base.Insert(index, value);
+			Command command = (Command) value;
+			Check.ArgumentNotNull(command, "value");
+			Check.Argument(command.Host == null, "value", 
+                "The Command is already contained in a Host.");
+			Check.Argument(!table.Contains(command.Name), "value",
+				"A Command with the same Name has already been added.");
+
+			base.Insert(index, command);
+			table.Add(command.Name, command);
+			command.AttachHost(host);
+
+			CustomCommands.CommandAdded(command);
 		}
 
 		void IList.Remove(object value)
 		{
-			base.Remove(value);
+			Remove(value as Command);
 		}
 
 		void IList.RemoveAt(int index)
 		{
-			base.RemoveAt(index);
+			Remove(this[index]);
 		}
 
 		int IList.IndexOf(object value)
