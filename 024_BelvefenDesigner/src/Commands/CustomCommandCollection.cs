@@ -142,20 +142,20 @@ namespace Belvefen.Designer.Commands {
 				set { throw new System.NotImplementedException("Indexer set is not implemented."); }
 			}
 			/// <summary>
-			/// These untyped members act on the base list directly and skip the owning collection,
-			/// so the two can drift apart.
+			/// These untyped members route edits through the typed members, and so through the
+			/// owning collection.
 			/// </summary>
 			int IList.Add(object value) {
-				return base.Add( value );
+				return Add( (Command)value );
 			}
 			void IList.Insert(int index, object value) {
-				base.Insert(index, value);
+				Insert(index, (Command)value);
 			}
 			void IList.Remove(object value) {
-				base.Remove(value);
+				Remove((Command)value);
 			}
 			void IList.RemoveAt(int index) {
-				base.RemoveAt(index);
+				Remove(this[index]);
 			}
 			int IList.IndexOf(object value) {
 				return base.IndexOf(value);
