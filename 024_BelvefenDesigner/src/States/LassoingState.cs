@@ -128,7 +128,7 @@ namespace Belvefen.Designer.States {
             if(FutureSelector.Count > 0) {
                 Selector.Replace(FutureSelector.Objects);
             }
-            else if(!extend && !disjoint) {
+            else if(!extend && (!disjoint || Designer.LassoRectangle.Width != 0 || Designer.LassoRectangle.Height != 0)) {
                 Selector.SelectDefault();
             }
             Exit();
