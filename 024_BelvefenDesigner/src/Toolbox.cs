@@ -253,6 +253,8 @@ namespace Belvefen.Designer
 			margin = 20;
 			// With the default margin of 20 this gives a label inset of 5.
 			labelMargin = margin / 4;
+			selectionIndex = -1;
+			hotIndex = -1;
 			items = new ToolboxItemCollection (this);
 		}
 
