@@ -157,8 +157,8 @@ namespace MitaTo.Designer.States
         }
 
         /// <summary>
-        /// An empty lasso with neither extend nor disjoint falls back to the default selection;
-        /// with either of them set, the selection is left as it is.
+        /// An empty future selection without extend falls back to the default selection, except
+        /// for a disjoint click that drew no lasso, which leaves the selection as it is.
         /// </summary>
         public override void MouseUpLeft(System.Drawing.Point point)
         {
@@ -167,7 +167,7 @@ namespace MitaTo.Designer.States
                 this.Selector.Replace(this.FutureSelector.Objects);
 
             // Select default and exit state machine...
-            else if(!this.extend && !this.disjoint)
+            else if(!this.extend && (!this.disjoint || this.Designer.LassoRectangle.Width != 0 || this.Designer.LassoRectangle.Height != 0))
                 this.Selector.SelectDefault();
 
             // Every exit path, abort included, ends up in ObjectsSelected.
