@@ -64,6 +64,8 @@ namespace MitaTo.Designer
 		{
 			margin = 20;
 			labelMargin = margin / 4;
+			selectionIndex = -1;
+			hotIndex = -1;
 			items = new ToolboxItemCollection (this);
 		}
 
