@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Belvefen.Drawing;
 using MitaTo.Designer;
+using MitaTo.Designer.Commands;
 using MitaTo.Designer.Services;
 using MitaTo.Designer.States;
 using mitato.datastructures;
@@ -229,6 +230,29 @@ namespace MitaTo.Designer.Tests
 
 			Run(host, "EditUndo");
 			Assert.Equal(1, designer.Content.Elements.Count);
+		}
+
+		[Fact]
+		public void CommandsAddedAndRemovedThroughTheListInterfaceAreFoundByName()
+		{
+			var host = new Host();
+			System.Collections.IList list = host.Commands;
+			var added = new Command("Custom1");
+			var inserted = new Command("Custom2");
+
+			list.Add(added);
+			list.Insert(0, inserted);
+			Assert.Same(added, host.Commands["Custom1"]);
+			Assert.Same(inserted, host.Commands["Custom2"]);
+			Assert.Same(host, added.Host);
+			Assert.True(host.CustomCommands.Contains(inserted));
+
+			list.Remove(added);
+			list.RemoveAt(0);
+			Assert.Null(host.Commands["Custom1"]);
+			Assert.Null(host.Commands["Custom2"]);
+			Assert.Null(inserted.Host);
+			Assert.False(host.CustomCommands.Contains(inserted));
 		}
 	}
 
