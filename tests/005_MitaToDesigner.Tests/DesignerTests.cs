@@ -254,6 +254,36 @@ namespace MitaTo.Designer.Tests
 			Assert.Null(inserted.Host);
 			Assert.False(host.CustomCommands.Contains(inserted));
 		}
+
+		// Binds its menu items with bindings that are made with their item.
+		class ItemBindingHost : Host
+		{
+			protected override UIBinding CreateUIBinding(object uiObject)
+			{
+				return new ToolStripMenuItemBinding((ToolStripMenuItem)uiObject);
+			}
+		}
+
+		[Fact]
+		public void ClickedMenuItemRunsItsCommandOnceAndOnlyItsNewCommandAfterRebinding()
+		{
+			var host = new ItemBindingHost();
+			var processed = new List<string>();
+			host.ProcessingCommand += (s, e) => { processed.Add(e.Command.Name); e.Handled = true; };
+			var item = new ToolStripMenuItem("New");
+			((System.ComponentModel.ISupportInitialize)host).BeginInit();
+			host.SetCommand(item, "FileNew");
+			((System.ComponentModel.ISupportInitialize)host).EndInit();
+
+			item.PerformClick();
+			Assert.Equal(new[] { "FileNew" }, processed);
+
+			processed.Clear();
+			host.SetCommand(item, "FileOpen");
+			((System.ComponentModel.ISupportInitialize)host).EndInit();
+			item.PerformClick();
+			Assert.Equal(new[] { "FileOpen" }, processed);
+		}
 	}
 
 	/// <summary>
