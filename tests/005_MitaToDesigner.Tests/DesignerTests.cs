@@ -284,6 +284,24 @@ namespace MitaTo.Designer.Tests
 			item.PerformClick();
 			Assert.Equal(new[] { "FileOpen" }, processed);
 		}
+
+		[Fact]
+		public void NewContentTakesNewElementsInsteadOfTheOldActiveGroup()
+		{
+			NewHost(out PictureDesigner designer);
+			var group = new Group();
+			designer.Content.Elements.Add(group);
+			designer.ActiveComposite = group;
+
+			var content = new ComponentPicture();
+			designer.Content = content;
+			var box = new Rectangle(10, 10, 40, 20);
+			designer.Recorder.ElementsAdd(box);
+
+			Assert.Same(content, designer.ActiveComposite);
+			Assert.Same(content, box.Parent);
+			Assert.Empty(group.Elements);
+		}
 	}
 
 	/// <summary>
