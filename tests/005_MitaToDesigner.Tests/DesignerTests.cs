@@ -302,6 +302,32 @@ namespace MitaTo.Designer.Tests
 			Assert.Same(content, box.Parent);
 			Assert.Empty(group.Elements);
 		}
+
+		// A creator that has no element for any template.
+		class NoElementCreator : Creator
+		{
+			public override Element Create(Element template)
+			{
+				return null;
+			}
+		}
+
+		[Fact]
+		public void CreationWithoutACreatedElementEndsAtOnce()
+		{
+			NewHost(out PictureDesigner designer);
+			designer.Creator = new NoElementCreator();
+			designer.RibbonItem = new RibbonItem { Template = new Rectangle(0, 0, 40, 20) };
+			designer.CurrentState.ChangeState("SelectingCreationPoint");
+			Surface surface = designer.Surface;
+
+			surface.OnMouseDown(new ElementMouseEventArgs(null, MouseButtons.Left, 1, new Vector(50, 50), 0));
+			surface.OnMouseMove(new ElementMouseEventArgs(null, MouseButtons.Left, 1, new Vector(120, 90), 0));
+			surface.OnMouseUp(new ElementMouseEventArgs(null, MouseButtons.Left, 1, new Vector(120, 90), 0));
+
+			Assert.Equal("SelectingCreationPoint", designer.CurrentState.Name);
+			Assert.Empty(designer.Content.Elements);
+		}
 	}
 
 	/// <summary>
