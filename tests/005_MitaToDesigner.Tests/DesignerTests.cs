@@ -233,6 +233,24 @@ namespace MitaTo.Designer.Tests
 		}
 
 		[Fact]
+		public void RulersWithOneLinePerMajorStepAreDrawn()
+		{
+			NewHost(out PictureDesigner designer);
+			Control canvas = designer.Surface.Control;
+			canvas.Size = new System.Drawing.Size(400, 300);
+			designer.Surface.Grid.MinorLineCount = 1;
+
+			var drawing = new System.Threading.Thread(() =>
+			{
+				using (var bitmap = new System.Drawing.Bitmap(400, 300))
+				using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+					designer.Surface.Draw(graphics);
+			}) { IsBackground = true };
+			drawing.Start();
+			Assert.True(drawing.Join(TimeSpan.FromSeconds(10)));
+		}
+
+		[Fact]
 		public void CommandsAddedAndRemovedThroughTheListInterfaceAreFoundByName()
 		{
 			var host = new Host();
