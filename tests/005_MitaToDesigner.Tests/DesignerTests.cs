@@ -182,6 +182,59 @@ namespace MitaTo.Designer.Tests
 		}
 
 		[Fact]
+		public void SelectionDroppedBeyondTheWindowGoesBackWithItsShapes()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			Picture module = Module(10, 10);
+			var box = new Rectangle(300, 60, 80, 40);
+			designer.Content.Elements.AddRange(new Element[] { module, box });
+			MountOnRail(designer, out MountingArea rail);
+			designer.Selector.Replace(new Element[] { box, module });
+			Control canvas = designer.Surface.Control;
+			canvas.Dock = DockStyle.Fill;
+			var form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
+			form.Controls.Add(canvas);
+
+			// As in the test above: the real pointer travels over the rail and beyond the window,
+			// and the release comes once the drag has left (or after two seconds).
+			var path = new Queue<System.Drawing.Point>();
+			int waited = 0;
+			bool left = false;
+			canvas.DragLeave += (s, e) => left = true;
+			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				if (path.Count > 0)
+					Cursor.Position = canvas.PointToScreen(path.Dequeue());
+				else if (left || ++waited == 40)
+				{
+					timer.Stop();
+					postMessage.Invoke(null, new object[] { canvas.Handle, Enum.ToObject(msg, 0x0202), IntPtr.Zero, IntPtr.Zero });
+				}
+			};
+			form.Shown += (s, e) =>
+			{
+				var toDevice = module.GetParentToDeviceMatrix();
+				System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(30, 40)));
+				var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(200, 263)));
+				for (int i = 1; i <= 4; i++)
+					path.Enqueue(new System.Drawing.Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
+				path.Enqueue(canvas.PointToClient(new System.Drawing.Point(form.Right + 100, form.Top + 100)));
+				timer.Start();
+				designer.CurrentState.MouseDownLeft(from);
+				designer.CurrentState.MouseMoveLeft(to);
+				form.Close();
+			};
+			Application.Run(form);
+
+			Assert.Equal(new Vector(10, 10), module.Location);
+			Assert.Equal(new Vector(300, 60), box.Location);
+		}
+
+		[Fact]
 		public void SavedPictureOpensWithTheSameElements()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "designer-test-" + Guid.NewGuid().ToString("N") + ".vgdotnet");
