@@ -234,6 +234,61 @@ namespace MitaTo.Designer.Tests
 			Assert.Equal(new Vector(300, 60), box.Location);
 		}
 
+		// A toolbox canvas that a test can press on.
+		class PressableToolboxCanvas : ToolboxCanvas
+		{
+			public void Press(Element hitRectangle)
+			{
+				Vector center = hitRectangle.GetParentToDeviceMatrix().TransformPoint(
+					hitRectangle.Location + new Vector(hitRectangle.Width / 2, hitRectangle.Height / 2));
+				OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, (int)center.X, (int)center.Y, 0));
+			}
+		}
+
+		[Fact]
+		public void ToolboxItemsSendTheirCommandsOnlyWhileTheyAreThere()
+		{
+			var host = new Host();
+			var processed = new List<string>();
+			host.ProcessingCommand += (s, e) => { processed.Add(e.Command.Name); e.Handled = true; };
+			var toolbox = new Toolbox();
+			toolbox.BeginInit();
+			toolbox.Background = new Rectangle(0, 0, 130, 400);
+			toolbox.LabelTemplate = new Rectangle(0, 0, 100, 16);
+			var module = Module(0, 0);
+			var pointer = new Rectangle(0, 0, 20, 30);
+			toolbox.Elements.AddRange(new Element[] { module, pointer });
+			toolbox.SetDisplayName(module, "Module");
+			toolbox.SetIsPointer(pointer, true);
+			toolbox.EndInit();
+			var canvas = new PressableToolboxCanvas { Size = new System.Drawing.Size(130, 400), Picture = toolbox };
+			using (var bitmap = new System.Drawing.Bitmap(130, 400))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+				toolbox.Draw(graphics);
+			var hitRectangles = (Group)toolbox.Elements["HitRectangles"];
+			Element first = hitRectangles.Elements[0], second = hitRectangles.Elements[1];
+
+			// The first press on a new toolbox selects its first item.
+			toolbox.Host = host;
+			canvas.Press(first);
+			Assert.Equal(new[] { "ToolboxItemSelected" }, processed);
+
+			// Without a host a press selects the item and sends nothing.
+			toolbox.Host = null;
+			canvas.Press(second);
+			Assert.Single(processed);
+
+			// Once the last item is gone, its place sends no command.
+			toolbox.Host = host;
+			processed.Clear();
+			toolbox.ToolboxItems.Clear();
+			using (var bitmap = new System.Drawing.Bitmap(130, 400))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+				toolbox.Draw(graphics);
+			canvas.Press(first);
+			Assert.Empty(processed);
+		}
+
 		[Fact]
 		public void SavedPictureOpensWithTheSameElements()
 		{
