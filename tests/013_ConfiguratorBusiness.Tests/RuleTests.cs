@@ -52,6 +52,27 @@ namespace Configurator.Business.Tests
         }
 
         [Fact]
+        public void FunctionOperandsReadTheirWholeArgument()
+        {
+            EngineeringModule breaker = (EngineeringModule)Section(0).Modules[0];
+            Assert.True(ConditionManager.CheckCondition(busbar, "sum(\"XFSection.SectionWidth\") = 1600"));
+            Assert.True(ConditionManager.CheckCondition(Section(1), "countno(\"XFSwitchDisconnectorModule\") = 0"));
+            Assert.Equal("800", Value(breaker, "appartent(\"PowerSection\").SectionWidth"));
+            Assert.Equal("Ok", Value(Section(0), "count(\"SwitchType.IZM2\")"));
+            Assert.Equal("Ok", Value(Section(0), "counttypetext(\"SwitchType.IZM2\")"));
+
+            EngineeringProperty rotation = new EngineeringProperty(project.Session, "rotation");
+            rotation.StringValue = "90";
+            Section(0).Properties.Add(rotation);
+            Assert.True(ConditionManager.CheckCondition(breaker, "rotationy(\"PowerSection\") = 90"));
+        }
+
+        private static string Value(EngineeringElement element, string operand)
+        {
+            return ConditionManager.ToValue(element, operand, ConvertToValueType.PorpertyStringValue);
+        }
+
+        [Fact]
         public void GuardedClassesNeedALicenceAtRunTime()
         {
             System.ComponentModel.LicenseManager.CurrentContext = new LicenseContext();
