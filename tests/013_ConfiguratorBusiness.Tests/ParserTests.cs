@@ -103,5 +103,13 @@ namespace Configurator.Business.Tests
             Assert.Equal(4, PartManager.CalculateQuantity(element, "n+1"));
             Assert.Equal("600", RPNParser.HTValues["width"]);
         }
+
+        [Fact]
+        public void AFailedNestedConditionLeavesTheOuterStateAlone()
+        {
+            RPNParser.CreateHTValues(element, "width = 600");
+            Assert.False(ConditionManager.CheckCondition(element, "(door = glass"));
+            Assert.Equal("600", RPNParser.HTValues["width"]);
+        }
     }
 }
