@@ -116,6 +116,15 @@ namespace Configurator.Business.Tests
             ClipboardManager.CopyToClipboard(module);
             Assert.True(ClipboardManager.PasteFromClipboard(Section(3)));
             Assert.Equal(1, Section(3).Modules.Count);
+
+            // A project without a distribution board takes no section and has no parent to try
+            // instead: nothing is added.
+            EngineeringProject empty = EngineeringFactory.CreateProject("Empty", folder, null);
+            empty.SystemName = SystemSetup.SystemName;
+            ClipboardManager.CopyToClipboard(Section(0));
+            Assert.True(ClipboardManager.PasteFromClipboard(empty));
+            Assert.Equal(0, empty.DistributionBoards.Count);
+            empty.Session.Disconnect();
         }
 
         [Fact]
