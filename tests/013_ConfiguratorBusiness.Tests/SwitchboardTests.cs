@@ -215,6 +215,25 @@ namespace Configurator.Business.Tests
             Assert.NotNull(Find(busbarItem, "Power section").Parts["PR-CB-IZM2-1600-3"]);
         }
 
+        [Fact]
+        public void CartStructureWithAPartOfNoListCategory()
+        {
+            SystemPart blindCover = (SystemPart)EngineeringSystemsManager.GetSystemUnit(SystemSetup.SystemName, "XFEmptyModule").Parts[0];
+            string category = blindCover.ListCategoryName;
+            blindCover.ListCategoryName = null;
+            try
+            {
+                CartStructure cart = new CartStructure();
+                cart.ListType = CartStructureListType.AddUp;
+                cart.CreateStructure(project);
+                Assert.Equal(3, cart.RootItem.Parts["PR-EN-800-2200-600"].Quantity);
+            }
+            finally
+            {
+                blindCover.ListCategoryName = category;
+            }
+        }
+
         private static CartStructureItem Find(CartStructureItem item, string name)
         {
             foreach (CartStructureItem child in item.Items)
