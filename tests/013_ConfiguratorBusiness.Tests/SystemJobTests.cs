@@ -32,6 +32,14 @@ namespace Configurator.Business.Tests
         }
 
         [Fact]
+        public void AMissingSystemsLocationIsSkipped()
+        {
+            EngineeringSystemsManager.LoadAll(Path.Combine(Path.GetTempPath(), "c013-" + Path.GetRandomFileName()));
+            Assert.False(EngineeringSystemsManager.IsAdvancedSystem);
+            Assert.Same(system, EngineeringSystemsManager.GetSystem(SystemSetup.SystemName));
+        }
+
+        [Fact]
         public void TemplateBuildsTheSwitchboard()
         {
             Session session = new Session();
