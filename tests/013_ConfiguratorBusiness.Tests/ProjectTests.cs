@@ -42,5 +42,35 @@ namespace Configurator.Business.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void MaterialListWithoutKeywordsInADatabaseIsLoaded()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "c013-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "Catalogue.amj");
+            MatClass.Material.MaterialList known = new MatClass.Material.MaterialList(new DevExpress.Xpo.Session());
+            known.Keywords = "privaRen";
+            try
+            {
+                DevExpress.Xpo.Session session = ConfiguratorDatabase.GetSession(file);
+                MatClass.Material.MaterialList list = new MatClass.Material.MaterialList(session);
+                list.Name = "Catalogue";
+                list.Keywords = null;
+                list.Save();
+                session.Disconnect();
+
+                // A list of another database is already known by its keyword.
+                MaterialManager.MaterialLists.Add(known);
+                System.Collections.ArrayList lists = MaterialManager.GetMaterialLists(new FileInfo(file));
+                Assert.Single(lists);
+                Assert.Equal("Catalogue", ((MatClass.Material.MaterialList)lists[0]).Name);
+            }
+            finally
+            {
+                MaterialManager.MaterialLists.Remove(known);
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -158,6 +158,34 @@ namespace Configurator.Business.Tests
         }
 
         [Fact]
+        public void CountFunctionsOfAQuantityValue()
+        {
+            // Two outgoing sections stand on the busbar; the last one has two doors (position 3
+            // of its parts) when hinged on both sides.
+            Assert.Equal(2, PartManager.ToValue(board, "[countpresent(XFSection)]"));
+            EngineeringSection section = Section(2);
+            section.Properties["DoorHinged"].StringValue = "both";
+            PartManager.Update(section);
+            Assert.Equal(2, PartManager.ToValue(section, "[countquantitypresent(3)]"));
+        }
+
+        [Fact]
+        public void SpecialDesignPartsOfOneTypeAreSummarized()
+        {
+            PartCollection parts = new PartCollection();
+            foreach (int quantity in new[] { 1, 2 })
+            {
+                Part door = new Part(3, "PR-DO-D1-800", "Door", quantity);
+                door.IsSpecialDesign = true;
+                door.TypeAttributes = "RAL7035";
+                parts.Add(door, true);
+            }
+            IPart[] held = parts.ToPartArray();
+            Assert.Single(held);
+            Assert.Equal(3, held[0].Quantity);
+        }
+
+        [Fact]
         public void BarPartsGiveTheCuttingStock()
         {
             List<CuttingStockPart> stock = CuttingStockPart.GetCuttingStockParts(project);
@@ -267,6 +295,21 @@ namespace Configurator.Business.Tests
             {
                 CartStructure.DELCopperPer100kg = copper;
                 CartStructure.BraritorPriceLimitMetalExtraCharge = basis;
+            }
+        }
+
+        [Fact]
+        public void PackagingSilverAndEnSurchargesWithoutOldPercentages()
+        {
+            // Without the old percentages no basis or step is set: the supplements are nothing.
+            foreach (string code in new[] { "VK", "SB", "EN" })
+            {
+                MatClass.Material.Material material = new MatClass.Material.Material(new Session());
+                material.ListPrice = 1000;
+                material.SurchargeCodeMetal = code;
+                SurchargeService surcharge = new SurchargeService();
+                surcharge.Calculate(material);
+                Assert.Equal(0m, surcharge.SurchargePackaging + surcharge.SurchargeSilver + surcharge.SurchargeCopper);
             }
         }
 
