@@ -316,7 +316,7 @@ namespace Configurator.Business
             }
 
             string firstCell = GetAddress(row1, column1);
-            string lastCell = GetAddress(row2 + 1, column2);
+            string lastCell = GetAddress(row2, column2);
             string sum = string.Format("SUM({0}:{1})", firstCell, lastCell);
             string address;
             // rowList must contain boxed ints, because any other element type throws
