@@ -37,9 +37,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
 		public void Initialize()
 		{
-			// InitializeComponent runs again here after the constructor, so every drawing element
-			// is created anew before the bounds are set.
-			InitializeComponent();
+			if (this.group1 == null)
+				InitializeComponent();
 			SetBoundsElement(this.rectangleSize);
 
 			OnPropertyValueChanged();
