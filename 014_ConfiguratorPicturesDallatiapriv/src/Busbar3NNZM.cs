@@ -71,6 +71,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			set
 			{
 				switchType = value;
+				OnPropertyValueChanged();
 			}
 		}
 		public string MainBusbarLocation
