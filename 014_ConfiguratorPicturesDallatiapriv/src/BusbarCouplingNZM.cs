@@ -96,14 +96,10 @@ namespace Configurator.Pictures.Dallatia.privaRen
             get { return switchHeight; }
             set { if (switchHeight == value) return; switchHeight = value; OnPropertyValueChanged(); }
         }
-        /// <summary>
-        /// This setter does not redraw. Set it before PoleofSwitches, because that setter returns
-        /// early when the pole value is unchanged.
-        /// </summary>
         public String SwitchType
         {
             get { return switchType; }
-            set { switchType = value; }
+            set { switchType = value; OnPropertyValueChanged(); }
         }
 
         /// <summary>
