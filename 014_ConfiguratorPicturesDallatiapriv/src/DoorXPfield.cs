@@ -2584,8 +2584,8 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 			}
 			#endregion
 			#region Style
-			// A ventilated door shows the slots behind a closed panel. "window" changes only the
-			// panel style and leaves the slot visibility as it was before.
+			// A ventilated door shows the slots behind a closed panel. "window" hides them like
+			// "closed" and shows the panel as a window.
 			if (doorStyle == "ventilated") {
 				groupVentilation.Visible = true;
 				rectangleTransparent.Style = "CabinetClosedStyle";
@@ -2597,6 +2597,7 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 				rectangleDoor2Transparent.Style = "CabinetClosedStyle";
 			}
 			if (doorStyle == "window") {
+				groupVentilation.Visible = false;
 				rectangleTransparent.Style = "TransparentStyle";
 				rectangleDoor2Transparent.Style = "TransparentStyle";
 
