@@ -114,6 +114,57 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.Equal(800f, wide.Bounds.Width, 0);
         }
 
+        static Element Part(Picture picture, string field)
+        {
+            return (Element)picture.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picture);
+        }
+
+        [Fact]
+        public void FourPoleIZM8BreakerIsWideEnoughForItsWidthSections()
+        {
+            CircuitBreakerIZM58 breaker = new CircuitBreakerIZM58();
+            breaker.SwitchType = "IZM8";
+            breaker.PoleofSwitches = "4";
+            Assert.Equal(1114f, breaker.Bounds.Width, 0);
+            foreach (Element element in breaker.Elements)
+                if (element.Visible)
+                    Assert.True(element.Left >= breaker.Bounds.Left, "drawn left of the breaker's bounds");
+        }
+
+        [Fact]
+        public void ConnectionAreaBusbarsOnTheRightStayPutWhenRedrawn()
+        {
+            BusbarConnectionArea area = new BusbarConnectionArea();
+            area.NConductorInConnectionArea = true;
+            area.PEConductorInConnectionArea = true;
+            area.ConnectionAreaPosition = "right";
+            area.SectionWidth = 650;
+            // N sits 90 right of the area's left edge (-20), PE 80 left of N.
+            Assert.Equal(70f, Part(area, "groupN").Left, 0);
+            Assert.Equal(-10f, Part(area, "groupPE").Left, 0);
+        }
+
+        [Fact]
+        public void DoorStilesEndAtTheDoorOutlineAfterAWidthChange()
+        {
+            DoorXFfield xf = new DoorXFfield();
+            xf.SectionWidth = 800;
+            Assert.Equal(Part(xf, "polylineSize").Right, Part(xf, "rectangleDoorRight").Right, 0);
+
+            DoorXFfield slv = new DoorXFfield();
+            slv.SectionType = "XSLV";
+            slv.SectionWidth = 800;
+            Assert.Equal(Part(slv, "polylineSize").Right, Part(slv, "rectangleDoorRight").Right, 0);
+
+            // Double leaf with a 96 cut-out: door 1's stiles are centred on door 1.
+            DoorXPfield xp = new DoorXPfield();
+            xp.KindOfDoor = "3";
+            xp.MeasureCutOutList = "96";
+            xp.DoorHinged = "both";
+            xp.SectionWidth = 800;
+            Assert.Equal(Part(xp, "polylineSize").Right, Part(xp, "rectangleDoorRight").Right, 0);
+        }
+
         [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
