@@ -133,13 +133,13 @@ namespace Configurator.Pictures.Dallatia.privaRen
             // whatever TransportSplitOptionLeft says.
             bool transportVisibleLeft = TransportSplitOptionLeft && !PictureViewContext.IsLayerVisible("door") && !PictureViewContext.IsLayerVisible("mountingframe");
 
-            // Order matters: the depth == 1000 check must run after the <= 1000 one so it
+            // Order matters: the depth >= 1000 check must run after the <= 1000 one so it
             // overrides the +75. With width 400: depth 800 gives 475, depth 1000 gives 550.
             if (!IntermediateFrame)
                 rectangleFrame.Width = SectionWidth;
             if (IntermediateFrame && SectionDepth <= 1000)                                            //Width correction for complement in deep enclosures
                 rectangleFrame.Width = SectionWidth + 75f;
-            if (IntermediateFrame && SectionDepth == 1000f)                                          //Width correction for complement in deep enclosures
+            if (IntermediateFrame && SectionDepth >= 1000f)                                          //Width correction for complement in deep enclosures
                 rectangleFrame.Width = SectionWidth + 150f;
 
 
