@@ -45,11 +45,13 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             element.Properties.Add(new EngineeringProperty(session, name) { StringValue = value });
         }
 
-        static void ShowLayers(string direction)
+        /// <summary>Shows the view's layers, or only the named ones.</summary>
+        static void ShowLayers(string direction, params string[] only)
         {
             PictureViewContext.ClearViewLayerList();
             foreach (ViewLayerItem item in PictureServices.GetViewLayerList(direction))
-                PictureViewContext.AddViewLayer(item);
+                if (only.Length == 0 || only.Contains(item.Name))
+                    PictureViewContext.AddViewLayer(item);
         }
 
         /// <summary>Pixels drawn inside the picture's bounds.</summary>
@@ -72,6 +74,24 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
                         if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) ink++;
                 return ink;
             }
+        }
+
+        /// <summary>The pixels of an area of the picture, drawn at full scale on white.</summary>
+        static Color[,] Render(Picture picture, FRectangle area)
+        {
+            int width = (int)area.Width, height = (int)area.Height;
+            Color[,] pixels = new Color[width, height];
+            using (Bitmap bitmap = new Bitmap(width, height))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                graphics.TranslateTransform(-area.X, -area.Y);
+                picture.Draw(graphics);
+                for (int x = 0; x < width; x++)
+                    for (int y = 0; y < height; y++)
+                        pixels[x, y] = bitmap.GetPixel(x, y);
+            }
+            return pixels;
         }
 
         [Theory]
@@ -185,6 +205,26 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             // A module not yet placed is drawn as if it sat in the section it is being built into.
             PictureViewContext.BuildInParent = xf;
             Assert.IsType<Pictures.XFReserveUnit>(PictureServices.GetPicture(Module("XFEmptyModule", null)));
+        }
+
+        [Fact]
+        public void InstallationFrontWithTwoRowsCoversTheModuleDownToItsLowerEdge()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front", "panels");
+            EngineeringModule module = Module("XFInstallationDeviceModule", Section("XFSection"));
+            Set(module, "ModuleWidth", "600");
+            Set(module, "ModuleHeight", "300");
+            Set(module, "NumberOfDinRails", "2");
+            Set(module, "NumberOfCutOuts", "2");
+            Set(module, "FrontCover", "true");
+            EngineeringElementPicture picture = PictureServices.GetPicture(module);
+
+            // The lowest rows show the closed cover, as its top edge does.
+            FRectangle bounds = picture.Bounds;
+            Color cover = Render(picture, new FRectangle(bounds.Left + bounds.Width / 2, bounds.Top + 2, 1, 1))[0, 0];
+            Color[,] bottomRows = Render(picture, new FRectangle(bounds.Left, bounds.Bottom - 5, bounds.Width, 5));
+            Assert.DoesNotContain(bottomRows.Cast<Color>(), pixel => pixel != cover);
         }
 
         [Fact]
