@@ -94,6 +94,14 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             return pixels;
         }
 
+        /// <summary>The rows drawn in one column of the picture, from its top to its bottom.</summary>
+        static IEnumerable<int> InkedRows(Picture picture, float x)
+        {
+            FRectangle bounds = picture.Bounds;
+            Color[,] column = Render(picture, new FRectangle(x, bounds.Top, 1, bounds.Height));
+            return Enumerable.Range(0, column.GetLength(1)).Where(y => column[0, y].ToArgb() != Color.White.ToArgb()).ToList();
+        }
+
         [Theory]
         [InlineData("PowerSection", typeof(privaRenXPFieldNew))]
         [InlineData("PowerSectionCoupling", typeof(privaRenXPCouplingFieldNew))]
@@ -225,6 +233,24 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Color cover = Render(picture, new FRectangle(bounds.Left + bounds.Width / 2, bounds.Top + 2, 1, 1))[0, 0];
             Color[,] bottomRows = Render(picture, new FRectangle(bounds.Left, bounds.Bottom - 5, bounds.Width, 5));
             Assert.DoesNotContain(bottomRows.Cast<Color>(), pixel => pixel != cover);
+        }
+
+        [Fact]
+        public void BottomPEBusbarDrawsItsJointsLevelWithTheBar()
+        {
+            // Set as an XF section sets the bottom PE bar that continues its left neighbour's.
+            MainBusbarNPE busbar = new MainBusbarNPE();
+            busbar.SectionWidth = 600;
+            busbar.TransportSplitOption = true;
+            busbar.PENBusbarLeft = "PENleftBottom";
+            busbar.PositionBusbarPEConductor = "bottom";
+
+            // The left joint straddles the frame's left edge, the transport joint its right edge.
+            FRectangle frame = busbar.Bounds;
+            IEnumerable<int> bar = InkedRows(busbar, frame.Left + frame.Width / 2);
+            Assert.NotEmpty(bar);
+            Assert.Equal(bar, InkedRows(busbar, frame.Left - 30));
+            Assert.Equal(bar, InkedRows(busbar, frame.Right + 30));
         }
 
         [Fact]
