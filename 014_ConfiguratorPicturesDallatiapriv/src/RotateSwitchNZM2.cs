@@ -18,8 +18,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
         private Rectangle rectanglePlate;
 
         /// <summary>
-        /// The setter raises no change notification, so UpdateView must be called after changing
-        /// it.
+        /// The setter raises a change notification, so a new value is shown right away.
         /// </summary>
         private string sectionType = "XF";
 
@@ -51,6 +50,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 if (sectionType != value)
                 {
                     sectionType = value;
+                    OnPropertyValueChanged();
                 }
             }
         }
