@@ -86,6 +86,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 if (sectionType == value)
                     return;
                 sectionType = value;
+                OnPropertyValueChanged();
             }
         }
 
