@@ -394,9 +394,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
         private void CreatePowerModulFrame(float width, float height)
         {
-            // The enclosure layer gates everything below it. If it is hidden, no panels or
-            // breakers are drawn either, even when their own layers are visible.
-            if (!PictureViewContext.IsLayerVisible("enclosure"))
+            // If the enclosure, components and panels layers are all hidden, nothing is drawn.
+            if (!PictureViewContext.IsLayerVisible("enclosure") && !PictureViewContext.IsLayerVisible("components") && !PictureViewContext.IsLayerVisible("panels"))
             {
                 return;
             }
