@@ -147,9 +147,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 		/// </summary>
 		private void CreatePowerModulFrame(float width, float height)
 		{
-            // When the enclosure layer is hidden, nothing is drawn, including breakers and panels
-            // on other layers.
-            if (!PictureViewContext.IsLayerVisible("enclosure"))
+            // When the enclosure, components and panels layers are all hidden, nothing is drawn.
+            if (!PictureViewContext.IsLayerVisible("enclosure") && !PictureViewContext.IsLayerVisible("components") && !PictureViewContext.IsLayerVisible("panels"))
             {
                 return;
             }
