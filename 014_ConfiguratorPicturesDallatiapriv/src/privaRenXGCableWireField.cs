@@ -1121,8 +1121,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			door.InternalPartition = InternalPartition;
 			door.MeasureCutOutList = MeasureCutOutList;
 			door.Interlocking = Interlocking;
-			// Top is a fixed 30 rather than yPos + 30, while Left is offset 4 from xPos.
-			door.Top = 30.0f;
+			// Top is 30 below yPos and Left is offset 4 from xPos.
+			door.Top = yPos + 30.0f;
 			door.Left = xPos + 4.0f;
 			return door;
 		}
