@@ -1623,8 +1623,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
             doorXPPicture.MeasureCutOutList = this.MeasureCutOutList;
             doorXPPicture.Interlocking = this.Interlocking;
 
-			// Top is a fixed 30, not relative to yPos. Left is 4 right of the section edge.
-			doorXPPicture.Top= 30;
+			// Top is 30 below yPos. Left is 4 right of the section edge.
+			doorXPPicture.Top= yPos + 30;
 			doorXPPicture.Left= xPos + 4;
 
 			return doorXPPicture;
