@@ -2456,7 +2456,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
 			door.EndUpdate();
 
-			door.Top = 30;
+			door.Top = yPos + 30;
 
 			door.Left = xPos + 4;
 			return door;
