@@ -1582,8 +1582,8 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 			doorXP.EndUpdate();
 
 			
-			// Top is a fixed 30 and not offset from yPos. Left is 4 in from the section edge.
-			doorXP.Top = 30;
+			// Top is 30 below yPos. Left is 4 in from the section edge.
+			doorXP.Top = yPos + 30;
 			doorXP.Left = xPos + 4;
 			return doorXP;
 		}
