@@ -1567,9 +1567,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
             element.Interlocking = Interlocking;
 			element.EndUpdate();
 
-			// The door is pushed in by 4 from the left edge. Its Top is an absolute 30, not
-			// relative to yPos.
-			element.Top = 30;
+			// The door is pushed in by 4 from the left edge. Its Top is 30 below yPos.
+			element.Top = yPos + 30;
 			element.Left = xPos + 4;					
 
 			return element;
