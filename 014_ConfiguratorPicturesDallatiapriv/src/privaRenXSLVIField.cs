@@ -2212,8 +2212,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
             doorXP.MeasureCutOutList = MeasureCutOutList;
             doorXP.Interlocking = Interlocking;
             doorXP.EndUpdate();
-            // Top is a fixed 30, not relative to yPos, and the door is inset 4 mm from the left.
-            doorXP.Top = 30;
+            // Top is 30 below yPos, and the door is inset 4 mm from the left.
+            doorXP.Top = yPos + 30;
             doorXP.Left = xPos + 4;
             return doorXP;
         }
