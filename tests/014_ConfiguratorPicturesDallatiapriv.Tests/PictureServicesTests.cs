@@ -193,6 +193,24 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.Equal(Part(xp, "polylineSize").Right, Part(xp, "rectangleDoorRight").Right, 0);
         }
 
+        [Theory]
+        [InlineData("SSLVSection")]
+        [InlineData("SLVSection")]
+        [InlineData("SLVISection")]
+        [InlineData("PowerSection")]
+        [InlineData("PowerSectionCoupling")]
+        [InlineData("XGSection")]
+        [InlineData("XGCableWireSection")]
+        public void DoorFollowsASectionMovedDown(string unit)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringElementPicture picture = PictureServices.GetPicture(Section(unit));
+            picture.Location = new Vector(0, 100);
+            picture.UpdatePicture();
+            Assert.Equal(130f, picture.Elements.OfType<DoorXPfield>().Single().Top, 0);
+        }
+
         [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
