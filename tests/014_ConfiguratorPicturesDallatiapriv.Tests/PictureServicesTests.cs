@@ -211,6 +211,33 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.Equal(130f, picture.Elements.OfType<DoorXPfield>().Single().Top, 0);
         }
 
+        [Theory]
+        [InlineData("SSLVSection")]
+        [InlineData("SLVISection")]
+        [InlineData("PowerSectionCoupling")]
+        public void TopSplitOfTheLeftNeighbourReachesTheNAndPEBusbars(string unit)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringSection left = Section("XFSection"), right = Section(unit);
+            Set(left, "TransportSplitOption", "true");
+            foreach (EngineeringSection section in new[] { left, right })
+            {
+                Set(section, "PositionBusbarNConductor", "top");
+                Set(section, "PositionBusbarPEConductor", "top");
+            }
+            Set(right, "TransportSplitOptionLeft", "true");
+            EngineeringDistributionBoard board = EngineeringDistributionBoard.Factory(session);
+            foreach (EngineeringSection section in new[] { left, right })
+            {
+                section.OwnerDistributionBoard = board;
+                board.Add(section);
+            }
+
+            EngineeringElementPicture picture = PictureServices.GetPicture(right);
+            Assert.Equal(new[] { "NTop", "PETop" }, picture.Elements.OfType<MainBusbarNPE>().Select(busbar => busbar.PENSplitOptionLeft));
+        }
+
         [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
