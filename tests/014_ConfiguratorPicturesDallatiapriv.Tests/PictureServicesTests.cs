@@ -239,6 +239,19 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
         }
 
         [Fact]
+        public void CornerSectionKeepsOneSocketOverRedraws()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringSection section = Section("CornerSection", 850);
+            Set(section, "Plinth", "true");
+            EngineeringElementPicture picture = PictureServices.GetPicture(section);
+            picture.UpdateProperties();
+            picture.UpdatePicture();
+            Assert.Single(picture.Elements.OfType<privaRenCornerFieldSocket>());
+        }
+
+        [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
             PictureViewContext.CurrentDirection = PictureViewDirection.Front;
