@@ -252,6 +252,21 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
         }
 
         [Fact]
+        public void SecondCoverStaysWholeWhenATopViewWidensFrom600To800()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Top;
+            ShowLayers("top");
+            EngineeringSection section = Section("XFSection", 600);
+            EngineeringElementPicture picture = PictureServices.GetPicture(section);
+            section.GetProperty("SectionWidth").StringValue = "800";
+            picture.UpdateProperties();
+
+            Func<string, Element> part = name => (Element)picture.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picture);
+            // The bottom cover part keeps its designed place 10 above its end pieces.
+            Assert.Equal(10f, part("rectangleMultipart2BottomLeft").Top - part("rectangleMultipart2Bottom").Top, 0);
+        }
+
+        [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
             PictureViewContext.CurrentDirection = PictureViewDirection.Front;
