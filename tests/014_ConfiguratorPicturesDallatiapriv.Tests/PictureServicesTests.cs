@@ -266,6 +266,21 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.Equal(10f, part("rectangleMultipart2BottomLeft").Top - part("rectangleMultipart2Bottom").Top, 0);
         }
 
+        [Theory]
+        [InlineData("PowerModule")]
+        [InlineData("PowerModuleInc")]
+        [InlineData("CouplingModule")]
+        public void PowerModuleBreakersShowWithTheEnclosureLayerHidden(string unit)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            PictureViewContext.ClearViewLayerList();
+            foreach (ViewLayerItem item in PictureServices.GetViewLayerList("front").Where(item => item.Name != "enclosure"))
+                PictureViewContext.AddViewLayer(item);
+            EngineeringElementPicture picture = PictureServices.GetPicture(Module(unit, Section("PowerSection")));
+            Assert.Single(picture.Elements.OfType<CircuitBreakerIZM>());
+            Assert.Empty(picture.Elements.OfType<PositioningFrameXP>());
+        }
+
         [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
