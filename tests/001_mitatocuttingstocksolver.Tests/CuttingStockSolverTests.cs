@@ -63,6 +63,18 @@ namespace mitato.cuttingstocksolver.Tests
         }
 
         [Fact]
+        public void PartLongerThanFirstStockIsPlannedOnAStockThatHoldsIt()
+        {
+            // 2500 fits only the second stock; each 3000 bar then also takes one 500.
+            var result = Solve(new[] { new[] { 2500.0, 2 }, new[] { 500.0, 4 } },
+                               new[] { new[] { 1000.0, 10 }, new[] { 3000.0, 30 } });
+
+            Assert.Equal(new[] { 3000.0, 1000 }, result.PatternList.Select(p => p.StockLength));
+            Assert.Equal(new[] { 2.0, 1 }, result.PatternList.Select(p => p.StockNeeded));
+            Assert.Equal(70, result.Cost);
+        }
+
+        [Fact]
         public void IntegerSearchKeepsCheapestFeasiblePlan()
         {
             // Pattern 1 cuts two of part 2 (needed twice) on 3 bars, pattern 2 one of part 1 on 1 bar:
