@@ -114,6 +114,25 @@ namespace mitato.cuttingstocksolverui.Tests
         }
 
         [Fact]
+        public void EditingStockKeepsTheSavedValueOfTheSameTypeInAnotherCategory()
+        {
+            string file = Path.Combine(CuttingStockSolverUi.DefaultApplicationDataLocation, "CuttingStockValues.xml");
+            File.WriteAllText(file,
+                "<CuttingStockValues>" +
+                "<Value type=\"CU 30x10\" category=\"K2\" length=\"5000\" cost=\"0\" leftover=\"0\" leftoverpercut=\"0\" />" +
+                "</CuttingStockValues>");
+            CuttingStockSolverUi ui = Open(null);
+            ui.AddPart("CU 30x10", "Sammelschiene", 2500, 3);
+            ui.PrepareData();
+
+            StockGrid(ui).Rows[0].Cells["lengthStockGridColumn"].Value = 6000.0;
+
+            var saved = System.Xml.Linq.XDocument.Load(file).Root.Elements("Value")
+                .Select(v => (string)v.Attribute("category") + " " + (string)v.Attribute("length"));
+            Assert.Equal(new[] { "K2 5000", "K1 6000" }, saved);
+        }
+
+        [Fact]
         public void UnreadableStockValueFallsBackToTheDefaultBar()
         {
             // The second value has a length that does not parse: loading stops there, the first
