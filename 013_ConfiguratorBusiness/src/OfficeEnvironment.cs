@@ -301,8 +301,8 @@ namespace Configurator.Business
 
         /// <summary>
         /// Nothing is written while Constants.defaultSetSum is set. With an empty range and no
-        /// extra rows the cell gets 0. If row2 &lt; row1 but rowList has entries, the SUM is still
-        /// built from the reversed range.
+        /// extra rows the cell gets 0. If row2 &lt; row1 but rowList has entries, the empty range
+        /// part counts as zero.
         /// </summary>
         public static void SetSum(ExcelWorksheet worksheet, int row, int column, int row1, int column1, int row2, int column2, ArrayList rowList, int rowListColumn)
         {
@@ -317,7 +317,7 @@ namespace Configurator.Business
 
             string firstCell = GetAddress(row1, column1);
             string lastCell = GetAddress(row2, column2);
-            string sum = string.Format("SUM({0}:{1})", firstCell, lastCell);
+            string sum = row2 < row1 ? "0" : string.Format("SUM({0}:{1})", firstCell, lastCell);
             string address;
             // rowList must contain boxed ints, because any other element type throws
             // InvalidCastException here. With zero-based indices, rowList {10, 12} and
