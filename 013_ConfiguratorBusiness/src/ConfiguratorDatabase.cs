@@ -1046,13 +1046,12 @@ namespace Configurator.Business
                 JRO.JetEngine jetEngine = new JRO.JetEngine();
 
                 // Jet cannot compact a database in place, so the compacted copy goes to a separate
-                // file, and only after that succeeds is the original deleted and replaced by it.
-                // Any failure returns false and leaves the original file where it was, unless the
-                // failure comes after the delete.
+                // file, and only after that succeeds is it copied over the original. Any failure
+                // returns false, and the original stays in place if the copy fails.
                 jetEngine.CompactDatabase(oldFilename, newFilename);
 
-                File.Delete(filename);
-                File.Move(runtimePath, filename);
+                File.Copy(runtimePath, filename, true);
+                File.Delete(runtimePath);
             }
             catch (System.Exception)
             { 
