@@ -133,6 +133,25 @@ namespace MitaTo.MainServices.Tests
         }
 
         [Fact]
+        public void Settings_AreReadBack_WhenTheFileHoldsASettingThatNoLongerExists()
+        {
+            string file = Path.Combine(folder, "Settings.xml");
+            SettingsManager.CreateSettings(file);
+            SettingsManager.ActiveSettings.PriceFactor = 2.5m;
+            SettingsManager.SaveActiveSettings();
+            var stream = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, "old value");
+            string xml = File.ReadAllText(file);
+            int end = xml.LastIndexOf("</", StringComparison.Ordinal);
+            File.WriteAllText(file, xml.Substring(0, end) + "<OldSetting>" + Convert.ToBase64String(stream.ToArray()) + "</OldSetting>" + xml.Substring(end));
+
+            SettingsManager.ActiveSettings.PriceFactor = 1;
+            SettingsManager.CreateSettings(file);
+
+            Assert.Equal(2.5m, SettingsManager.ActiveSettings.PriceFactor);
+        }
+
+        [Fact]
         public void Results_AreListedWithTheirTypeText()
         {
             ResultServices.ClearResultItemList();
