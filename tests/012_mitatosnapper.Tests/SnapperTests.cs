@@ -36,6 +36,21 @@ namespace mitato.snapper.Tests
         }
 
         [Fact]
+        public void AreaGridWithoutIncrementSnapsToWholeUnits()
+        {
+            var area = new MountingArea { Area = Box(0, 0, 200, 100), Grid = new Grid { Active = true, SnapIncrementX = 0, SnapIncrementY = 0 } };
+            (IPoint point, IMountingArea area) result = default;
+
+            var snap = new System.Threading.Thread(() => result = Snap(33, 12, Element(40, 20), area)) { IsBackground = true };
+            snap.Start();
+
+            Assert.True(snap.Join(10000));
+            Assert.Same(area, result.area);
+            Assert.Equal(33f, result.point.X);
+            Assert.Equal(12f, result.point.Y);
+        }
+
+        [Fact]
         public void ReturnsOriginalPointAndNoAreaWhenNothingSnaps()
         {
             var area = new MountingArea { Area = Box(0, 0, 200, 100) };
