@@ -137,6 +137,33 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void ExportedBoxTextKeepsEachOfItsOwnLinesWhole()
+        {
+            FrontViewState vs = Get<FrontViewState>(preview, "vs");
+            Graphics graphics = Get<DBGraphics>(preview, "memGraphics").gr;
+            ((EngineeringSection)((EngineeringDistributionBoard)project.DistributionBoards[0]).AllSections[1]).Description = "Feeder A\nFeeder B";
+            float w = 0, h = 0;
+
+            string pdf = Path.Combine(folder, "view.pdf");
+            vs.PDF = new MyPDF(vs, pdf);
+            ((GR_Project)project.Gro).Paint(graphics, vs, ref w, ref h);
+            vs.PDF.Save();
+            vs.PDF = null;
+            string dxf = Path.Combine(folder, "view.dxf");
+            vs.DXF = new MyDXF(vs, dxf);
+            w = h = 0;
+            ((GR_Project)project.Gro).Paint(graphics, vs, ref w, ref h);
+            vs.DXF.Save();
+            vs.DXF = null;
+            preview.DXF_Postprocess(dxf);
+
+            using (PdfDocument document = PdfReader.Open(pdf, PdfDocumentOpenMode.ReadOnly))
+                Assert.Contains("Feeder A Feeder B ", Strings(ContentReader.ReadContent(document.Pages[0])));
+            string[] lines = File.ReadAllLines(dxf);
+            Assert.Contains("Feeder A|Feeder B", string.Join("|", Enumerable.Range(0, lines.Length / 2).Where(i => lines[2 * i] == "1").Select(i => lines[2 * i + 1])));
+        }
+
+        [Fact]
         public void ARectangleInsertedOnASectionIsDrawnAndSavedWithTheProject()
         {
             FrontViewState vs = Get<FrontViewState>(preview, "vs");
