@@ -164,6 +164,16 @@ namespace Configurator.Tests
         }
 
         [Fact]
+        public void TheSectionTooltipAndAHeightPlaceholderShowTheirValues()
+        {
+            Render();
+            EngineeringSection section = (EngineeringSection)((EngineeringDistributionBoard)project.DistributionBoards[0]).AllSections[1];
+
+            Assert.Matches(@"\| Freie Höhe: \d+ / \d+ mm $", ((GR_Section)section.Gro).GetToolTipText());
+            Assert.Equal("H " + project.A.Dy, Util_Placeholder.Resolve(Get<FrontViewState>(preview, "vs"), null, "H $Total_Hight"));
+        }
+
+        [Fact]
         public void ARectangleInsertedOnASectionIsDrawnAndSavedWithTheProject()
         {
             FrontViewState vs = Get<FrontViewState>(preview, "vs");
