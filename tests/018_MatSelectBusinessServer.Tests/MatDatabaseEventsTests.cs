@@ -51,6 +51,29 @@ namespace MatSelectBusinessServer.Tests
         }
 
         [Fact]
+        public void RemovingAHandlerThatWasNeverAddedDoesNothing()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                MatDatabase database = new MatSelectServer.MatDatabase(file);
+                database.AfterOpen -= () => { };
+                int afterOpen = 0;
+                database.AfterOpen += () => afterOpen++;
+                Assert.True(database.Open());
+                Assert.Equal(1, afterOpen);
+
+                MatSelectServer.GUIForm form = new MatSelectServer.GUIForm();
+                ((MatSelect.IGUIFormEvents_Event)form).OnCustomMenuItemClick -= (itemId, itemText) => { };
+                form.ClickCustomMenuItem(7, "Export");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AClickedCustomMenuItemReachesTheHandlerThroughPart019sFormEvents()
         {
             MatSelectServer.GUIForm form = new MatSelectServer.GUIForm();
