@@ -112,6 +112,25 @@ namespace MatClass.ClassificationSystem.Tests
         }
 
         [Fact]
+        public void InheritedFeatureTemplates_LeaveTheParentsTemplatesWithTheParent()
+        {
+            ClassificationSystem system = CreateSystem(Path.Combine(folder, "ETIM.MatClass"));
+            ClassificationGroup parent = system.GetClassificationGroup("EC000001");
+            ClassificationGroup child = ClassificationGroup.Factory(system);
+            child.ID = "EC000002";
+            child.ParentClassificationGroup = parent;
+            child.Save();
+
+            XPCollection<ClassificationGroupFeatureTemplate> inherited = child.GetFeatureTemplatesInherited();
+
+            Assert.Equal("EF000001", inherited.Single().FeatureTemplate.ID);
+            Assert.Same(parent, inherited.Single().ClassificationGroup);
+            Assert.Empty(child.FeatureTemplates);
+            Assert.Single(parent.FeatureTemplates);
+            system.Session.Disconnect();
+        }
+
+        [Fact]
         public void CopyIntoNewDatabase_CopiesTheGroupsUnderANewID()
         {
             ClassificationSystem system = CreateSystem(Path.Combine(folder, "ETIM.MatClass"));
