@@ -131,6 +131,23 @@ namespace MatClass.ClassificationSystem.Tests
         }
 
         [Fact]
+        public void ADefinitionChangedInAUnitOfWork_IsStored()
+        {
+            string file = Path.Combine(folder, "ETIM.MatClass");
+            Session session = CreateSystem(file).Session;
+            using (UnitOfWork unit = new UnitOfWork(session.DataLayer))
+            {
+                new XPCollection<ClassificationGroup>(unit).Single().Definition = "Schutzgerät";
+                unit.CommitChanges();
+            }
+            session.Disconnect();
+
+            Session read = DatabaseServices.GetSession(file);
+            Assert.Equal("Schutzgerät", new XPCollection<ClassificationGroup>(read).Single().Definition);
+            read.Disconnect();
+        }
+
+        [Fact]
         public void CopyIntoNewDatabase_CopiesTheGroupsUnderANewID()
         {
             ClassificationSystem system = CreateSystem(Path.Combine(folder, "ETIM.MatClass"));
