@@ -252,6 +252,17 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
     
         [Fact]
+        public void AReportRecordsTheEndOfItsRun()
+        {
+            DataReport report = new DataReport(NewSession());
+            Assert.True(report.BeginDataCollection());
+            Thread.Sleep(20);
+
+            Assert.True(report.EndDataCollection());
+            Assert.True(report.EndTime > report.StartTime);
+        }
+
+        [Fact]
         public void DataNorm40ChangeRecordKeepsTheFieldsItLeavesEmptyOrOut()
         {
             DataReport report;
