@@ -133,6 +133,21 @@ namespace MatClass.Material.Tests
         }
 
         [Fact]
+        public void BMEcat_WithoutAnEncodingInItsDeclaration_IsReadAsUtf8()
+        {
+            string file = PathOf("catalog.xml");
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\"?>\r\n" +
+                "<BMECAT version=\"2005\"><T_NEW_CATALOG>" +
+                "<PRODUCT><SUPPLIER_PID>P-1</SUPPLIER_PID><PRODUCT_DETAILS><DESCRIPTION_SHORT>Schütz</DESCRIPTION_SHORT></PRODUCT_DETAILS></PRODUCT>" +
+                "</T_NEW_CATALOG></BMECAT>", new UTF8Encoding(false));
+            MaterialList list = NewList("BMEcat");
+
+            Assert.Equal(1, list.ImportBMEcat(file));
+            Assert.Equal("Schütz", list.GetMaterial("OrderReference", "P-1").GetShortDescription("de"));
+        }
+
+        [Fact]
         public void ProAlphaXml_CreatesTheGroupsAndOneMaterialPerVariant_AndSkipsABrokenRow()
         {
             string file = PathOf("proalpha.xml");
