@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace MatClass.Material.Tests
@@ -39,6 +40,21 @@ namespace MatClass.Material.Tests
             Assert.Equal("erster", readMaterial.GetPropertyValueByPosition("ETIM", "EF000009", 1));
             Assert.Equal("zweiter", readMaterial.GetPropertyValueByPosition("ETIM", "EF000009", 2));
             Assert.Equal(3.75m, readMaterial.GetPropertyDecimalValueBySupplier("base", "netprice", "LIEFERANT A"));
+        }
+
+        [Fact]
+        public void ValuesInTheOlderLayout_WithMinAndMaxNodes_AreAllRead()
+        {
+            Material material = NewList("Liste").Add("M-1");
+            material.PropertyValues = "<propertyvalues><propertysystem name=\"ETIM\"><property name=\"EF000008\">" +
+                "<propertyvalue type=\"min\">10</propertyvalue><propertyvalue type=\"max\">20</propertyvalue>" +
+                "<propertyvalue>30</propertyvalue></property></propertysystem></propertyvalues>";
+
+            List<MaterialPropertyValue> values = material.GetPropertyValueList("ETIM", "EF000008");
+            Assert.Equal(2, values.Count);
+            Assert.Equal("10", values[0].MinValueText);
+            Assert.Equal("20", values[0].MaxValueText);
+            Assert.Equal("30", values[1].ValueText);
         }
     }
 }
