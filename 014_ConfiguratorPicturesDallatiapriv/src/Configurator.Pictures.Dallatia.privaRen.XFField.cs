@@ -1561,6 +1561,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
         public override void OnAfterChildElementChanged()
         {
+          this.CheckModulProperties();
           this.UpdateView();
         }
 
