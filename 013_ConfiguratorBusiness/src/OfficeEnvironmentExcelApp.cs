@@ -373,7 +373,7 @@ namespace Configurator.Business
         public void SetRowWrapText(int row, bool wrapText)
         {
             Excel.Range cell = (Excel.Range)ExcelWorksheet.Cells[row, 1];
-            cell.WrapText = wrapText;
+            cell.EntireRow.WrapText = wrapText;
         }
 
         public void SetRowMergeCells(int row, bool mergeCells)
