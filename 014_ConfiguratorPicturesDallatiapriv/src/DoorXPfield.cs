@@ -2506,16 +2506,16 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 
 
 
-				// The side width here is taken from polylineSizeDoor2's width as it stands at this
-				// point, before line 2477 sets it for this call.
+				// The side width here is taken from door 1's own outline, polylineSize, as set
+				// above for this call.
 				if (measureCutOutList == "96") {
-					rectangleDoorLeft.Width = (polylineSizeDoor2.Width - 96) / 2;
+					rectangleDoorLeft.Width = (polylineSize.Width - 96) / 2;
 					rectangleTransparent.Width = 96;
 				}
 
 
 				if (measureCutOutList == "144") {
-					rectangleDoorLeft.Width = (polylineSizeDoor2.Width - 144) / 2;
+					rectangleDoorLeft.Width = (polylineSize.Width - 144) / 2;
 					rectangleTransparent.Width = 144;
 				}
 
@@ -2584,8 +2584,8 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 			}
 			#endregion
 			#region Style
-			// A ventilated door shows the slots behind a closed panel. "window" changes only the
-			// panel style and leaves the slot visibility as it was before.
+			// A ventilated door shows the slots behind a closed panel. "window" hides them like
+			// "closed" and shows the panel as a window.
 			if (doorStyle == "ventilated") {
 				groupVentilation.Visible = true;
 				rectangleTransparent.Style = "CabinetClosedStyle";
@@ -2597,6 +2597,7 @@ namespace Configurator.Pictures.Dallatia.privaRen {
 				rectangleDoor2Transparent.Style = "CabinetClosedStyle";
 			}
 			if (doorStyle == "window") {
+				groupVentilation.Visible = false;
 				rectangleTransparent.Style = "TransparentStyle";
 				rectangleDoor2Transparent.Style = "TransparentStyle";
 

@@ -1572,8 +1572,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 {
                     this.PENSplitOptionLeft = "NTop";
                 }
-
-                if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
+                else if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
                 {
                     this.PENSplitOptionLeft = "NBottom";
                 }
@@ -1770,8 +1769,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 {
                     this.PENSplitOptionLeft = "PETop";
                 }
-
-                if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
+                else if (this.TransportSplitOptionLeft && this.pENBusbarLeft == "PENleftBottom")
                 {
                     this.PENSplitOptionLeft = "PEBottom";
                 }
@@ -2214,8 +2212,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
             doorXP.MeasureCutOutList = MeasureCutOutList;
             doorXP.Interlocking = Interlocking;
             doorXP.EndUpdate();
-            // Top is a fixed 30, not relative to yPos, and the door is inset 4 mm from the left.
-            doorXP.Top = 30;
+            // Top is 30 below yPos, and the door is inset 4 mm from the left.
+            doorXP.Top = yPos + 30;
             doorXP.Left = xPos + 4;
             return doorXP;
         }

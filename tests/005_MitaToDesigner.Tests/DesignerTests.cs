@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Belvefen.Drawing;
 using MitaTo.Designer;
+using MitaTo.Designer.Commands;
 using MitaTo.Designer.Services;
 using MitaTo.Designer.States;
 using mitato.datastructures;
@@ -181,6 +182,114 @@ namespace MitaTo.Designer.Tests
 		}
 
 		[Fact]
+		public void SelectionDroppedBeyondTheWindowGoesBackWithItsShapes()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			Picture module = Module(10, 10);
+			var box = new Rectangle(300, 60, 80, 40);
+			designer.Content.Elements.AddRange(new Element[] { module, box });
+			MountOnRail(designer, out MountingArea rail);
+			designer.Selector.Replace(new Element[] { box, module });
+			Control canvas = designer.Surface.Control;
+			canvas.Dock = DockStyle.Fill;
+			var form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
+			form.Controls.Add(canvas);
+
+			// As in the test above: the real pointer travels over the rail and beyond the window,
+			// and the release comes once the drag has left (or after two seconds).
+			var path = new Queue<System.Drawing.Point>();
+			int waited = 0;
+			bool left = false;
+			canvas.DragLeave += (s, e) => left = true;
+			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				if (path.Count > 0)
+					Cursor.Position = canvas.PointToScreen(path.Dequeue());
+				else if (left || ++waited == 40)
+				{
+					timer.Stop();
+					postMessage.Invoke(null, new object[] { canvas.Handle, Enum.ToObject(msg, 0x0202), IntPtr.Zero, IntPtr.Zero });
+				}
+			};
+			form.Shown += (s, e) =>
+			{
+				var toDevice = module.GetParentToDeviceMatrix();
+				System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(30, 40)));
+				var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(200, 263)));
+				for (int i = 1; i <= 4; i++)
+					path.Enqueue(new System.Drawing.Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
+				path.Enqueue(canvas.PointToClient(new System.Drawing.Point(form.Right + 100, form.Top + 100)));
+				timer.Start();
+				designer.CurrentState.MouseDownLeft(from);
+				designer.CurrentState.MouseMoveLeft(to);
+				form.Close();
+			};
+			Application.Run(form);
+
+			Assert.Equal(new Vector(10, 10), module.Location);
+			Assert.Equal(new Vector(300, 60), box.Location);
+		}
+
+		// A toolbox canvas that a test can press on.
+		class PressableToolboxCanvas : ToolboxCanvas
+		{
+			public void Press(Element hitRectangle)
+			{
+				Vector center = hitRectangle.GetParentToDeviceMatrix().TransformPoint(
+					hitRectangle.Location + new Vector(hitRectangle.Width / 2, hitRectangle.Height / 2));
+				OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, (int)center.X, (int)center.Y, 0));
+			}
+		}
+
+		[Fact]
+		public void ToolboxItemsSendTheirCommandsOnlyWhileTheyAreThere()
+		{
+			var host = new Host();
+			var processed = new List<string>();
+			host.ProcessingCommand += (s, e) => { processed.Add(e.Command.Name); e.Handled = true; };
+			var toolbox = new Toolbox();
+			toolbox.BeginInit();
+			toolbox.Background = new Rectangle(0, 0, 130, 400);
+			toolbox.LabelTemplate = new Rectangle(0, 0, 100, 16);
+			var module = Module(0, 0);
+			var pointer = new Rectangle(0, 0, 20, 30);
+			toolbox.Elements.AddRange(new Element[] { module, pointer });
+			toolbox.SetDisplayName(module, "Module");
+			toolbox.SetIsPointer(pointer, true);
+			toolbox.EndInit();
+			var canvas = new PressableToolboxCanvas { Size = new System.Drawing.Size(130, 400), Picture = toolbox };
+			using (var bitmap = new System.Drawing.Bitmap(130, 400))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+				toolbox.Draw(graphics);
+			var hitRectangles = (Group)toolbox.Elements["HitRectangles"];
+			Element first = hitRectangles.Elements[0], second = hitRectangles.Elements[1];
+
+			// The first press on a new toolbox selects its first item.
+			toolbox.Host = host;
+			canvas.Press(first);
+			Assert.Equal(new[] { "ToolboxItemSelected" }, processed);
+
+			// Without a host a press selects the item and sends nothing.
+			toolbox.Host = null;
+			canvas.Press(second);
+			Assert.Single(processed);
+
+			// Once the last item is gone, its place sends no command.
+			toolbox.Host = host;
+			processed.Clear();
+			toolbox.ToolboxItems.Clear();
+			using (var bitmap = new System.Drawing.Bitmap(130, 400))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+				toolbox.Draw(graphics);
+			canvas.Press(first);
+			Assert.Empty(processed);
+		}
+
+		[Fact]
 		public void SavedPictureOpensWithTheSameElements()
 		{
 			string path = Path.Combine(Path.GetTempPath(), "designer-test-" + Guid.NewGuid().ToString("N") + ".vgdotnet");
@@ -229,6 +338,121 @@ namespace MitaTo.Designer.Tests
 
 			Run(host, "EditUndo");
 			Assert.Equal(1, designer.Content.Elements.Count);
+		}
+
+		[Fact]
+		public void RulersWithOneLinePerMajorStepAreDrawn()
+		{
+			NewHost(out PictureDesigner designer);
+			Control canvas = designer.Surface.Control;
+			canvas.Size = new System.Drawing.Size(400, 300);
+			designer.Surface.Grid.MinorLineCount = 1;
+
+			var drawing = new System.Threading.Thread(() =>
+			{
+				using (var bitmap = new System.Drawing.Bitmap(400, 300))
+				using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+					designer.Surface.Draw(graphics);
+			}) { IsBackground = true };
+			drawing.Start();
+			Assert.True(drawing.Join(TimeSpan.FromSeconds(10)));
+		}
+
+		[Fact]
+		public void CommandsAddedAndRemovedThroughTheListInterfaceAreFoundByName()
+		{
+			var host = new Host();
+			System.Collections.IList list = host.Commands;
+			var added = new Command("Custom1");
+			var inserted = new Command("Custom2");
+
+			list.Add(added);
+			list.Insert(0, inserted);
+			Assert.Same(added, host.Commands["Custom1"]);
+			Assert.Same(inserted, host.Commands["Custom2"]);
+			Assert.Same(host, added.Host);
+			Assert.True(host.CustomCommands.Contains(inserted));
+
+			list.Remove(added);
+			list.RemoveAt(0);
+			Assert.Null(host.Commands["Custom1"]);
+			Assert.Null(host.Commands["Custom2"]);
+			Assert.Null(inserted.Host);
+			Assert.False(host.CustomCommands.Contains(inserted));
+		}
+
+		// Binds its menu items with bindings that are made with their item.
+		class ItemBindingHost : Host
+		{
+			protected override UIBinding CreateUIBinding(object uiObject)
+			{
+				return new ToolStripMenuItemBinding((ToolStripMenuItem)uiObject);
+			}
+		}
+
+		[Fact]
+		public void ClickedMenuItemRunsItsCommandOnceAndOnlyItsNewCommandAfterRebinding()
+		{
+			var host = new ItemBindingHost();
+			var processed = new List<string>();
+			host.ProcessingCommand += (s, e) => { processed.Add(e.Command.Name); e.Handled = true; };
+			var item = new ToolStripMenuItem("New");
+			((System.ComponentModel.ISupportInitialize)host).BeginInit();
+			host.SetCommand(item, "FileNew");
+			((System.ComponentModel.ISupportInitialize)host).EndInit();
+
+			item.PerformClick();
+			Assert.Equal(new[] { "FileNew" }, processed);
+
+			processed.Clear();
+			host.SetCommand(item, "FileOpen");
+			((System.ComponentModel.ISupportInitialize)host).EndInit();
+			item.PerformClick();
+			Assert.Equal(new[] { "FileOpen" }, processed);
+		}
+
+		[Fact]
+		public void NewContentTakesNewElementsInsteadOfTheOldActiveGroup()
+		{
+			NewHost(out PictureDesigner designer);
+			var group = new Group();
+			designer.Content.Elements.Add(group);
+			designer.ActiveComposite = group;
+
+			var content = new ComponentPicture();
+			designer.Content = content;
+			var box = new Rectangle(10, 10, 40, 20);
+			designer.Recorder.ElementsAdd(box);
+
+			Assert.Same(content, designer.ActiveComposite);
+			Assert.Same(content, box.Parent);
+			Assert.Empty(group.Elements);
+		}
+
+		// A creator that has no element for any template.
+		class NoElementCreator : Creator
+		{
+			public override Element Create(Element template)
+			{
+				return null;
+			}
+		}
+
+		[Fact]
+		public void CreationWithoutACreatedElementEndsAtOnce()
+		{
+			NewHost(out PictureDesigner designer);
+			designer.Creator = new NoElementCreator();
+			designer.RibbonItem = new RibbonItem { Template = new Rectangle(0, 0, 40, 20) };
+			designer.CurrentState.ChangeState("SelectingCreationPoint");
+			Surface surface = designer.Surface;
+
+			surface.OnMouseDown(new ElementMouseEventArgs(null, MouseButtons.Left, 1, new Vector(50, 50), 0));
+			surface.OnMouseMove(new ElementMouseEventArgs(null, MouseButtons.Left, 1, new Vector(120, 90), 0));
+			surface.OnMouseUp(new ElementMouseEventArgs(null, MouseButtons.Left, 1, new Vector(120, 90), 0));
+
+			Assert.Equal("SelectingCreationPoint", designer.CurrentState.Name);
+			Assert.Empty(designer.Content.Elements);
 		}
 	}
 

@@ -116,6 +116,15 @@ namespace Configurator.Business.Tests
             ClipboardManager.CopyToClipboard(module);
             Assert.True(ClipboardManager.PasteFromClipboard(Section(3)));
             Assert.Equal(1, Section(3).Modules.Count);
+
+            // A project without a distribution board takes no section and has no parent to try
+            // instead: nothing is added.
+            EngineeringProject empty = EngineeringFactory.CreateProject("Empty", folder, null);
+            empty.SystemName = SystemSetup.SystemName;
+            ClipboardManager.CopyToClipboard(Section(0));
+            Assert.True(ClipboardManager.PasteFromClipboard(empty));
+            Assert.Equal(0, empty.DistributionBoards.Count);
+            empty.Session.Disconnect();
         }
 
         [Fact]
@@ -146,6 +155,34 @@ namespace Configurator.Business.Tests
             EngineeringModule breaker = (EngineeringModule)Section(0).Modules[0];
             PartManager.Update(breaker);
             Assert.Equal(new[] { "PR-CB-IZM2-1600-3" }, TypeReferences(breaker));
+        }
+
+        [Fact]
+        public void CountFunctionsOfAQuantityValue()
+        {
+            // Two outgoing sections stand on the busbar; the last one has two doors (position 3
+            // of its parts) when hinged on both sides.
+            Assert.Equal(2, PartManager.ToValue(board, "[countpresent(XFSection)]"));
+            EngineeringSection section = Section(2);
+            section.Properties["DoorHinged"].StringValue = "both";
+            PartManager.Update(section);
+            Assert.Equal(2, PartManager.ToValue(section, "[countquantitypresent(3)]"));
+        }
+
+        [Fact]
+        public void SpecialDesignPartsOfOneTypeAreSummarized()
+        {
+            PartCollection parts = new PartCollection();
+            foreach (int quantity in new[] { 1, 2 })
+            {
+                Part door = new Part(3, "PR-DO-D1-800", "Door", quantity);
+                door.IsSpecialDesign = true;
+                door.TypeAttributes = "RAL7035";
+                parts.Add(door, true);
+            }
+            IPart[] held = parts.ToPartArray();
+            Assert.Single(held);
+            Assert.Equal(3, held[0].Quantity);
         }
 
         [Fact]
@@ -206,6 +243,25 @@ namespace Configurator.Business.Tests
             Assert.NotNull(Find(busbarItem, "Power section").Parts["PR-CB-IZM2-1600-3"]);
         }
 
+        [Fact]
+        public void CartStructureWithAPartOfNoListCategory()
+        {
+            SystemPart blindCover = (SystemPart)EngineeringSystemsManager.GetSystemUnit(SystemSetup.SystemName, "XFEmptyModule").Parts[0];
+            string category = blindCover.ListCategoryName;
+            blindCover.ListCategoryName = null;
+            try
+            {
+                CartStructure cart = new CartStructure();
+                cart.ListType = CartStructureListType.AddUp;
+                cart.CreateStructure(project);
+                Assert.Equal(3, cart.RootItem.Parts["PR-EN-800-2200-600"].Quantity);
+            }
+            finally
+            {
+                blindCover.ListCategoryName = category;
+            }
+        }
+
         private static CartStructureItem Find(CartStructureItem item, string name)
         {
             foreach (CartStructureItem child in item.Items)
@@ -239,6 +295,21 @@ namespace Configurator.Business.Tests
             {
                 CartStructure.DELCopperPer100kg = copper;
                 CartStructure.BraritorPriceLimitMetalExtraCharge = basis;
+            }
+        }
+
+        [Fact]
+        public void PackagingSilverAndEnSurchargesWithoutOldPercentages()
+        {
+            // Without the old percentages no basis or step is set: the supplements are nothing.
+            foreach (string code in new[] { "VK", "SB", "EN" })
+            {
+                MatClass.Material.Material material = new MatClass.Material.Material(new Session());
+                material.ListPrice = 1000;
+                material.SurchargeCodeMetal = code;
+                SurchargeService surcharge = new SurchargeService();
+                surcharge.Calculate(material);
+                Assert.Equal(0m, surcharge.SurchargePackaging + surcharge.SurchargeSilver + surcharge.SurchargeCopper);
             }
         }
 

@@ -45,11 +45,13 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             element.Properties.Add(new EngineeringProperty(session, name) { StringValue = value });
         }
 
-        static void ShowLayers(string direction)
+        /// <summary>Shows the view's layers, or only the named ones.</summary>
+        static void ShowLayers(string direction, params string[] only)
         {
             PictureViewContext.ClearViewLayerList();
             foreach (ViewLayerItem item in PictureServices.GetViewLayerList(direction))
-                PictureViewContext.AddViewLayer(item);
+                if (only.Length == 0 || only.Contains(item.Name))
+                    PictureViewContext.AddViewLayer(item);
         }
 
         /// <summary>Pixels drawn inside the picture's bounds.</summary>
@@ -72,6 +74,32 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
                         if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) ink++;
                 return ink;
             }
+        }
+
+        /// <summary>The pixels of an area of the picture, drawn at full scale on white.</summary>
+        static Color[,] Render(Picture picture, FRectangle area)
+        {
+            int width = (int)area.Width, height = (int)area.Height;
+            Color[,] pixels = new Color[width, height];
+            using (Bitmap bitmap = new Bitmap(width, height))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.White);
+                graphics.TranslateTransform(-area.X, -area.Y);
+                picture.Draw(graphics);
+                for (int x = 0; x < width; x++)
+                    for (int y = 0; y < height; y++)
+                        pixels[x, y] = bitmap.GetPixel(x, y);
+            }
+            return pixels;
+        }
+
+        /// <summary>The rows drawn in one column of the picture, from its top to its bottom.</summary>
+        static IEnumerable<int> InkedRows(Picture picture, float x)
+        {
+            FRectangle bounds = picture.Bounds;
+            Color[,] column = Render(picture, new FRectangle(x, bounds.Top, 1, bounds.Height));
+            return Enumerable.Range(0, column.GetLength(1)).Where(y => column[0, y].ToArgb() != Color.White.ToArgb()).ToList();
         }
 
         [Theory]
@@ -114,6 +142,145 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.Equal(800f, wide.Bounds.Width, 0);
         }
 
+        static Element Part(Picture picture, string field)
+        {
+            return (Element)picture.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picture);
+        }
+
+        [Fact]
+        public void FourPoleIZM8BreakerIsWideEnoughForItsWidthSections()
+        {
+            CircuitBreakerIZM58 breaker = new CircuitBreakerIZM58();
+            breaker.SwitchType = "IZM8";
+            breaker.PoleofSwitches = "4";
+            Assert.Equal(1114f, breaker.Bounds.Width, 0);
+            foreach (Element element in breaker.Elements)
+                if (element.Visible)
+                    Assert.True(element.Left >= breaker.Bounds.Left, "drawn left of the breaker's bounds");
+        }
+
+        [Fact]
+        public void ConnectionAreaBusbarsOnTheRightStayPutWhenRedrawn()
+        {
+            BusbarConnectionArea area = new BusbarConnectionArea();
+            area.NConductorInConnectionArea = true;
+            area.PEConductorInConnectionArea = true;
+            area.ConnectionAreaPosition = "right";
+            area.SectionWidth = 650;
+            // N sits 90 right of the area's left edge (-20), PE 80 left of N.
+            Assert.Equal(70f, Part(area, "groupN").Left, 0);
+            Assert.Equal(-10f, Part(area, "groupPE").Left, 0);
+        }
+
+        [Fact]
+        public void DoorStilesEndAtTheDoorOutlineAfterAWidthChange()
+        {
+            DoorXFfield xf = new DoorXFfield();
+            xf.SectionWidth = 800;
+            Assert.Equal(Part(xf, "polylineSize").Right, Part(xf, "rectangleDoorRight").Right, 0);
+
+            DoorXFfield slv = new DoorXFfield();
+            slv.SectionType = "XSLV";
+            slv.SectionWidth = 800;
+            Assert.Equal(Part(slv, "polylineSize").Right, Part(slv, "rectangleDoorRight").Right, 0);
+
+            // Double leaf with a 96 cut-out: door 1's stiles are centred on door 1.
+            DoorXPfield xp = new DoorXPfield();
+            xp.KindOfDoor = "3";
+            xp.MeasureCutOutList = "96";
+            xp.DoorHinged = "both";
+            xp.SectionWidth = 800;
+            Assert.Equal(Part(xp, "polylineSize").Right, Part(xp, "rectangleDoorRight").Right, 0);
+        }
+
+        [Theory]
+        [InlineData("SSLVSection")]
+        [InlineData("SLVSection")]
+        [InlineData("SLVISection")]
+        [InlineData("PowerSection")]
+        [InlineData("PowerSectionCoupling")]
+        [InlineData("XGSection")]
+        [InlineData("XGCableWireSection")]
+        public void DoorFollowsASectionMovedDown(string unit)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringElementPicture picture = PictureServices.GetPicture(Section(unit));
+            picture.Location = new Vector(0, 100);
+            picture.UpdatePicture();
+            Assert.Equal(130f, picture.Elements.OfType<DoorXPfield>().Single().Top, 0);
+        }
+
+        [Theory]
+        [InlineData("SSLVSection")]
+        [InlineData("SLVISection")]
+        [InlineData("PowerSectionCoupling")]
+        public void TopSplitOfTheLeftNeighbourReachesTheNAndPEBusbars(string unit)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringSection left = Section("XFSection"), right = Section(unit);
+            Set(left, "TransportSplitOption", "true");
+            foreach (EngineeringSection section in new[] { left, right })
+            {
+                Set(section, "PositionBusbarNConductor", "top");
+                Set(section, "PositionBusbarPEConductor", "top");
+            }
+            Set(right, "TransportSplitOptionLeft", "true");
+            EngineeringDistributionBoard board = EngineeringDistributionBoard.Factory(session);
+            foreach (EngineeringSection section in new[] { left, right })
+            {
+                section.OwnerDistributionBoard = board;
+                board.Add(section);
+            }
+
+            EngineeringElementPicture picture = PictureServices.GetPicture(right);
+            Assert.Equal(new[] { "NTop", "PETop" }, picture.Elements.OfType<MainBusbarNPE>().Select(busbar => busbar.PENSplitOptionLeft));
+        }
+
+        [Fact]
+        public void CornerSectionKeepsOneSocketOverRedraws()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front");
+            EngineeringSection section = Section("CornerSection", 850);
+            Set(section, "Plinth", "true");
+            EngineeringElementPicture picture = PictureServices.GetPicture(section);
+            picture.UpdateProperties();
+            picture.UpdatePicture();
+            Assert.Single(picture.Elements.OfType<privaRenCornerFieldSocket>());
+        }
+
+        [Fact]
+        public void SecondCoverStaysWholeWhenATopViewWidensFrom600To800()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Top;
+            ShowLayers("top");
+            EngineeringSection section = Section("XFSection", 600);
+            EngineeringElementPicture picture = PictureServices.GetPicture(section);
+            section.GetProperty("SectionWidth").StringValue = "800";
+            picture.UpdateProperties();
+
+            Func<string, Element> part = name => (Element)picture.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picture);
+            // The bottom cover part keeps its designed place 10 above its end pieces.
+            Assert.Equal(10f, part("rectangleMultipart2BottomLeft").Top - part("rectangleMultipart2Bottom").Top, 0);
+        }
+
+        [Theory]
+        [InlineData("PowerModule")]
+        [InlineData("PowerModuleInc")]
+        [InlineData("CouplingModule")]
+        public void PowerModuleBreakersShowWithTheEnclosureLayerHidden(string unit)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            PictureViewContext.ClearViewLayerList();
+            foreach (ViewLayerItem item in PictureServices.GetViewLayerList("front").Where(item => item.Name != "enclosure"))
+                PictureViewContext.AddViewLayer(item);
+            EngineeringElementPicture picture = PictureServices.GetPicture(Module(unit, Section("PowerSection")));
+            Assert.Single(picture.Elements.OfType<CircuitBreakerIZM>());
+            Assert.Empty(picture.Elements.OfType<PositioningFrameXP>());
+        }
+
         [Fact]
         public void ModulePicturesDependOnTheirSection()
         {
@@ -134,6 +301,44 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             // A module not yet placed is drawn as if it sat in the section it is being built into.
             PictureViewContext.BuildInParent = xf;
             Assert.IsType<Pictures.XFReserveUnit>(PictureServices.GetPicture(Module("XFEmptyModule", null)));
+        }
+
+        [Fact]
+        public void InstallationFrontWithTwoRowsCoversTheModuleDownToItsLowerEdge()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front", "panels");
+            EngineeringModule module = Module("XFInstallationDeviceModule", Section("XFSection"));
+            Set(module, "ModuleWidth", "600");
+            Set(module, "ModuleHeight", "300");
+            Set(module, "NumberOfDinRails", "2");
+            Set(module, "NumberOfCutOuts", "2");
+            Set(module, "FrontCover", "true");
+            EngineeringElementPicture picture = PictureServices.GetPicture(module);
+
+            // The lowest rows show the closed cover, as its top edge does.
+            FRectangle bounds = picture.Bounds;
+            Color cover = Render(picture, new FRectangle(bounds.Left + bounds.Width / 2, bounds.Top + 2, 1, 1))[0, 0];
+            Color[,] bottomRows = Render(picture, new FRectangle(bounds.Left, bounds.Bottom - 5, bounds.Width, 5));
+            Assert.DoesNotContain(bottomRows.Cast<Color>(), pixel => pixel != cover);
+        }
+
+        [Fact]
+        public void BottomPEBusbarDrawsItsJointsLevelWithTheBar()
+        {
+            // Set as an XF section sets the bottom PE bar that continues its left neighbour's.
+            MainBusbarNPE busbar = new MainBusbarNPE();
+            busbar.SectionWidth = 600;
+            busbar.TransportSplitOption = true;
+            busbar.PENBusbarLeft = "PENleftBottom";
+            busbar.PositionBusbarPEConductor = "bottom";
+
+            // The left joint straddles the frame's left edge, the transport joint its right edge.
+            FRectangle frame = busbar.Bounds;
+            IEnumerable<int> bar = InkedRows(busbar, frame.Left + frame.Width / 2);
+            Assert.NotEmpty(bar);
+            Assert.Equal(bar, InkedRows(busbar, frame.Left - 30));
+            Assert.Equal(bar, InkedRows(busbar, frame.Right + 30));
         }
 
         [Fact]

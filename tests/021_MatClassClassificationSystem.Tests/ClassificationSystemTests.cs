@@ -112,6 +112,42 @@ namespace MatClass.ClassificationSystem.Tests
         }
 
         [Fact]
+        public void InheritedFeatureTemplates_LeaveTheParentsTemplatesWithTheParent()
+        {
+            ClassificationSystem system = CreateSystem(Path.Combine(folder, "ETIM.MatClass"));
+            ClassificationGroup parent = system.GetClassificationGroup("EC000001");
+            ClassificationGroup child = ClassificationGroup.Factory(system);
+            child.ID = "EC000002";
+            child.ParentClassificationGroup = parent;
+            child.Save();
+
+            XPCollection<ClassificationGroupFeatureTemplate> inherited = child.GetFeatureTemplatesInherited();
+
+            Assert.Equal("EF000001", inherited.Single().FeatureTemplate.ID);
+            Assert.Same(parent, inherited.Single().ClassificationGroup);
+            Assert.Empty(child.FeatureTemplates);
+            Assert.Single(parent.FeatureTemplates);
+            system.Session.Disconnect();
+        }
+
+        [Fact]
+        public void ADefinitionChangedInAUnitOfWork_IsStored()
+        {
+            string file = Path.Combine(folder, "ETIM.MatClass");
+            Session session = CreateSystem(file).Session;
+            using (UnitOfWork unit = new UnitOfWork(session.DataLayer))
+            {
+                new XPCollection<ClassificationGroup>(unit).Single().Definition = "Schutzgerät";
+                unit.CommitChanges();
+            }
+            session.Disconnect();
+
+            Session read = DatabaseServices.GetSession(file);
+            Assert.Equal("Schutzgerät", new XPCollection<ClassificationGroup>(read).Single().Definition);
+            read.Disconnect();
+        }
+
+        [Fact]
         public void CopyIntoNewDatabase_CopiesTheGroupsUnderANewID()
         {
             ClassificationSystem system = CreateSystem(Path.Combine(folder, "ETIM.MatClass"));
