@@ -122,7 +122,7 @@ namespace Configurator.Tests
             shown += "|" + string.Join(" ", Enumerable.Range(0, lines.Length / 2).Where(i => lines[2 * i] == "1").Select(i => lines[2 * i + 1]));
 
             string xlsx = Path.Combine(preview.ApplicationTempPath, project.Name + ".xlsx");
-            Call(preview, "eD4oVsThuu");
+            Call(preview, "ExportCurrentViewToExcel");
             using (FileStream stream = File.OpenRead(xlsx))
             {
                 ISheet sheet = new XSSFWorkbook(stream).GetSheetAt(0);

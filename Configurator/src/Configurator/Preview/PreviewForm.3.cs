@@ -29,25 +29,25 @@ namespace Configurator.Preview
             if (e.KeyCode == Keys.Left || e.KeyCode == Keys.NumPad4)
             {
                 x1-=vs.raster;
-                eVIeyJkuQ(x1,y1);
+                MoveCursorTo(x1,y1);
                 return;
             }
             else if (e.KeyCode == Keys.Right || e.KeyCode == Keys.NumPad6)
             {
                 x1+=vs.raster;
-                eVIeyJkuQ(x1,y1);
+                MoveCursorTo(x1,y1);
                 return;
             }
             else if (e.KeyCode == Keys.Up || e.KeyCode == Keys.NumPad8)
             {
                 y1-=vs.raster;
-                eVIeyJkuQ(x1,y1);
+                MoveCursorTo(x1,y1);
                 return;
             }
             else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.NumPad2)
             {
                 y1+=vs.raster;
-                eVIeyJkuQ(x1,y1);
+                MoveCursorTo(x1,y1);
                 return;
             }
             else if (e.KeyCode == Keys.Space)
@@ -56,17 +56,17 @@ namespace Configurator.Preview
                 // converted first.
                 int ix=0; int iy=0;
                 raster.MMToPixel(vs,x,y,ref ix,ref iy);
-                eMJoLWg0qQ(ix,iy);
+                HighlightAtPixel(ix,iy);
                 return;
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                e45oeiA3BH();
+                CancelOperation();
                 return;
             }
             else if (e.KeyCode == Keys.Return)
             {
-                er5oyHCNsC();
+                ConfirmOperation();
                 return;
             }
             else if(e.KeyCode==Keys.PageDown)
@@ -98,8 +98,8 @@ namespace Configurator.Preview
                 // Plus and minus double or halve the zoom. The view is laid out again before the
                 // panel repaints.
                 vs.zoom_factor*=2.0f;
-                eONYuiD2M();
-                eWCy4S8Jx();
+                UpdateZoomList();
+                UpdateScrollArea();
                 etXajeCAa();
                 panel2.Invalidate();
                 return;
@@ -107,8 +107,8 @@ namespace Configurator.Preview
             else if(e.KeyCode==Keys.Subtract)
             {
                 vs.zoom_factor/=2.0f;
-                eONYuiD2M();
-                eWCy4S8Jx();
+                UpdateZoomList();
+                UpdateScrollArea();
                 etXajeCAa();
                 panel2.Invalidate();
                 return;
@@ -117,42 +117,42 @@ namespace Configurator.Preview
             // Every key not handled above ends here, with the current position stored as the new
             // anchor.
             x0=x; y0=y;
-            eDW8l0pa9();
+            ShowCursorCoordinates();
         }
 
         private void itemGrid_EditValueChanged(object sender, System.EventArgs e)
         {
-            euRxVEo36();
+            ApplyChosenGrid();
         }
 
         private void itemZoom_EditValueChanged(object sender, System.EventArgs e)
         {
-            emRH3d06e();
+            ApplyChosenZoom();
         }
 
         private void itemViewDocumentation_EditValueChanged(object sender, System.EventArgs e)
         {
-            eVyfSBp2H();
+            ApplyChosenView();
         }
 
         private void itemViewDirection_EditValueChanged(object sender, System.EventArgs e)
         {
-            e8kG3N9W0();
+            ApplyChosenDirection();
         }
 
         private void itemViewElements_EditValueChanged(object sender, System.EventArgs e)
         {
-            eIbVMwgdq();
+            ApplyChosenElements();
         }
 
         private void ItemMeasurement_EditValueChanged(object sender, System.EventArgs e)
         {
-            elXuQi6wc();
+            ToggleMeasures();
         }
 
         private void ItemEditGraphic_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ehnDFqZl9();
+            ToggleGraphicMode();
         }
 
         private void ItemGraphicProperties_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -162,7 +162,7 @@ namespace Configurator.Preview
 
         private void itemPreviewPage_EditValueChanged(object sender, System.EventArgs e)
         {
-            e8yXIELxW();
+            ShowChosenPage();
         }
 
         private void repositoryItemSpinEdit1_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
@@ -170,23 +170,23 @@ namespace Configurator.Preview
             // This takes the page number from the new value while the editor is still changing, so
             // the preview follows the edit before the edit is committed.
             PreviewPage = Convert.ToInt32(e.NewValue);
-            e8yXIELxW();
+            ShowChosenPage();
         }
 
         public void RefreshView()
         {
-            eWCy4S8Jx();
+            UpdateScrollArea();
             panel2.Invalidate();
         }
 
         private void previewToolState_Changed(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            elXuQi6wc();
+            ToggleMeasures();
         }
 
         private void ItemGraphicOptions_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            eQ8KPSX90();
+            EditMeasureAttributes();
         }
 
         private void menuItemPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -231,7 +231,7 @@ namespace Configurator.Preview
             }
             // After the loop, the dialog flag is turned back on so that the next print starts with
             // the dialog shown again.
-            eVyfSBp2H();
+            ApplyChosenView();
             PrintManager.ShowPrintDialog=true;
         }
 
@@ -375,10 +375,10 @@ namespace Configurator.Preview
                 eyqpUFacA();
                 panel2.Refresh();
                 optionName=ExportExcelOptions.GetOptionTextByIndex(i);
-                eD4oVsThuu();
+                ExportCurrentViewToExcel();
                 System.Windows.Forms.Application.DoEvents();
             }
-            eVyfSBp2H();
+            ApplyChosenView();
             string message=Translator.Translate("Exporting to MS Excel has been completed !");
             MessageBox.Show(this,message);
         }

@@ -116,7 +116,7 @@ namespace Configurator.Preview
         {
             x = xw; y = yw;
             x0 = x; y0 = y;
-            eDW8l0pa9();
+            ShowCursorCoordinates();
             panel2.Focus();
         }
 
@@ -249,17 +249,17 @@ namespace Configurator.Preview
             vs.show_measure = itemMeasurement2.EditValue is bool && (bool)itemMeasurement2.EditValue;
             SetPrintEnabled();
             menuExportToPDF.Enabled = true;
-            eVyfSBp2H();
+            ApplyChosenView();
         }
 
         private void PreviewForm_Layout(object sender, LayoutEventArgs e)
         {
-            eWCy4S8Jx();
+            UpdateScrollArea();
         }
 
         private void panel2_Resize(object sender, EventArgs e)
         {
-            eWCy4S8Jx();
+            UpdateScrollArea();
             panel2.Invalidate();
         }
 
@@ -306,16 +306,16 @@ namespace Configurator.Preview
             panel2.Focus();
             if (e.Button == MouseButtons.Right)
             {
-                eMJoLWg0qQ(e.X, e.Y);
+                HighlightAtPixel(e.X, e.Y);
                 PopupContextMenu(e.X, e.Y);
                 return;
             }
             if (vs.work_mode == Work_Mode.Drag || vs.work_mode == Work_Mode.Resize)
             {
-                er5oyHCNsC();
+                ConfirmOperation();
                 return;
             }
-            eMJoLWg0qQ(e.X, e.Y);
+            HighlightAtPixel(e.X, e.Y);
             if (!vs.graphic_mode && highlighted_graph != null && !(highlighted_graph is GR_Project))
             {
                 Graphics g = panel2.CreateGraphics();
@@ -341,7 +341,7 @@ namespace Configurator.Preview
             if (vs.graphic_mode || vs.work_mode == Work_Mode.Normal)
             {
                 raster.MMToMM(vs, ref mx, ref my);
-                eVIeyJkuQ(mx, my);
+                MoveCursorTo(mx, my);
                 return;
             }
             if (highlighted_graph == null || e.Button != MouseButtons.Left)
@@ -380,7 +380,7 @@ namespace Configurator.Preview
 
         /// <summary>Moves the cursor to (x1, y1) in millimetres; a dragged or resized primitive
         /// follows it.</summary>
-        private void eVIeyJkuQ(float x1, float y1)
+        private void MoveCursorTo(float x1, float y1)
         {
             x = x1; y = y1;
             xw = x; yw = y;
@@ -394,13 +394,13 @@ namespace Configurator.Preview
             }
             else if (prim != null && vs.work_mode == Work_Mode.Resize)
                 prim.xprim.size = new SizeF(x - prim.start_point.X, y - prim.start_point.Y);
-            eDW8l0pa9();
+            ShowCursorCoordinates();
             etXajeCAa();
             panel2.Invalidate();
         }
 
         /// <summary>A click at panel pixel (ix, iy): the primitive or graph under it is highlighted.</summary>
-        private void eMJoLWg0qQ(int ix, int iy)
+        private void HighlightAtPixel(int ix, int iy)
         {
             if (proj == null)
                 return;
@@ -437,12 +437,12 @@ namespace Configurator.Preview
                 if (g != null)
                     OnFocusedElementChanged(this, new EventArgs());
             }
-            eDW8l0pa9();
+            ShowCursorCoordinates();
             panel2.Invalidate();
         }
 
         /// <summary>Esc: the running operation stops; a new primitive not yet placed is dropped.</summary>
-        private void e45oeiA3BH()
+        private void CancelOperation()
         {
             if (vs.highlighted_prim != null &&
                 (vs.action_type == Action_Type.MoveNew || vs.action_type == Action_Type.ResizeNew))
@@ -460,19 +460,19 @@ namespace Configurator.Preview
         }
 
         /// <summary>Return: the running operation ends at the cursor and is saved with the project.</summary>
-        private void er5oyHCNsC()
+        private void ConfirmOperation()
         {
             if (vs.highlighted_prim != null && vs.work_mode != Work_Mode.Normal)
                 vs.highlighted_prim.xprim.Save();
             vs.work_mode = Work_Mode.Normal;
             vs.action_type = Action_Type.None;
             x0 = x; y0 = y;
-            eDW8l0pa9();
+            ShowCursorCoordinates();
             panel2.Invalidate();
         }
 
         /// <summary>Status bar: absolute cursor position and the distance to the anchor.</summary>
-        private void eDW8l0pa9()
+        private void ShowCursorCoordinates()
         {
             float f = vs.scale == 0 ? 1 : 1 / vs.scale;
             itemCoordAbsX.Caption = "X: " + Math.Round(x * f, 0);
@@ -502,14 +502,14 @@ namespace Configurator.Preview
         }
 
         /// <summary>The page chosen in the toolbar is shown.</summary>
-        private void e8yXIELxW()
+        private void ShowChosenPage()
         {
             if (vs.print_preview)
                 evVcIWTNX(PreviewPage - 1);
         }
 
         /// <summary>The zoom list follows the zoom factor.</summary>
-        private void eONYuiD2M()
+        private void UpdateZoomList()
         {
             itemZoom.BeginUpdate();
             itemZoom.EditValue = vs.zoom_factor >= 2 ? 4 : vs.zoom_factor >= 1.5f ? 3 : vs.zoom_factor >= 1.25f ? 2 : 1;
@@ -518,7 +518,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>The scroll area follows the size of the laid-out view.</summary>
-        private void eWCy4S8Jx()
+        private void UpdateScrollArea()
         {
             if (panel2 == null)
                 return;
@@ -571,19 +571,19 @@ namespace Configurator.Preview
                 vs.print_page_nr = 99;
                 vs.print_pages_nr = 1;
             }
-            eWCy4S8Jx();
+            UpdateScrollArea();
         }
 
         /// <summary>The view chosen in the toolbar: documentation mode, direction and elements.</summary>
-        private void eVyfSBp2H()
+        private void ApplyChosenView()
         {
             vs.print_preview = itemViewDocumentation.EditValue != null && Convert.ToInt32(itemViewDocumentation.EditValue) == 1;
-            e8kG3N9W0();
-            eIbVMwgdq();
+            ApplyChosenDirection();
+            ApplyChosenElements();
         }
 
         /// <summary>Direction chosen in the toolbar.</summary>
-        private void e8kG3N9W0()
+        private void ApplyChosenDirection()
         {
             if (itemViewDirection.EditValue != null)
                 vs.show_dir = (Show_Dir)Convert.ToInt32(itemViewDirection.EditValue);
@@ -592,7 +592,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>Elements chosen in the toolbar.</summary>
-        private void eIbVMwgdq()
+        private void ApplyChosenElements()
         {
             if (itemViewElements.EditValue != null)
                 SelectShowModeByIndex(Convert.ToInt32(itemViewElements.EditValue));
@@ -601,7 +601,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>Grid chosen in the toolbar: none, 1 m, 0.5 m, 0.1 m or 0.01 m, in drawing millimetres.</summary>
-        private void euRxVEo36()
+        private void ApplyChosenGrid()
         {
             float[] grid = { 1, 1000, 500, 100, 10 };
             int index = itemGrid.EditValue == null ? 0 : Convert.ToInt32(itemGrid.EditValue);
@@ -611,26 +611,26 @@ namespace Configurator.Preview
         }
 
         /// <summary>Zoom chosen in the toolbar: 75 % to 200 %.</summary>
-        private void emRH3d06e()
+        private void ApplyChosenZoom()
         {
             float[] zoom = { 0.75f, 1, 1.25f, 1.5f, 2 };
             int index = itemZoom.EditValue == null ? 1 : Convert.ToInt32(itemZoom.EditValue);
             if (index >= 0 && index < zoom.Length)
                 vs.zoom_factor = zoom[index];
-            eWCy4S8Jx();
+            UpdateScrollArea();
             etXajeCAa();
             panel2.Invalidate();
         }
 
         /// <summary>Measures shown or hidden.</summary>
-        private void elXuQi6wc()
+        private void ToggleMeasures()
         {
             vs.show_measure = !vs.show_measure;
             panel2.Invalidate();
         }
 
         /// <summary>Graphic mode (primitives) or component mode.</summary>
-        private void ehnDFqZl9()
+        private void ToggleGraphicMode()
         {
             vs.graphic_mode = !vs.graphic_mode;
             vs.highlighted_prim = null;
@@ -654,7 +654,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>Attributes of new measures.</summary>
-        private void eQ8KPSX90()
+        private void EditMeasureAttributes()
         {
             if (proj == null)
                 return;
@@ -704,7 +704,7 @@ namespace Configurator.Preview
         /// Writes the elements of the current view (description, position and size in
         /// millimetres) to a new worksheet named after the chosen option.
         /// </summary>
-        private void eD4oVsThuu()
+        private void ExportCurrentViewToExcel()
         {
             if (proj == null || office.ExcelApplication == null)
                 return;
