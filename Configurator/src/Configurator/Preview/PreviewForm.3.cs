@@ -75,22 +75,22 @@ namespace Configurator.Preview
                 // page. 99 is passed to mean the last page.
                 if(vs.print_all)
                 {
-                    evVcIWTNX(99); //last page
+                    GoToPage(99); //last page
                     return;
                 }
                 else
-                    evVcIWTNX(vs.print_page_nr+1);
+                    GoToPage(vs.print_page_nr+1);
                 return;
             }
             else if(e.KeyCode==Keys.PageUp)
             {
                 if(vs.print_all)
                 {
-                    evVcIWTNX(0); //first page
+                    GoToPage(0); //first page
                     return;
                 }
                 else
-                    evVcIWTNX(vs.print_page_nr-1);
+                    GoToPage(vs.print_page_nr-1);
                 return;
             }
             else if(e.KeyCode==Keys.Add)
@@ -100,7 +100,7 @@ namespace Configurator.Preview
                 vs.zoom_factor*=2.0f;
                 UpdateZoomList();
                 UpdateScrollArea();
-                etXajeCAa();
+                ScrollToCursor();
                 panel2.Invalidate();
                 return;
             }
@@ -109,7 +109,7 @@ namespace Configurator.Preview
                 vs.zoom_factor/=2.0f;
                 UpdateZoomList();
                 UpdateScrollArea();
-                etXajeCAa();
+                ScrollToCursor();
                 panel2.Invalidate();
                 return;
             }
@@ -157,7 +157,7 @@ namespace Configurator.Preview
 
         private void ItemGraphicProperties_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            erENwZseU();
+            EditGraphicAttributes();
         }
 
         private void itemPreviewPage_EditValueChanged(object sender, System.EventArgs e)
@@ -218,9 +218,9 @@ namespace Configurator.Preview
             foreach(int i in indices)
             {
                 SelectShowModeByIndex(i);
-                eyqpUFacA();
+                RelayoutView();
                 panel2.Invalidate();
-                emuotHnTnN();
+                PrintCurrentView();
                 // The printer chosen for this view is stored. When the dialog is not shown again,
                 // the following views go to the same printer.
                 recentPrinterName=PrintManager.PrintDialog.PrinterSettings.PrinterName;
@@ -372,7 +372,7 @@ namespace Configurator.Preview
             foreach(int i in indices)
             {
                 SelectShowModeByIndex(i);
-                eyqpUFacA();
+                RelayoutView();
                 panel2.Refresh();
                 optionName=ExportExcelOptions.GetOptionTextByIndex(i);
                 ExportCurrentViewToExcel();

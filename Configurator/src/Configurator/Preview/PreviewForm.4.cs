@@ -169,43 +169,43 @@ namespace Configurator.Preview
         {
             vs.page_scale = 1;
             vs.frame_page_scale = 1;
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
         private void pop_menu_loadpagesize_Click(object sender, EventArgs e)
         {
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
         private void pop_menu_savepagesize_Click(object sender, EventArgs e)
         {
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
         private void pop_menu_turn_Fronts_Click(object sender, EventArgs e)
         {
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
         private void pop_menu_mirror_Fronts_Click(object sender, EventArgs e)
         {
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
         private void pop_menu_redefine_blocks_seq_Click(object sender, EventArgs e)
         {
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
         private void pop_menu_Overlay_Click(object sender, EventArgs e)
         {
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
@@ -395,7 +395,7 @@ namespace Configurator.Preview
             else if (prim != null && vs.work_mode == Work_Mode.Resize)
                 prim.xprim.size = new SizeF(x - prim.start_point.X, y - prim.start_point.Y);
             ShowCursorCoordinates();
-            etXajeCAa();
+            ScrollToCursor();
             panel2.Invalidate();
         }
 
@@ -487,7 +487,7 @@ namespace Configurator.Preview
 
         /// <summary>Goes to a page of the print preview, counted from 0; 99 and any page past the
         /// end mean the last one.</summary>
-        private void evVcIWTNX(int page)
+        private void GoToPage(int page)
         {
             if (page >= vs.print_pages_nr)
                 page = vs.print_pages_nr - 1;
@@ -505,7 +505,7 @@ namespace Configurator.Preview
         private void ShowChosenPage()
         {
             if (vs.print_preview)
-                evVcIWTNX(PreviewPage - 1);
+                GoToPage(PreviewPage - 1);
         }
 
         /// <summary>The zoom list follows the zoom factor.</summary>
@@ -547,7 +547,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>The panel scrolls so that the cursor stays visible.</summary>
-        private void etXajeCAa()
+        private void ScrollToCursor()
         {
             int px = (int)(x * vs.page_scale * vs.zoom_factor * vs.pix_per_mm);
             int py = (int)(y * vs.page_scale * vs.zoom_factor * vs.pix_per_mm);
@@ -558,7 +558,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>After the shown elements, direction or mode changed: laid out again.</summary>
-        private void eyqpUFacA()
+        private void RelayoutView()
         {
             if (proj != null)
                 proj.Gro = null;
@@ -587,7 +587,7 @@ namespace Configurator.Preview
         {
             if (itemViewDirection.EditValue != null)
                 vs.show_dir = (Show_Dir)Convert.ToInt32(itemViewDirection.EditValue);
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
@@ -596,7 +596,7 @@ namespace Configurator.Preview
         {
             if (itemViewElements.EditValue != null)
                 SelectShowModeByIndex(Convert.ToInt32(itemViewElements.EditValue));
-            eyqpUFacA();
+            RelayoutView();
             panel2.Invalidate();
         }
 
@@ -618,7 +618,7 @@ namespace Configurator.Preview
             if (index >= 0 && index < zoom.Length)
                 vs.zoom_factor = zoom[index];
             UpdateScrollArea();
-            etXajeCAa();
+            ScrollToCursor();
             panel2.Invalidate();
         }
 
@@ -638,7 +638,7 @@ namespace Configurator.Preview
         }
 
         /// <summary>Attributes of the highlighted primitive, or of new primitives when none is.</summary>
-        private void erENwZseU()
+        private void EditGraphicAttributes()
         {
             if (vs.highlighted_prim != null)
             {
@@ -669,7 +669,7 @@ namespace Configurator.Preview
         #region Print and Excel export of the current view
 
         /// <summary>Prints the current view on one page through the shared print dialog.</summary>
-        private void emuotHnTnN()
+        private void PrintCurrentView()
         {
             if (proj == null)
                 return;
