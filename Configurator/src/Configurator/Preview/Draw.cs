@@ -36,7 +36,7 @@ namespace Configurator.Preview
 		/// </summary>
 		private System.Drawing.Color GetColor( System.Drawing.Color color )
 		{
-			return System.Drawing.Color.FromArgb( (int)_vs.alpha_value, (int)color.R, (int)color.G, (int)color.B );
+			return System.Drawing.Color.FromArgb( _vs.alpha_value, color.R, color.G, color.B );
 		}
 
 		/// <summary>
@@ -75,9 +75,9 @@ namespace Configurator.Preview
 		private int eDraw_GetPix( float f )
 		{	
 			if( _vs.frame_page_scale_ok == true )
-				return (int)System.Math.Round((double)( f * _vs.frame_page_scale * _vs.zoom_factor * _vs.pix_per_mm ),0);
+				return (int)System.Math.Round( f * _vs.frame_page_scale * _vs.zoom_factor * _vs.pix_per_mm,0);
 			else
-				return (int)System.Math.Round((double)( f * _vs.page_scale * _vs.zoom_factor * _vs.pix_per_mm ),0);
+				return (int)System.Math.Round( f * _vs.page_scale * _vs.zoom_factor * _vs.pix_per_mm,0);
 		}
 
 		public Draw( System.Drawing.Graphics gr, FrontViewState vs )
@@ -554,7 +554,7 @@ namespace Configurator.Preview
 				int i;
 				for( i = 0; i < 4; i ++ )
 				{
-					if( sep[i] > 0 && sep[i] < (int)text1.Length - 1 )
+					if( sep[i] > 0 && sep[i] < text1.Length - 1 )
 					{
 						if( sep[i] < m )
 						{
@@ -566,13 +566,13 @@ namespace Configurator.Preview
 				// Inserts a newline after every break character in turn. A separator right after
 				// the previous one gets no newline, so runs such as " -" do not produce empty
 				// lines.
-				while( m > 0 && m < (int)text1.Length - 1 )
+				while( m > 0 && m < text1.Length - 1 )
 				{
 					if( m != ( m_last + 1 ) )
 						text1 = text1.Insert( m + 1, strT );
 					m_last = m;
 
-					m = (int)text1.Length;
+					m = text1.Length;
 					sep[0] = text1.IndexOf( ' ', m_last + 1 );
 					sep[1] = text1.IndexOf( '/', m_last + 1 );
 					sep[2] = text1.IndexOf( '\\', m_last + 1 );
@@ -580,7 +580,7 @@ namespace Configurator.Preview
 
 					for( i = 0; i < 4; i ++ )
 					{
-						if( sep[i] > 0 && sep[i] < (int)text1.Length - 1 )
+						if( sep[i] > 0 && sep[i] < text1.Length - 1 )
 						{
 							if( sep[i] < m )
 							{
@@ -653,9 +653,9 @@ namespace Configurator.Preview
 						m_n = text1.IndexOf( '\n', i0 );
 					}
 
-					if( i0 < (int)text1.Length )
+					if( i0 < text1.Length )
 					{
-						m_n = (int)text1.Length;
+						m_n = text1.Length;
 						char[] chrT2 = new char[m_n - i0];
 						text1.CopyTo( i0, chrT2, 0, m_n - i0 );
 						if( chrT2 != null )
@@ -736,9 +736,9 @@ namespace Configurator.Preview
 						m_n = text1.IndexOf( '\n', i0 );
 					}
 
-					if( i0 < (int)text1.Length )
+					if( i0 < text1.Length )
 					{
-						m_n = (int)text1.Length;
+						m_n = text1.Length;
 						char[] chrT2 = new char[m_n - i0];
 						text1.CopyTo( i0, chrT2, 0, m_n - i0 );
 						if( chrT2 != null )
@@ -830,7 +830,7 @@ namespace Configurator.Preview
 			if( text == null )
 				return;
 
-			float size = eDraw_GetScale( (float)font.Size );
+			float size = eDraw_GetScale( font.Size );
 			if( size <= 0.1f )
 				size = 0.1f;
 
@@ -896,7 +896,7 @@ namespace Configurator.Preview
 			}
 			else
 			{
-				float size = eDraw_GetScale( (float)font.Size );
+				float size = eDraw_GetScale( font.Size );
 				if( size <= 0.1f )
 					size = 0.1f;
 				System.Drawing.Font font1 = new System.Drawing.Font( font.FontFamily,  size,   font.Style);

@@ -2285,7 +2285,7 @@ namespace Configurator.Preview
 					}
 				}
 				
-				this.Show(gr, vs, x, y, vs.highlighted_graph == (GR_Object)this);
+				this.Show(gr, vs, x, y, vs.highlighted_graph == this);
 			}
 			// The advance uses xobj.A.Dx, not this.width. Where Dx exceeds width, the extension
 			// drawn by ShowSectionArea and ShowPlinth is included in the step.
