@@ -482,8 +482,7 @@ namespace Configurator.Preview
                     {
                         // The stream stays open, because the Bitmap needs it for as long as the
                         // image lives.
-                        Image image=new Bitmap(st);
-                        return image;
+                        return new Bitmap(st);
                     }
                 }
             }
@@ -583,8 +582,6 @@ namespace Configurator.Preview
         /// </summary>
         public int DXF_Postprocess(string filename)
         {
-            int ret_value=0;
-
             System.IO.FileStream InFile=null; //first read the original file
             //modify the filename
             string newFileName=filename +".très_temp";
@@ -779,7 +776,7 @@ namespace Configurator.Preview
             FileInfo fIN=new FileInfo(newFileName);
             fIN.MoveTo(filename);
 
-            return ret_value;
+            return 0;
         }
 
         #endregion Stream Handling Functions
