@@ -7,196 +7,196 @@ namespace Configurator.Pictures.Dallatia.privaRen
 	{
         private void InitializeComponentPart4()
         {
-            ((Belvefen.Drawing.Element)rectangle223).Location = new Belvefen.Drawing.Vector(1280f, 1295f);
-            ((Belvefen.Drawing.Element)rectangle223).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle223).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse222).Location = new Belvefen.Drawing.Vector(1281.5f, 1306.5f);
-            ((Belvefen.Drawing.Element)ellipse222).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse222).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse223).Location = new Belvefen.Drawing.Vector(1281.5f, 1326.5f);
-            ((Belvefen.Drawing.Element)ellipse223).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse223).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle224).Location = new Belvefen.Drawing.Vector(1280f, 1315f);
-            ((Belvefen.Drawing.Element)rectangle224).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle224).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle225).Location = new Belvefen.Drawing.Vector(1280f, 1335f);
-            ((Belvefen.Drawing.Element)rectangle225).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle225).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse224).Location = new Belvefen.Drawing.Vector(1281.5f, 1346.5f);
-            ((Belvefen.Drawing.Element)ellipse224).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse224).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse225).Location = new Belvefen.Drawing.Vector(1281.5f, 1366.5f);
-            ((Belvefen.Drawing.Element)ellipse225).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse225).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle226).Location = new Belvefen.Drawing.Vector(1280f, 1355f);
-            ((Belvefen.Drawing.Element)rectangle226).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle226).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle227).Location = new Belvefen.Drawing.Vector(1280f, 1375f);
-            ((Belvefen.Drawing.Element)rectangle227).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle227).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse226).Location = new Belvefen.Drawing.Vector(1281.5f, 1386.5f);
-            ((Belvefen.Drawing.Element)ellipse226).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse226).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse227).Location = new Belvefen.Drawing.Vector(1281.5f, 1406.5f);
-            ((Belvefen.Drawing.Element)ellipse227).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse227).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle228).Location = new Belvefen.Drawing.Vector(1280f, 1395f);
-            ((Belvefen.Drawing.Element)rectangle228).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle228).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle229).Location = new Belvefen.Drawing.Vector(1280f, 1415f);
-            ((Belvefen.Drawing.Element)rectangle229).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle229).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse228).Location = new Belvefen.Drawing.Vector(1281.5f, 1426.5f);
-            ((Belvefen.Drawing.Element)ellipse228).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse228).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse229).Location = new Belvefen.Drawing.Vector(1281.5f, 1446.5f);
-            ((Belvefen.Drawing.Element)ellipse229).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse229).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle230).Location = new Belvefen.Drawing.Vector(1280f, 1435f);
-            ((Belvefen.Drawing.Element)rectangle230).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle230).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle231).Location = new Belvefen.Drawing.Vector(1280f, 1455f);
-            ((Belvefen.Drawing.Element)rectangle231).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle231).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse230).Location = new Belvefen.Drawing.Vector(1281.5f, 1466.5f);
-            ((Belvefen.Drawing.Element)ellipse230).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse230).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse231).Location = new Belvefen.Drawing.Vector(1281.5f, 1486.5f);
-            ((Belvefen.Drawing.Element)ellipse231).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse231).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle232).Location = new Belvefen.Drawing.Vector(1280f, 1475f);
-            ((Belvefen.Drawing.Element)rectangle232).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle232).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle233).Location = new Belvefen.Drawing.Vector(1280f, 1495f);
-            ((Belvefen.Drawing.Element)rectangle233).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle233).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse247).Location = new Belvefen.Drawing.Vector(1281.5f, 1506.5f);
-            ((Belvefen.Drawing.Element)ellipse247).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse247).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse248).Location = new Belvefen.Drawing.Vector(1281.5f, 1526.5f);
-            ((Belvefen.Drawing.Element)ellipse248).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse248).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle234).Location = new Belvefen.Drawing.Vector(1280f, 1515f);
-            ((Belvefen.Drawing.Element)rectangle234).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle234).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle250).Location = new Belvefen.Drawing.Vector(1280f, 1535f);
-            ((Belvefen.Drawing.Element)rectangle250).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle250).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse249).Location = new Belvefen.Drawing.Vector(1281.5f, 1546.5f);
-            ((Belvefen.Drawing.Element)ellipse249).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse249).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse250).Location = new Belvefen.Drawing.Vector(1281.5f, 1566.5f);
-            ((Belvefen.Drawing.Element)ellipse250).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse250).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle251).Location = new Belvefen.Drawing.Vector(1280f, 1555f);
-            ((Belvefen.Drawing.Element)rectangle251).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle251).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle252).Location = new Belvefen.Drawing.Vector(1280f, 1575f);
-            ((Belvefen.Drawing.Element)rectangle252).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle252).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse251).Location = new Belvefen.Drawing.Vector(1281.5f, 1586.5f);
-            ((Belvefen.Drawing.Element)ellipse251).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse251).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse252).Location = new Belvefen.Drawing.Vector(1281.5f, 1606.5f);
-            ((Belvefen.Drawing.Element)ellipse252).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse252).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle253).Location = new Belvefen.Drawing.Vector(1280f, 1595f);
-            ((Belvefen.Drawing.Element)rectangle253).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle253).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle254).Location = new Belvefen.Drawing.Vector(1280f, 1615f);
-            ((Belvefen.Drawing.Element)rectangle254).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle254).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse253).Location = new Belvefen.Drawing.Vector(1281.5f, 1626.5f);
-            ((Belvefen.Drawing.Element)ellipse253).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse253).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse254).Location = new Belvefen.Drawing.Vector(1281.5f, 1646.5f);
-            ((Belvefen.Drawing.Element)ellipse254).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse254).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle255).Location = new Belvefen.Drawing.Vector(1280f, 1635f);
-            ((Belvefen.Drawing.Element)rectangle255).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle255).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle256).Location = new Belvefen.Drawing.Vector(1280f, 1655f);
-            ((Belvefen.Drawing.Element)rectangle256).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle256).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse255).Location = new Belvefen.Drawing.Vector(1281.5f, 1666.5f);
-            ((Belvefen.Drawing.Element)ellipse255).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse255).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse256).Location = new Belvefen.Drawing.Vector(1281.5f, 1686.5f);
-            ((Belvefen.Drawing.Element)ellipse256).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse256).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle257).Location = new Belvefen.Drawing.Vector(1280f, 1675f);
-            ((Belvefen.Drawing.Element)rectangle257).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle257).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle258).Location = new Belvefen.Drawing.Vector(1280f, 1695f);
-            ((Belvefen.Drawing.Element)rectangle258).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle258).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse257).Location = new Belvefen.Drawing.Vector(1281.5f, 1706.5f);
-            ((Belvefen.Drawing.Element)ellipse257).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse257).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse258).Location = new Belvefen.Drawing.Vector(1281.5f, 1726.5f);
-            ((Belvefen.Drawing.Element)ellipse258).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse258).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle259).Location = new Belvefen.Drawing.Vector(1280f, 1715f);
-            ((Belvefen.Drawing.Element)rectangle259).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle259).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle260).Location = new Belvefen.Drawing.Vector(1280f, 1735f);
-            ((Belvefen.Drawing.Element)rectangle260).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle260).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse259).Location = new Belvefen.Drawing.Vector(1281.5f, 1746.5f);
-            ((Belvefen.Drawing.Element)ellipse259).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse259).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse260).Location = new Belvefen.Drawing.Vector(1281.5f, 1766.5f);
-            ((Belvefen.Drawing.Element)ellipse260).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse260).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle261).Location = new Belvefen.Drawing.Vector(1280f, 1755f);
-            ((Belvefen.Drawing.Element)rectangle261).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle261).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle262).Location = new Belvefen.Drawing.Vector(1280f, 1775f);
-            ((Belvefen.Drawing.Element)rectangle262).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle262).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse261).Location = new Belvefen.Drawing.Vector(1281.5f, 1786.5f);
-            ((Belvefen.Drawing.Element)ellipse261).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse261).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse277).Location = new Belvefen.Drawing.Vector(1281.5f, 1806.5f);
-            ((Belvefen.Drawing.Element)ellipse277).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse277).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle263).Location = new Belvefen.Drawing.Vector(1280f, 1795f);
-            ((Belvefen.Drawing.Element)rectangle263).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle263).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle264).Location = new Belvefen.Drawing.Vector(1280f, 1815f);
-            ((Belvefen.Drawing.Element)rectangle264).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle264).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse278).Location = new Belvefen.Drawing.Vector(1281.5f, 1826.5f);
-            ((Belvefen.Drawing.Element)ellipse278).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse278).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse279).Location = new Belvefen.Drawing.Vector(1281.5f, 1846.5f);
-            ((Belvefen.Drawing.Element)ellipse279).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse279).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle280).Location = new Belvefen.Drawing.Vector(1280f, 1835f);
-            ((Belvefen.Drawing.Element)rectangle280).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle280).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle281).Location = new Belvefen.Drawing.Vector(1280f, 1855f);
-            ((Belvefen.Drawing.Element)rectangle281).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle281).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse280).Location = new Belvefen.Drawing.Vector(1281.5f, 1866.5f);
-            ((Belvefen.Drawing.Element)ellipse280).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse280).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse281).Location = new Belvefen.Drawing.Vector(1281.5f, 1886.5f);
-            ((Belvefen.Drawing.Element)ellipse281).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse281).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle282).Location = new Belvefen.Drawing.Vector(1280f, 1875f);
-            ((Belvefen.Drawing.Element)rectangle282).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle282).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle283).Location = new Belvefen.Drawing.Vector(1280f, 1895f);
-            ((Belvefen.Drawing.Element)rectangle283).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle283).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse282).Location = new Belvefen.Drawing.Vector(1281.5f, 1906.5f);
-            ((Belvefen.Drawing.Element)ellipse282).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse282).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle284).Location = new Belvefen.Drawing.Vector(1280f, 1915f);
-            ((Belvefen.Drawing.Element)rectangle284).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle284).Style = "HoleStyle";
-            Belvefen.Drawing.ChildCollection ar = ((Belvefen.Drawing.Composite)group12).Elements;
+            rectangle223.Location = new Belvefen.Drawing.Vector(1280f, 1295f);
+            rectangle223.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle223.Style = "HoleStyle";
+            ellipse222.Location = new Belvefen.Drawing.Vector(1281.5f, 1306.5f);
+            ellipse222.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse222.Style = "HoleStyle";
+            ellipse223.Location = new Belvefen.Drawing.Vector(1281.5f, 1326.5f);
+            ellipse223.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse223.Style = "HoleStyle";
+            rectangle224.Location = new Belvefen.Drawing.Vector(1280f, 1315f);
+            rectangle224.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle224.Style = "HoleStyle";
+            rectangle225.Location = new Belvefen.Drawing.Vector(1280f, 1335f);
+            rectangle225.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle225.Style = "HoleStyle";
+            ellipse224.Location = new Belvefen.Drawing.Vector(1281.5f, 1346.5f);
+            ellipse224.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse224.Style = "HoleStyle";
+            ellipse225.Location = new Belvefen.Drawing.Vector(1281.5f, 1366.5f);
+            ellipse225.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse225.Style = "HoleStyle";
+            rectangle226.Location = new Belvefen.Drawing.Vector(1280f, 1355f);
+            rectangle226.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle226.Style = "HoleStyle";
+            rectangle227.Location = new Belvefen.Drawing.Vector(1280f, 1375f);
+            rectangle227.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle227.Style = "HoleStyle";
+            ellipse226.Location = new Belvefen.Drawing.Vector(1281.5f, 1386.5f);
+            ellipse226.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse226.Style = "HoleStyle";
+            ellipse227.Location = new Belvefen.Drawing.Vector(1281.5f, 1406.5f);
+            ellipse227.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse227.Style = "HoleStyle";
+            rectangle228.Location = new Belvefen.Drawing.Vector(1280f, 1395f);
+            rectangle228.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle228.Style = "HoleStyle";
+            rectangle229.Location = new Belvefen.Drawing.Vector(1280f, 1415f);
+            rectangle229.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle229.Style = "HoleStyle";
+            ellipse228.Location = new Belvefen.Drawing.Vector(1281.5f, 1426.5f);
+            ellipse228.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse228.Style = "HoleStyle";
+            ellipse229.Location = new Belvefen.Drawing.Vector(1281.5f, 1446.5f);
+            ellipse229.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse229.Style = "HoleStyle";
+            rectangle230.Location = new Belvefen.Drawing.Vector(1280f, 1435f);
+            rectangle230.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle230.Style = "HoleStyle";
+            rectangle231.Location = new Belvefen.Drawing.Vector(1280f, 1455f);
+            rectangle231.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle231.Style = "HoleStyle";
+            ellipse230.Location = new Belvefen.Drawing.Vector(1281.5f, 1466.5f);
+            ellipse230.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse230.Style = "HoleStyle";
+            ellipse231.Location = new Belvefen.Drawing.Vector(1281.5f, 1486.5f);
+            ellipse231.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse231.Style = "HoleStyle";
+            rectangle232.Location = new Belvefen.Drawing.Vector(1280f, 1475f);
+            rectangle232.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle232.Style = "HoleStyle";
+            rectangle233.Location = new Belvefen.Drawing.Vector(1280f, 1495f);
+            rectangle233.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle233.Style = "HoleStyle";
+            ellipse247.Location = new Belvefen.Drawing.Vector(1281.5f, 1506.5f);
+            ellipse247.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse247.Style = "HoleStyle";
+            ellipse248.Location = new Belvefen.Drawing.Vector(1281.5f, 1526.5f);
+            ellipse248.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse248.Style = "HoleStyle";
+            rectangle234.Location = new Belvefen.Drawing.Vector(1280f, 1515f);
+            rectangle234.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle234.Style = "HoleStyle";
+            rectangle250.Location = new Belvefen.Drawing.Vector(1280f, 1535f);
+            rectangle250.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle250.Style = "HoleStyle";
+            ellipse249.Location = new Belvefen.Drawing.Vector(1281.5f, 1546.5f);
+            ellipse249.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse249.Style = "HoleStyle";
+            ellipse250.Location = new Belvefen.Drawing.Vector(1281.5f, 1566.5f);
+            ellipse250.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse250.Style = "HoleStyle";
+            rectangle251.Location = new Belvefen.Drawing.Vector(1280f, 1555f);
+            rectangle251.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle251.Style = "HoleStyle";
+            rectangle252.Location = new Belvefen.Drawing.Vector(1280f, 1575f);
+            rectangle252.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle252.Style = "HoleStyle";
+            ellipse251.Location = new Belvefen.Drawing.Vector(1281.5f, 1586.5f);
+            ellipse251.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse251.Style = "HoleStyle";
+            ellipse252.Location = new Belvefen.Drawing.Vector(1281.5f, 1606.5f);
+            ellipse252.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse252.Style = "HoleStyle";
+            rectangle253.Location = new Belvefen.Drawing.Vector(1280f, 1595f);
+            rectangle253.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle253.Style = "HoleStyle";
+            rectangle254.Location = new Belvefen.Drawing.Vector(1280f, 1615f);
+            rectangle254.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle254.Style = "HoleStyle";
+            ellipse253.Location = new Belvefen.Drawing.Vector(1281.5f, 1626.5f);
+            ellipse253.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse253.Style = "HoleStyle";
+            ellipse254.Location = new Belvefen.Drawing.Vector(1281.5f, 1646.5f);
+            ellipse254.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse254.Style = "HoleStyle";
+            rectangle255.Location = new Belvefen.Drawing.Vector(1280f, 1635f);
+            rectangle255.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle255.Style = "HoleStyle";
+            rectangle256.Location = new Belvefen.Drawing.Vector(1280f, 1655f);
+            rectangle256.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle256.Style = "HoleStyle";
+            ellipse255.Location = new Belvefen.Drawing.Vector(1281.5f, 1666.5f);
+            ellipse255.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse255.Style = "HoleStyle";
+            ellipse256.Location = new Belvefen.Drawing.Vector(1281.5f, 1686.5f);
+            ellipse256.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse256.Style = "HoleStyle";
+            rectangle257.Location = new Belvefen.Drawing.Vector(1280f, 1675f);
+            rectangle257.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle257.Style = "HoleStyle";
+            rectangle258.Location = new Belvefen.Drawing.Vector(1280f, 1695f);
+            rectangle258.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle258.Style = "HoleStyle";
+            ellipse257.Location = new Belvefen.Drawing.Vector(1281.5f, 1706.5f);
+            ellipse257.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse257.Style = "HoleStyle";
+            ellipse258.Location = new Belvefen.Drawing.Vector(1281.5f, 1726.5f);
+            ellipse258.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse258.Style = "HoleStyle";
+            rectangle259.Location = new Belvefen.Drawing.Vector(1280f, 1715f);
+            rectangle259.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle259.Style = "HoleStyle";
+            rectangle260.Location = new Belvefen.Drawing.Vector(1280f, 1735f);
+            rectangle260.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle260.Style = "HoleStyle";
+            ellipse259.Location = new Belvefen.Drawing.Vector(1281.5f, 1746.5f);
+            ellipse259.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse259.Style = "HoleStyle";
+            ellipse260.Location = new Belvefen.Drawing.Vector(1281.5f, 1766.5f);
+            ellipse260.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse260.Style = "HoleStyle";
+            rectangle261.Location = new Belvefen.Drawing.Vector(1280f, 1755f);
+            rectangle261.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle261.Style = "HoleStyle";
+            rectangle262.Location = new Belvefen.Drawing.Vector(1280f, 1775f);
+            rectangle262.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle262.Style = "HoleStyle";
+            ellipse261.Location = new Belvefen.Drawing.Vector(1281.5f, 1786.5f);
+            ellipse261.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse261.Style = "HoleStyle";
+            ellipse277.Location = new Belvefen.Drawing.Vector(1281.5f, 1806.5f);
+            ellipse277.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse277.Style = "HoleStyle";
+            rectangle263.Location = new Belvefen.Drawing.Vector(1280f, 1795f);
+            rectangle263.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle263.Style = "HoleStyle";
+            rectangle264.Location = new Belvefen.Drawing.Vector(1280f, 1815f);
+            rectangle264.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle264.Style = "HoleStyle";
+            ellipse278.Location = new Belvefen.Drawing.Vector(1281.5f, 1826.5f);
+            ellipse278.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse278.Style = "HoleStyle";
+            ellipse279.Location = new Belvefen.Drawing.Vector(1281.5f, 1846.5f);
+            ellipse279.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse279.Style = "HoleStyle";
+            rectangle280.Location = new Belvefen.Drawing.Vector(1280f, 1835f);
+            rectangle280.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle280.Style = "HoleStyle";
+            rectangle281.Location = new Belvefen.Drawing.Vector(1280f, 1855f);
+            rectangle281.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle281.Style = "HoleStyle";
+            ellipse280.Location = new Belvefen.Drawing.Vector(1281.5f, 1866.5f);
+            ellipse280.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse280.Style = "HoleStyle";
+            ellipse281.Location = new Belvefen.Drawing.Vector(1281.5f, 1886.5f);
+            ellipse281.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse281.Style = "HoleStyle";
+            rectangle282.Location = new Belvefen.Drawing.Vector(1280f, 1875f);
+            rectangle282.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle282.Style = "HoleStyle";
+            rectangle283.Location = new Belvefen.Drawing.Vector(1280f, 1895f);
+            rectangle283.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle283.Style = "HoleStyle";
+            ellipse282.Location = new Belvefen.Drawing.Vector(1281.5f, 1906.5f);
+            ellipse282.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse282.Style = "HoleStyle";
+            rectangle284.Location = new Belvefen.Drawing.Vector(1280f, 1915f);
+            rectangle284.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle284.Style = "HoleStyle";
+            Belvefen.Drawing.ChildCollection ar = group12.Elements;
 
             Belvefen.Drawing.Element[] f = new Belvefen.Drawing.Element[184] {
                 ellipse146,
@@ -382,20 +382,20 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle282,
                 rectangle283,
                 ellipse282,
-                rectangle284}; ((Belvefen.Drawing.ElementCollection)ar).AddRange(f);
-            ((Belvefen.Drawing.Shape)polyline3).DrawAction = Belvefen.Drawing.ShapeDrawAction.Draw;
-            Belvefen.Drawing.PointCollection @as = ((Belvefen.Drawing.SimpleMultiPointShape)polyline3).Points;
+                rectangle284}; ar.AddRange(f);
+            polyline3.DrawAction = Belvefen.Drawing.ShapeDrawAction.Draw;
+            Belvefen.Drawing.PointCollection @as = polyline3.Points;
 
             Belvefen.Drawing.Vector[] g = new Belvefen.Drawing.Vector[2] {
                 new Belvefen.Drawing.Vector(1275f, 1925f),
                 new Belvefen.Drawing.Vector(1300f, 1950f)}; @as.AddRange(g);
-            ((Belvefen.Drawing.Shape)polyline6).DrawAction = Belvefen.Drawing.ShapeDrawAction.Draw;
-            Belvefen.Drawing.PointCollection at = ((Belvefen.Drawing.SimpleMultiPointShape)polyline6).Points;
+            polyline6.DrawAction = Belvefen.Drawing.ShapeDrawAction.Draw;
+            Belvefen.Drawing.PointCollection at = polyline6.Points;
 
             Belvefen.Drawing.Vector[] h = new Belvefen.Drawing.Vector[2] {
                 new Belvefen.Drawing.Vector(1300f, 50f),
                 new Belvefen.Drawing.Vector(1275f, 75f)}; at.AddRange(h);
-            Belvefen.Drawing.ChildCollection au = ((Belvefen.Drawing.Composite)group4).Elements;
+            Belvefen.Drawing.ChildCollection au = group4.Elements;
 
             Belvefen.Drawing.Element[] i = new Belvefen.Drawing.Element[28] {
                 rectangle205,
@@ -425,8 +425,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle217,
                 ellipse214,
                 rectangle218,
-                ellipse215}; ((Belvefen.Drawing.ElementCollection)au).AddRange(i);
-            Belvefen.Drawing.ChildCollection av = ((Belvefen.Drawing.Composite)group1).Elements;
+                ellipse215}; au.AddRange(i);
+            Belvefen.Drawing.ChildCollection av = group1.Elements;
 
             Belvefen.Drawing.Element[] j = new Belvefen.Drawing.Element[28] {
                 rectangle2,
@@ -456,23 +456,23 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle106,
                 ellipse105,
                 rectangle107,
-                ellipse106}; ((Belvefen.Drawing.ElementCollection)av).AddRange(j);
-            Belvefen.Drawing.ChildCollection aw = ((Belvefen.Drawing.Composite)groupMounting425).Elements;
+                ellipse106}; av.AddRange(j);
+            Belvefen.Drawing.ChildCollection aw = groupMounting425.Elements;
 
             Belvefen.Drawing.Element[] k = new Belvefen.Drawing.Element[2] {
                 group4,
-                group1}; ((Belvefen.Drawing.ElementCollection)aw).AddRange(k);
-            Belvefen.Drawing.ChildCollection ax = ((Belvefen.Drawing.Composite)groupMountingWidth).Elements;
+                group1}; aw.AddRange(k);
+            Belvefen.Drawing.ChildCollection ax = groupMountingWidth.Elements;
 
             Belvefen.Drawing.Element[] l = new Belvefen.Drawing.Element[2] {
                 rectangleMountingTop,
-                rectangleMountingBottom}; ((Belvefen.Drawing.ElementCollection)ax).AddRange(l);
-            Belvefen.Drawing.ChildCollection ay = ((Belvefen.Drawing.Composite)groupMountingStoke).Elements;
+                rectangleMountingBottom}; ax.AddRange(l);
+            Belvefen.Drawing.ChildCollection ay = groupMountingStoke.Elements;
 
             Belvefen.Drawing.Element[] m = new Belvefen.Drawing.Element[2] {
                 polyline1,
-                polyline4}; ((Belvefen.Drawing.ElementCollection)ay).AddRange(m);
-            Belvefen.Drawing.ChildCollection az = ((Belvefen.Drawing.Composite)group3).Elements;
+                polyline4}; ay.AddRange(m);
+            Belvefen.Drawing.ChildCollection az = group3.Elements;
 
             Belvefen.Drawing.Element[] n = new Belvefen.Drawing.Element[10] {
                 ellipse108,
@@ -484,8 +484,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse111,
                 rectangle112,
                 ellipse127,
-                rectangle128}; ((Belvefen.Drawing.ElementCollection)az).AddRange(n);
-            Belvefen.Drawing.ChildCollection ba = ((Belvefen.Drawing.Composite)group5).Elements;
+                rectangle128}; az.AddRange(n);
+            Belvefen.Drawing.ChildCollection ba = group5.Elements;
 
             Belvefen.Drawing.Element[] o = new Belvefen.Drawing.Element[10] {
                 ellipse295,
@@ -497,13 +497,13 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse298,
                 rectangle302,
                 ellipse294,
-                rectangle298}; ((Belvefen.Drawing.ElementCollection)ba).AddRange(o);
-            Belvefen.Drawing.ChildCollection bb = ((Belvefen.Drawing.Composite)groupMounting1200).Elements;
+                rectangle298}; ba.AddRange(o);
+            Belvefen.Drawing.ChildCollection bb = groupMounting1200.Elements;
 
             Belvefen.Drawing.Element[] p = new Belvefen.Drawing.Element[2] {
                 group3,
-                group5}; ((Belvefen.Drawing.ElementCollection)bb).AddRange(p);
-            Belvefen.Drawing.ChildCollection bc = ((Belvefen.Drawing.Composite)group8).Elements;
+                group5}; bb.AddRange(p);
+            Belvefen.Drawing.ChildCollection bc = group8.Elements;
 
             Belvefen.Drawing.Element[] q = new Belvefen.Drawing.Element[20] {
                 ellipse240,
@@ -525,8 +525,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse263,
                 rectangle267,
                 ellipse239,
-                rectangle243}; ((Belvefen.Drawing.ElementCollection)bc).AddRange(q);
-            Belvefen.Drawing.ChildCollection bd = ((Belvefen.Drawing.Composite)group9).Elements;
+                rectangle243}; bc.AddRange(q);
+            Belvefen.Drawing.ChildCollection bd = group9.Elements;
 
             Belvefen.Drawing.Element[] r = new Belvefen.Drawing.Element[20] {
                 ellipse128,
@@ -548,13 +548,13 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse136,
                 rectangle137,
                 ellipse145,
-                rectangle147}; ((Belvefen.Drawing.ElementCollection)bd).AddRange(r);
-            Belvefen.Drawing.ChildCollection be = ((Belvefen.Drawing.Composite)groupMounting800).Elements;
+                rectangle147}; bd.AddRange(r);
+            Belvefen.Drawing.ChildCollection be = groupMounting800.Elements;
 
             Belvefen.Drawing.Element[] s = new Belvefen.Drawing.Element[2] {
                 group8,
-                group9}; ((Belvefen.Drawing.ElementCollection)be).AddRange(s);
-            Belvefen.Drawing.ChildCollection bf = ((Belvefen.Drawing.Composite)group10).Elements;
+                group9}; be.AddRange(s);
+            Belvefen.Drawing.ChildCollection bf = group10.Elements;
 
             Belvefen.Drawing.Element[] t = new Belvefen.Drawing.Element[17] {
                 rectangle219,
@@ -573,8 +573,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse237,
                 rectangle241,
                 ellipse238,
-                rectangle242}; ((Belvefen.Drawing.ElementCollection)bf).AddRange(t);
-            Belvefen.Drawing.ChildCollection bg = ((Belvefen.Drawing.Composite)group11).Elements;
+                rectangle242}; bf.AddRange(t);
+            Belvefen.Drawing.ChildCollection bg = group11.Elements;
 
             Belvefen.Drawing.Element[] u = new Belvefen.Drawing.Element[17] {
                 rectangle108,
@@ -593,16 +593,16 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse143,
                 rectangle145,
                 ellipse144,
-                rectangle146}; ((Belvefen.Drawing.ElementCollection)bg).AddRange(u);
-            Belvefen.Drawing.ChildCollection bh = ((Belvefen.Drawing.Composite)groupMounting600).Elements;
+                rectangle146}; bg.AddRange(u);
+            Belvefen.Drawing.ChildCollection bh = groupMounting600.Elements;
 
             Belvefen.Drawing.Element[] v = new Belvefen.Drawing.Element[2] {
                 group10,
-                group11}; ((Belvefen.Drawing.ElementCollection)bh).AddRange(v);
-            ((Belvefen.Drawing.Element)rectangle113).Location = new Belvefen.Drawing.Vector(1280f, 515f);
-            ((Belvefen.Drawing.Element)rectangle113).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle113).Style = "HoleStyle";
-            Belvefen.Drawing.ChildCollection bi = ((Belvefen.Drawing.Composite)group2).Elements;
+                group11}; bh.AddRange(v);
+            rectangle113.Location = new Belvefen.Drawing.Vector(1280f, 515f);
+            rectangle113.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle113.Style = "HoleStyle";
+            Belvefen.Drawing.ChildCollection bi = group2.Elements;
 
             Belvefen.Drawing.Element[] w = new Belvefen.Drawing.Element[176] {
                 rectangle25,
@@ -780,227 +780,227 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle93,
                 rectangle94,
                 ellipse93,
-                rectangle95}; ((Belvefen.Drawing.ElementCollection)bi).AddRange(w);
-            Belvefen.Drawing.ChildCollection bj = ((Belvefen.Drawing.Composite)groupMountingRight).Elements;
+                rectangle95}; bi.AddRange(w);
+            Belvefen.Drawing.ChildCollection bj = groupMountingRight.Elements;
 
             Belvefen.Drawing.Element[] x = new Belvefen.Drawing.Element[4] {
                 group12,
                 polyline3,
                 polyline6,
-                rectangle113}; ((Belvefen.Drawing.ElementCollection)bj).AddRange(x);
-            ((Belvefen.Drawing.Element)rectangle286).Location = new Belvefen.Drawing.Vector(399f, 50f);
-            ((Belvefen.Drawing.Element)rectangle286).Size = new Belvefen.Drawing.FSize(25f, 1900f);
-            ((Belvefen.Drawing.Element)rectangle286).Style = "CabinetStyle";
-            ((Belvefen.Drawing.Element)ellipse305).Location = new Belvefen.Drawing.Vector(405.5f, 86.5f);
-            ((Belvefen.Drawing.Element)ellipse305).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse305).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle313).Location = new Belvefen.Drawing.Vector(404f, 75f);
-            ((Belvefen.Drawing.Element)rectangle313).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle313).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle314).Location = new Belvefen.Drawing.Vector(404f, 95f);
-            ((Belvefen.Drawing.Element)rectangle314).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle314).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse306).Location = new Belvefen.Drawing.Vector(405.5f, 106.5f);
-            ((Belvefen.Drawing.Element)ellipse306).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse306).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse307).Location = new Belvefen.Drawing.Vector(405.5f, 126.5f);
-            ((Belvefen.Drawing.Element)ellipse307).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse307).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle315).Location = new Belvefen.Drawing.Vector(404f, 115f);
-            ((Belvefen.Drawing.Element)rectangle315).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle315).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle316).Location = new Belvefen.Drawing.Vector(404f, 135f);
-            ((Belvefen.Drawing.Element)rectangle316).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle316).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse308).Location = new Belvefen.Drawing.Vector(405.5f, 146.5f);
-            ((Belvefen.Drawing.Element)ellipse308).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse308).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse309).Location = new Belvefen.Drawing.Vector(405.5f, 166.5f);
-            ((Belvefen.Drawing.Element)ellipse309).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse309).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle317).Location = new Belvefen.Drawing.Vector(404f, 155f);
-            ((Belvefen.Drawing.Element)rectangle317).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle317).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle318).Location = new Belvefen.Drawing.Vector(404f, 175f);
-            ((Belvefen.Drawing.Element)rectangle318).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle318).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse310).Location = new Belvefen.Drawing.Vector(405.5f, 186.5f);
-            ((Belvefen.Drawing.Element)ellipse310).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse310).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse311).Location = new Belvefen.Drawing.Vector(405.5f, 206.5f);
-            ((Belvefen.Drawing.Element)ellipse311).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse311).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle319).Location = new Belvefen.Drawing.Vector(404f, 195f);
-            ((Belvefen.Drawing.Element)rectangle319).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle319).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle320).Location = new Belvefen.Drawing.Vector(404f, 215f);
-            ((Belvefen.Drawing.Element)rectangle320).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle320).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse312).Location = new Belvefen.Drawing.Vector(405.5f, 226.5f);
-            ((Belvefen.Drawing.Element)ellipse312).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse312).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse313).Location = new Belvefen.Drawing.Vector(405.5f, 246.5f);
-            ((Belvefen.Drawing.Element)ellipse313).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse313).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle321).Location = new Belvefen.Drawing.Vector(404f, 235f);
-            ((Belvefen.Drawing.Element)rectangle321).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle321).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle322).Location = new Belvefen.Drawing.Vector(404f, 255f);
-            ((Belvefen.Drawing.Element)rectangle322).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle322).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse314).Location = new Belvefen.Drawing.Vector(405.5f, 266.5f);
-            ((Belvefen.Drawing.Element)ellipse314).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse314).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse315).Location = new Belvefen.Drawing.Vector(405.5f, 286.5f);
-            ((Belvefen.Drawing.Element)ellipse315).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse315).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle323).Location = new Belvefen.Drawing.Vector(404f, 275f);
-            ((Belvefen.Drawing.Element)rectangle323).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle323).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle324).Location = new Belvefen.Drawing.Vector(404f, 295f);
-            ((Belvefen.Drawing.Element)rectangle324).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle324).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse316).Location = new Belvefen.Drawing.Vector(405.5f, 306.5f);
-            ((Belvefen.Drawing.Element)ellipse316).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse316).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse317).Location = new Belvefen.Drawing.Vector(405.5f, 326.5f);
-            ((Belvefen.Drawing.Element)ellipse317).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse317).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle325).Location = new Belvefen.Drawing.Vector(404f, 315f);
-            ((Belvefen.Drawing.Element)rectangle325).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle325).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle326).Location = new Belvefen.Drawing.Vector(404f, 335f);
-            ((Belvefen.Drawing.Element)rectangle326).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle326).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse318).Location = new Belvefen.Drawing.Vector(405.5f, 346.5f);
-            ((Belvefen.Drawing.Element)ellipse318).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse318).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse319).Location = new Belvefen.Drawing.Vector(405.5f, 366.5f);
-            ((Belvefen.Drawing.Element)ellipse319).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse319).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle327).Location = new Belvefen.Drawing.Vector(404f, 355f);
-            ((Belvefen.Drawing.Element)rectangle327).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle327).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle328).Location = new Belvefen.Drawing.Vector(404f, 375f);
-            ((Belvefen.Drawing.Element)rectangle328).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle328).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse320).Location = new Belvefen.Drawing.Vector(405.5f, 386.5f);
-            ((Belvefen.Drawing.Element)ellipse320).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse320).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse321).Location = new Belvefen.Drawing.Vector(405.5f, 406.5f);
-            ((Belvefen.Drawing.Element)ellipse321).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse321).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle329).Location = new Belvefen.Drawing.Vector(404f, 395f);
-            ((Belvefen.Drawing.Element)rectangle329).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle329).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle330).Location = new Belvefen.Drawing.Vector(404f, 415f);
-            ((Belvefen.Drawing.Element)rectangle330).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle330).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse322).Location = new Belvefen.Drawing.Vector(405.5f, 426.5f);
-            ((Belvefen.Drawing.Element)ellipse322).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse322).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse323).Location = new Belvefen.Drawing.Vector(405.5f, 446.5f);
-            ((Belvefen.Drawing.Element)ellipse323).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse323).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle331).Location = new Belvefen.Drawing.Vector(404f, 435f);
-            ((Belvefen.Drawing.Element)rectangle331).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle331).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle332).Location = new Belvefen.Drawing.Vector(404f, 455f);
-            ((Belvefen.Drawing.Element)rectangle332).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle332).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse324).Location = new Belvefen.Drawing.Vector(405.5f, 466.5f);
-            ((Belvefen.Drawing.Element)ellipse324).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse324).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse325).Location = new Belvefen.Drawing.Vector(405.5f, 486.5f);
-            ((Belvefen.Drawing.Element)ellipse325).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse325).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle333).Location = new Belvefen.Drawing.Vector(404f, 475f);
-            ((Belvefen.Drawing.Element)rectangle333).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle333).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle334).Location = new Belvefen.Drawing.Vector(404f, 495f);
-            ((Belvefen.Drawing.Element)rectangle334).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle334).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse326).Location = new Belvefen.Drawing.Vector(405.5f, 506.5f);
-            ((Belvefen.Drawing.Element)ellipse326).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse326).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse327).Location = new Belvefen.Drawing.Vector(405.5f, 526.5f);
-            ((Belvefen.Drawing.Element)ellipse327).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse327).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle335).Location = new Belvefen.Drawing.Vector(404f, 535f);
-            ((Belvefen.Drawing.Element)rectangle335).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle335).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse328).Location = new Belvefen.Drawing.Vector(405.5f, 546.5f);
-            ((Belvefen.Drawing.Element)ellipse328).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse328).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse329).Location = new Belvefen.Drawing.Vector(405.5f, 566.5f);
-            ((Belvefen.Drawing.Element)ellipse329).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse329).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle336).Location = new Belvefen.Drawing.Vector(404f, 555f);
-            ((Belvefen.Drawing.Element)rectangle336).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle336).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle337).Location = new Belvefen.Drawing.Vector(404f, 575f);
-            ((Belvefen.Drawing.Element)rectangle337).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle337).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse330).Location = new Belvefen.Drawing.Vector(405.5f, 586.5f);
-            ((Belvefen.Drawing.Element)ellipse330).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse330).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse331).Location = new Belvefen.Drawing.Vector(405.5f, 606.5f);
-            ((Belvefen.Drawing.Element)ellipse331).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse331).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle338).Location = new Belvefen.Drawing.Vector(404f, 595f);
-            ((Belvefen.Drawing.Element)rectangle338).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle338).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle339).Location = new Belvefen.Drawing.Vector(404f, 615f);
-            ((Belvefen.Drawing.Element)rectangle339).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle339).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse332).Location = new Belvefen.Drawing.Vector(405.5f, 626.5f);
-            ((Belvefen.Drawing.Element)ellipse332).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse332).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse333).Location = new Belvefen.Drawing.Vector(405.5f, 646.5f);
-            ((Belvefen.Drawing.Element)ellipse333).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse333).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle340).Location = new Belvefen.Drawing.Vector(404f, 635f);
-            ((Belvefen.Drawing.Element)rectangle340).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle340).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle341).Location = new Belvefen.Drawing.Vector(404f, 655f);
-            ((Belvefen.Drawing.Element)rectangle341).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle341).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse334).Location = new Belvefen.Drawing.Vector(405.5f, 666.5f);
-            ((Belvefen.Drawing.Element)ellipse334).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse334).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse335).Location = new Belvefen.Drawing.Vector(405.5f, 686.5f);
-            ((Belvefen.Drawing.Element)ellipse335).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse335).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle342).Location = new Belvefen.Drawing.Vector(404f, 675f);
-            ((Belvefen.Drawing.Element)rectangle342).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle342).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle343).Location = new Belvefen.Drawing.Vector(404f, 695f);
-            ((Belvefen.Drawing.Element)rectangle343).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle343).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse336).Location = new Belvefen.Drawing.Vector(405.5f, 706.5f);
-            ((Belvefen.Drawing.Element)ellipse336).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse336).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse337).Location = new Belvefen.Drawing.Vector(405.5f, 726.5f);
-            ((Belvefen.Drawing.Element)ellipse337).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse337).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle344).Location = new Belvefen.Drawing.Vector(404f, 715f);
-            ((Belvefen.Drawing.Element)rectangle344).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle344).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle345).Location = new Belvefen.Drawing.Vector(404f, 735f);
-            ((Belvefen.Drawing.Element)rectangle345).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle345).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse338).Location = new Belvefen.Drawing.Vector(405.5f, 746.5f);
-            ((Belvefen.Drawing.Element)ellipse338).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse338).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)ellipse339).Location = new Belvefen.Drawing.Vector(405.5f, 766.5f);
-            ((Belvefen.Drawing.Element)ellipse339).Size = new Belvefen.Drawing.FSize(5f, 5f);
-            ((Belvefen.Drawing.Element)ellipse339).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle346).Location = new Belvefen.Drawing.Vector(404f, 755f);
-            ((Belvefen.Drawing.Element)rectangle346).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle346).Style = "HoleStyle";
-            ((Belvefen.Drawing.Element)rectangle347).Location = new Belvefen.Drawing.Vector(404f, 775f);
-            ((Belvefen.Drawing.Element)rectangle347).Size = new Belvefen.Drawing.FSize(8f, 8f);
-            ((Belvefen.Drawing.Element)rectangle347).Style = "HoleStyle";
+                rectangle113}; bj.AddRange(x);
+            rectangle286.Location = new Belvefen.Drawing.Vector(399f, 50f);
+            rectangle286.Size = new Belvefen.Drawing.FSize(25f, 1900f);
+            rectangle286.Style = "CabinetStyle";
+            ellipse305.Location = new Belvefen.Drawing.Vector(405.5f, 86.5f);
+            ellipse305.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse305.Style = "HoleStyle";
+            rectangle313.Location = new Belvefen.Drawing.Vector(404f, 75f);
+            rectangle313.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle313.Style = "HoleStyle";
+            rectangle314.Location = new Belvefen.Drawing.Vector(404f, 95f);
+            rectangle314.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle314.Style = "HoleStyle";
+            ellipse306.Location = new Belvefen.Drawing.Vector(405.5f, 106.5f);
+            ellipse306.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse306.Style = "HoleStyle";
+            ellipse307.Location = new Belvefen.Drawing.Vector(405.5f, 126.5f);
+            ellipse307.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse307.Style = "HoleStyle";
+            rectangle315.Location = new Belvefen.Drawing.Vector(404f, 115f);
+            rectangle315.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle315.Style = "HoleStyle";
+            rectangle316.Location = new Belvefen.Drawing.Vector(404f, 135f);
+            rectangle316.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle316.Style = "HoleStyle";
+            ellipse308.Location = new Belvefen.Drawing.Vector(405.5f, 146.5f);
+            ellipse308.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse308.Style = "HoleStyle";
+            ellipse309.Location = new Belvefen.Drawing.Vector(405.5f, 166.5f);
+            ellipse309.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse309.Style = "HoleStyle";
+            rectangle317.Location = new Belvefen.Drawing.Vector(404f, 155f);
+            rectangle317.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle317.Style = "HoleStyle";
+            rectangle318.Location = new Belvefen.Drawing.Vector(404f, 175f);
+            rectangle318.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle318.Style = "HoleStyle";
+            ellipse310.Location = new Belvefen.Drawing.Vector(405.5f, 186.5f);
+            ellipse310.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse310.Style = "HoleStyle";
+            ellipse311.Location = new Belvefen.Drawing.Vector(405.5f, 206.5f);
+            ellipse311.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse311.Style = "HoleStyle";
+            rectangle319.Location = new Belvefen.Drawing.Vector(404f, 195f);
+            rectangle319.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle319.Style = "HoleStyle";
+            rectangle320.Location = new Belvefen.Drawing.Vector(404f, 215f);
+            rectangle320.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle320.Style = "HoleStyle";
+            ellipse312.Location = new Belvefen.Drawing.Vector(405.5f, 226.5f);
+            ellipse312.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse312.Style = "HoleStyle";
+            ellipse313.Location = new Belvefen.Drawing.Vector(405.5f, 246.5f);
+            ellipse313.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse313.Style = "HoleStyle";
+            rectangle321.Location = new Belvefen.Drawing.Vector(404f, 235f);
+            rectangle321.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle321.Style = "HoleStyle";
+            rectangle322.Location = new Belvefen.Drawing.Vector(404f, 255f);
+            rectangle322.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle322.Style = "HoleStyle";
+            ellipse314.Location = new Belvefen.Drawing.Vector(405.5f, 266.5f);
+            ellipse314.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse314.Style = "HoleStyle";
+            ellipse315.Location = new Belvefen.Drawing.Vector(405.5f, 286.5f);
+            ellipse315.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse315.Style = "HoleStyle";
+            rectangle323.Location = new Belvefen.Drawing.Vector(404f, 275f);
+            rectangle323.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle323.Style = "HoleStyle";
+            rectangle324.Location = new Belvefen.Drawing.Vector(404f, 295f);
+            rectangle324.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle324.Style = "HoleStyle";
+            ellipse316.Location = new Belvefen.Drawing.Vector(405.5f, 306.5f);
+            ellipse316.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse316.Style = "HoleStyle";
+            ellipse317.Location = new Belvefen.Drawing.Vector(405.5f, 326.5f);
+            ellipse317.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse317.Style = "HoleStyle";
+            rectangle325.Location = new Belvefen.Drawing.Vector(404f, 315f);
+            rectangle325.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle325.Style = "HoleStyle";
+            rectangle326.Location = new Belvefen.Drawing.Vector(404f, 335f);
+            rectangle326.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle326.Style = "HoleStyle";
+            ellipse318.Location = new Belvefen.Drawing.Vector(405.5f, 346.5f);
+            ellipse318.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse318.Style = "HoleStyle";
+            ellipse319.Location = new Belvefen.Drawing.Vector(405.5f, 366.5f);
+            ellipse319.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse319.Style = "HoleStyle";
+            rectangle327.Location = new Belvefen.Drawing.Vector(404f, 355f);
+            rectangle327.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle327.Style = "HoleStyle";
+            rectangle328.Location = new Belvefen.Drawing.Vector(404f, 375f);
+            rectangle328.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle328.Style = "HoleStyle";
+            ellipse320.Location = new Belvefen.Drawing.Vector(405.5f, 386.5f);
+            ellipse320.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse320.Style = "HoleStyle";
+            ellipse321.Location = new Belvefen.Drawing.Vector(405.5f, 406.5f);
+            ellipse321.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse321.Style = "HoleStyle";
+            rectangle329.Location = new Belvefen.Drawing.Vector(404f, 395f);
+            rectangle329.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle329.Style = "HoleStyle";
+            rectangle330.Location = new Belvefen.Drawing.Vector(404f, 415f);
+            rectangle330.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle330.Style = "HoleStyle";
+            ellipse322.Location = new Belvefen.Drawing.Vector(405.5f, 426.5f);
+            ellipse322.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse322.Style = "HoleStyle";
+            ellipse323.Location = new Belvefen.Drawing.Vector(405.5f, 446.5f);
+            ellipse323.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse323.Style = "HoleStyle";
+            rectangle331.Location = new Belvefen.Drawing.Vector(404f, 435f);
+            rectangle331.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle331.Style = "HoleStyle";
+            rectangle332.Location = new Belvefen.Drawing.Vector(404f, 455f);
+            rectangle332.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle332.Style = "HoleStyle";
+            ellipse324.Location = new Belvefen.Drawing.Vector(405.5f, 466.5f);
+            ellipse324.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse324.Style = "HoleStyle";
+            ellipse325.Location = new Belvefen.Drawing.Vector(405.5f, 486.5f);
+            ellipse325.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse325.Style = "HoleStyle";
+            rectangle333.Location = new Belvefen.Drawing.Vector(404f, 475f);
+            rectangle333.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle333.Style = "HoleStyle";
+            rectangle334.Location = new Belvefen.Drawing.Vector(404f, 495f);
+            rectangle334.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle334.Style = "HoleStyle";
+            ellipse326.Location = new Belvefen.Drawing.Vector(405.5f, 506.5f);
+            ellipse326.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse326.Style = "HoleStyle";
+            ellipse327.Location = new Belvefen.Drawing.Vector(405.5f, 526.5f);
+            ellipse327.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse327.Style = "HoleStyle";
+            rectangle335.Location = new Belvefen.Drawing.Vector(404f, 535f);
+            rectangle335.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle335.Style = "HoleStyle";
+            ellipse328.Location = new Belvefen.Drawing.Vector(405.5f, 546.5f);
+            ellipse328.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse328.Style = "HoleStyle";
+            ellipse329.Location = new Belvefen.Drawing.Vector(405.5f, 566.5f);
+            ellipse329.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse329.Style = "HoleStyle";
+            rectangle336.Location = new Belvefen.Drawing.Vector(404f, 555f);
+            rectangle336.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle336.Style = "HoleStyle";
+            rectangle337.Location = new Belvefen.Drawing.Vector(404f, 575f);
+            rectangle337.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle337.Style = "HoleStyle";
+            ellipse330.Location = new Belvefen.Drawing.Vector(405.5f, 586.5f);
+            ellipse330.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse330.Style = "HoleStyle";
+            ellipse331.Location = new Belvefen.Drawing.Vector(405.5f, 606.5f);
+            ellipse331.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse331.Style = "HoleStyle";
+            rectangle338.Location = new Belvefen.Drawing.Vector(404f, 595f);
+            rectangle338.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle338.Style = "HoleStyle";
+            rectangle339.Location = new Belvefen.Drawing.Vector(404f, 615f);
+            rectangle339.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle339.Style = "HoleStyle";
+            ellipse332.Location = new Belvefen.Drawing.Vector(405.5f, 626.5f);
+            ellipse332.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse332.Style = "HoleStyle";
+            ellipse333.Location = new Belvefen.Drawing.Vector(405.5f, 646.5f);
+            ellipse333.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse333.Style = "HoleStyle";
+            rectangle340.Location = new Belvefen.Drawing.Vector(404f, 635f);
+            rectangle340.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle340.Style = "HoleStyle";
+            rectangle341.Location = new Belvefen.Drawing.Vector(404f, 655f);
+            rectangle341.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle341.Style = "HoleStyle";
+            ellipse334.Location = new Belvefen.Drawing.Vector(405.5f, 666.5f);
+            ellipse334.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse334.Style = "HoleStyle";
+            ellipse335.Location = new Belvefen.Drawing.Vector(405.5f, 686.5f);
+            ellipse335.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse335.Style = "HoleStyle";
+            rectangle342.Location = new Belvefen.Drawing.Vector(404f, 675f);
+            rectangle342.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle342.Style = "HoleStyle";
+            rectangle343.Location = new Belvefen.Drawing.Vector(404f, 695f);
+            rectangle343.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle343.Style = "HoleStyle";
+            ellipse336.Location = new Belvefen.Drawing.Vector(405.5f, 706.5f);
+            ellipse336.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse336.Style = "HoleStyle";
+            ellipse337.Location = new Belvefen.Drawing.Vector(405.5f, 726.5f);
+            ellipse337.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse337.Style = "HoleStyle";
+            rectangle344.Location = new Belvefen.Drawing.Vector(404f, 715f);
+            rectangle344.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle344.Style = "HoleStyle";
+            rectangle345.Location = new Belvefen.Drawing.Vector(404f, 735f);
+            rectangle345.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle345.Style = "HoleStyle";
+            ellipse338.Location = new Belvefen.Drawing.Vector(405.5f, 746.5f);
+            ellipse338.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse338.Style = "HoleStyle";
+            ellipse339.Location = new Belvefen.Drawing.Vector(405.5f, 766.5f);
+            ellipse339.Size = new Belvefen.Drawing.FSize(5f, 5f);
+            ellipse339.Style = "HoleStyle";
+            rectangle346.Location = new Belvefen.Drawing.Vector(404f, 755f);
+            rectangle346.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle346.Style = "HoleStyle";
+            rectangle347.Location = new Belvefen.Drawing.Vector(404f, 775f);
+            rectangle347.Size = new Belvefen.Drawing.FSize(8f, 8f);
+            rectangle347.Style = "HoleStyle";
         }
 	}
 }

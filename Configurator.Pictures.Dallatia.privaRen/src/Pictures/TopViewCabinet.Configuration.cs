@@ -483,7 +483,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 			if (EngineeringElement.Right.Picture == null)
 				return;
 
-			(EngineeringElement.Right.Picture as BoundsPicture).UpdateView();
+			EngineeringElement.Right.Picture.UpdateView();
 	   }
 
 	   /// <summary>
