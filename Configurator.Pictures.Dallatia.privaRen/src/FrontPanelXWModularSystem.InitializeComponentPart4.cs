@@ -850,7 +850,7 @@ namespace Configurator.Pictures.Dallatia.privaRen {
             linearGradientFill45.EndColor = System.Drawing.Color.Silver;
             linearGradientFill45.StartColor = System.Drawing.Color.Gainsboro;
             this.Styles.Add(new Belvefen.Drawing.Styles.Style("CabinetClosedStyle", null, new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.Gainsboro), null, null));
-            this.Styles.Add(new Belvefen.Drawing.Styles.Style("HoleVentilationStyle", new Belvefen.Drawing.Styles.Stroke(System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))))), new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(((int)(((byte)(82)))), ((int)(((byte)(82)))), ((int)(((byte)(82)))))), null, null));
+            this.Styles.Add(new Belvefen.Drawing.Styles.Style("HoleVentilationStyle", new Belvefen.Drawing.Styles.Stroke(System.Drawing.Color.FromArgb(64, 64, 64)), new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(82, 82, 82)), null, null));
             this.Styles.Add(new Belvefen.Drawing.Styles.Style("SilverStyle", null, linearGradientFill45, null, null));
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }

@@ -3630,13 +3630,13 @@ namespace Configurator.Pictures.Dallatia.privaRen {
             // 
             // rectangleHandle
             // 
-            this.rectangleHandle.Fill = new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64))))));
+            this.rectangleHandle.Fill = new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(64, 64, 64));
             this.rectangleHandle.Location = new Belvefen.Drawing.Vector(540F, 15F);
             this.rectangleHandle.Size = new Belvefen.Drawing.FSize(25F, 170F);
             // 
             // rectangleHandleColumn2
             // 
-            this.rectangleHandleColumn2.Fill = new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64))))));
+            this.rectangleHandleColumn2.Fill = new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.FromArgb(64, 64, 64));
             this.rectangleHandleColumn2.Location = new Belvefen.Drawing.Vector(1130F, 15F);
             this.rectangleHandleColumn2.Size = new Belvefen.Drawing.FSize(25F, 170F);
             // 

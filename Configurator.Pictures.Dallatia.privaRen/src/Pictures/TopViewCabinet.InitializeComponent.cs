@@ -1365,11 +1365,11 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
             this.groupCabinet});
             linearGradientFill1.Angle = 22F;
             linearGradientFill1.EndColor = System.Drawing.Color.DimGray;
-            linearGradientFill1.StartColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            linearGradientFill1.StartColor = System.Drawing.Color.FromArgb(64, 64, 64);
             linearGradientFill1.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
             linearGradientFill2.Angle = 342F;
             linearGradientFill2.EndColor = System.Drawing.Color.Gray;
-            linearGradientFill2.StartColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            linearGradientFill2.StartColor = System.Drawing.Color.FromArgb(64, 64, 64);
             linearGradientFill2.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
             this.Styles.Add(new Belvefen.Drawing.Styles.Style("CabinetStyle", null, new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.Gainsboro), null, null));
             this.Styles.Add(new Belvefen.Drawing.Styles.Style("TransparentStyle", null, new Belvefen.Drawing.Styles.HatchFill(System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal, System.Drawing.Color.DarkGray, System.Drawing.Color.WhiteSmoke), null, null));
