@@ -196,9 +196,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             rectangle284.Location = new Belvefen.Drawing.Vector(1280f, 1915f);
             rectangle284.Size = new Belvefen.Drawing.FSize(8f, 8f);
             rectangle284.Style = "HoleStyle";
-            Belvefen.Drawing.ChildCollection ar = group12.Elements;
-
-            Belvefen.Drawing.Element[] f = new Belvefen.Drawing.Element[184] {
+            group12.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 ellipse146,
                 rectangle148,
                 rectangle149,
@@ -382,22 +380,16 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle282,
                 rectangle283,
                 ellipse282,
-                rectangle284}; ar.AddRange(f);
+                rectangle284});
             polyline3.DrawAction = Belvefen.Drawing.ShapeDrawAction.Draw;
-            Belvefen.Drawing.PointCollection @as = polyline3.Points;
-
-            Belvefen.Drawing.Vector[] g = new Belvefen.Drawing.Vector[2] {
+            polyline3.Points.AddRange(new Belvefen.Drawing.Vector[] {
                 new Belvefen.Drawing.Vector(1275f, 1925f),
-                new Belvefen.Drawing.Vector(1300f, 1950f)}; @as.AddRange(g);
+                new Belvefen.Drawing.Vector(1300f, 1950f)});
             polyline6.DrawAction = Belvefen.Drawing.ShapeDrawAction.Draw;
-            Belvefen.Drawing.PointCollection at = polyline6.Points;
-
-            Belvefen.Drawing.Vector[] h = new Belvefen.Drawing.Vector[2] {
+            polyline6.Points.AddRange(new Belvefen.Drawing.Vector[] {
                 new Belvefen.Drawing.Vector(1300f, 50f),
-                new Belvefen.Drawing.Vector(1275f, 75f)}; at.AddRange(h);
-            Belvefen.Drawing.ChildCollection au = group4.Elements;
-
-            Belvefen.Drawing.Element[] i = new Belvefen.Drawing.Element[28] {
+                new Belvefen.Drawing.Vector(1275f, 75f)});
+            group4.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 rectangle205,
                 ellipse202,
                 rectangle206,
@@ -425,10 +417,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle217,
                 ellipse214,
                 rectangle218,
-                ellipse215}; au.AddRange(i);
-            Belvefen.Drawing.ChildCollection av = group1.Elements;
-
-            Belvefen.Drawing.Element[] j = new Belvefen.Drawing.Element[28] {
+                ellipse215});
+            group1.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 rectangle2,
                 ellipse17,
                 rectangle3,
@@ -456,25 +446,17 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle106,
                 ellipse105,
                 rectangle107,
-                ellipse106}; av.AddRange(j);
-            Belvefen.Drawing.ChildCollection aw = groupMounting425.Elements;
-
-            Belvefen.Drawing.Element[] k = new Belvefen.Drawing.Element[2] {
+                ellipse106});
+            groupMounting425.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 group4,
-                group1}; aw.AddRange(k);
-            Belvefen.Drawing.ChildCollection ax = groupMountingWidth.Elements;
-
-            Belvefen.Drawing.Element[] l = new Belvefen.Drawing.Element[2] {
+                group1});
+            groupMountingWidth.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 rectangleMountingTop,
-                rectangleMountingBottom}; ax.AddRange(l);
-            Belvefen.Drawing.ChildCollection ay = groupMountingStoke.Elements;
-
-            Belvefen.Drawing.Element[] m = new Belvefen.Drawing.Element[2] {
+                rectangleMountingBottom});
+            groupMountingStoke.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 polyline1,
-                polyline4}; ay.AddRange(m);
-            Belvefen.Drawing.ChildCollection az = group3.Elements;
-
-            Belvefen.Drawing.Element[] n = new Belvefen.Drawing.Element[10] {
+                polyline4});
+            group3.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 ellipse108,
                 rectangle109,
                 ellipse109,
@@ -484,10 +466,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse111,
                 rectangle112,
                 ellipse127,
-                rectangle128}; az.AddRange(n);
-            Belvefen.Drawing.ChildCollection ba = group5.Elements;
-
-            Belvefen.Drawing.Element[] o = new Belvefen.Drawing.Element[10] {
+                rectangle128});
+            group5.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 ellipse295,
                 rectangle299,
                 ellipse296,
@@ -497,15 +477,11 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse298,
                 rectangle302,
                 ellipse294,
-                rectangle298}; ba.AddRange(o);
-            Belvefen.Drawing.ChildCollection bb = groupMounting1200.Elements;
-
-            Belvefen.Drawing.Element[] p = new Belvefen.Drawing.Element[2] {
+                rectangle298});
+            groupMounting1200.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 group3,
-                group5}; bb.AddRange(p);
-            Belvefen.Drawing.ChildCollection bc = group8.Elements;
-
-            Belvefen.Drawing.Element[] q = new Belvefen.Drawing.Element[20] {
+                group5});
+            group8.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 ellipse240,
                 rectangle244,
                 ellipse241,
@@ -525,10 +501,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse263,
                 rectangle267,
                 ellipse239,
-                rectangle243}; bc.AddRange(q);
-            Belvefen.Drawing.ChildCollection bd = group9.Elements;
-
-            Belvefen.Drawing.Element[] r = new Belvefen.Drawing.Element[20] {
+                rectangle243});
+            group9.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 ellipse128,
                 rectangle129,
                 ellipse129,
@@ -548,15 +522,11 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse136,
                 rectangle137,
                 ellipse145,
-                rectangle147}; bd.AddRange(r);
-            Belvefen.Drawing.ChildCollection be = groupMounting800.Elements;
-
-            Belvefen.Drawing.Element[] s = new Belvefen.Drawing.Element[2] {
+                rectangle147});
+            groupMounting800.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 group8,
-                group9}; be.AddRange(s);
-            Belvefen.Drawing.ChildCollection bf = group10.Elements;
-
-            Belvefen.Drawing.Element[] t = new Belvefen.Drawing.Element[17] {
+                group9});
+            group10.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 rectangle219,
                 ellipse216,
                 rectangle235,
@@ -573,10 +543,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse237,
                 rectangle241,
                 ellipse238,
-                rectangle242}; bf.AddRange(t);
-            Belvefen.Drawing.ChildCollection bg = group11.Elements;
-
-            Belvefen.Drawing.Element[] u = new Belvefen.Drawing.Element[17] {
+                rectangle242});
+            group11.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 rectangle108,
                 ellipse107,
                 rectangle139,
@@ -593,18 +561,14 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 ellipse143,
                 rectangle145,
                 ellipse144,
-                rectangle146}; bg.AddRange(u);
-            Belvefen.Drawing.ChildCollection bh = groupMounting600.Elements;
-
-            Belvefen.Drawing.Element[] v = new Belvefen.Drawing.Element[2] {
+                rectangle146});
+            groupMounting600.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 group10,
-                group11}; bh.AddRange(v);
+                group11});
             rectangle113.Location = new Belvefen.Drawing.Vector(1280f, 515f);
             rectangle113.Size = new Belvefen.Drawing.FSize(8f, 8f);
             rectangle113.Style = "HoleStyle";
-            Belvefen.Drawing.ChildCollection bi = group2.Elements;
-
-            Belvefen.Drawing.Element[] w = new Belvefen.Drawing.Element[176] {
+            group2.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 rectangle25,
                 ellipse1,
                 rectangle5,
@@ -780,14 +744,12 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangle93,
                 rectangle94,
                 ellipse93,
-                rectangle95}; bi.AddRange(w);
-            Belvefen.Drawing.ChildCollection bj = groupMountingRight.Elements;
-
-            Belvefen.Drawing.Element[] x = new Belvefen.Drawing.Element[4] {
+                rectangle95});
+            groupMountingRight.Elements.AddRange(new Belvefen.Drawing.Element[] {
                 group12,
                 polyline3,
                 polyline6,
-                rectangle113}; bj.AddRange(x);
+                rectangle113});
             rectangle286.Location = new Belvefen.Drawing.Vector(399f, 50f);
             rectangle286.Size = new Belvefen.Drawing.FSize(25f, 1900f);
             rectangle286.Style = "CabinetStyle";
