@@ -717,8 +717,7 @@ namespace MatClass.Material
             if (!GroupMappingList.ContainsKey(lSystemName)) return groupMapping;
 
             // Returns the stored list itself, so callers changing it change the mapping.
-            groupMapping = GroupMappingList[lSystemName];
-            return groupMapping;
+            return GroupMappingList[lSystemName];
         }
 
         #endregion
@@ -979,8 +978,7 @@ namespace MatClass.Material
                 extractPropertyVersion = propertyVersionAttribute.InnerText;
             }
 
-            materialValuesList = ExtractSystemNodes(propertyValuesNode);
-            return materialValuesList;
+            return ExtractSystemNodes(propertyValuesNode);
         }
 
         private Dictionary<string, Dictionary<string, List<MaterialPropertyValue>>> ExtractSystemNodes(System.Xml.XmlNode materialValuesNode)

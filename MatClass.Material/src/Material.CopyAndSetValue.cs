@@ -225,7 +225,7 @@ namespace MatClass.Material
         /// <summary>
         /// Matches by list ID, ignoring case. For example "MatSelect" and "MATSELECT" both count.
         /// </summary>
-        public bool IsSourceMaterialListMatSelect { get { bool kk = string.Compare(this.SourceMaterialListID, "matselect", true) == 0; return kk; } }
+        public bool IsSourceMaterialListMatSelect { get { return string.Compare(this.SourceMaterialListID, "matselect", true) == 0; } }
 
         /// <summary>
         /// Makes a persisted copy in the destination that keeps this material's ID and records the

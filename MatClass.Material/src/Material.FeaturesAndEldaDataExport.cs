@@ -158,8 +158,7 @@ namespace MatClass.Material
             // no found...
             if (materialImages.Count == 0) return null;
 
-            MaterialImage materialImage = materialImages[0] as MaterialImage;
-            return materialImage;
+            return materialImages[0] as MaterialImage;
         }
 
         /// <summary>
@@ -171,7 +170,7 @@ namespace MatClass.Material
         {
             // read string
             MemoryStream memory = new MemoryStream(byteArray);
-            System.IO.Compression.DeflateStream sr = new System.IO.Compression.DeflateStream((Stream)memory, System.IO.Compression.CompressionMode.Decompress);
+            System.IO.Compression.DeflateStream sr = new System.IO.Compression.DeflateStream(memory, System.IO.Compression.CompressionMode.Decompress);
             byteArray = new byte[byteArray.Length * 40];
             int decompressedByteLength = sr.Read(byteArray, 0, byteArray.Length);
             StringBuilder builder = new StringBuilder(decompressedByteLength);
@@ -241,8 +240,7 @@ namespace MatClass.Material
 
                         if (classificationGroup != null)
                         {
-                            ClassificationGroupFeatureTemplate featureTemplate = classificationGroup.GetFeatureTemplate(featureID);
-                            return featureTemplate;
+                            return classificationGroup.GetFeatureTemplate(featureID);
                         }
                     }
                 }
@@ -264,8 +262,7 @@ namespace MatClass.Material
                 ClassificationGroup classificationGroup = classificationSystem.GetClassificationGroup(classificationGroupName);
                 if (classificationGroup != null)
                 {
-                    ClassificationGroupFeatureTemplate featureTemplate = classificationGroup.GetFeatureTemplate(featureID);
-                    return featureTemplate;
+                    return classificationGroup.GetFeatureTemplate(featureID);
                 }
             }
 

@@ -161,7 +161,7 @@ namespace MatClass.Material
             // loaded from the database file named by Filename, using the same ID.
             if (MaterialManager.MaterialLists.ContainsKey(ID))
             {
-                return (MaterialList)MaterialManager.MaterialLists[ID];
+                return MaterialManager.MaterialLists[ID];
             }
             else
             {
