@@ -112,29 +112,19 @@ namespace MitaTo.Designer.Tests
 			Assert.Equal(230f, result.Item1.Y);
 		}
 
-		[Fact]
-		public void ElementMovedByMouseSnapsWhereDroppedAndStaysWhenDroppedOutside()
+		// The drag and drop runs on the real pointer, inside the form's message loop (timers tick only
+		// there): a timer moves the pointer along the queued path (Mono's DragEnter comes only after the
+		// first travel) and, on the next tick, with no rest after the last move (once release() says so,
+		// or two seconds passed), releases the button as Mono's X11 driver delivers a release. drags runs
+		// once the form is shown, with the form, the canvas, the path and the timer to start.
+		static void DragOnRealPointer(PictureDesigner designer, Func<bool> release, Action<Form, Control, Queue<System.Drawing.Point>, Timer> drags)
 		{
-			Host host = NewHost(out PictureDesigner designer);
-			Picture module = Module(10, 10);
-			designer.Content.Elements.Add(module);
-			var results = MountOnRail(designer, out MountingArea rail);
 			Control canvas = designer.Surface.Control;
 			canvas.Dock = DockStyle.Fill;
 			var form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
 			form.Controls.Add(canvas);
-
-			// The drag and drop runs on the real pointer, inside the form's message loop (timers tick
-			// only there): a timer moves it from the grab onto the rail in four steps (Mono's
-			// DragEnter comes only after the first travel), then beyond the window when x is 0, and
-			// on the next tick, with no rest after the last move (beyond the window once the drag has
-			// left, or the module is gone, or two seconds passed), releases the button as Mono's X11
-			// driver delivers a release.
 			var path = new Queue<System.Drawing.Point>();
-			float x = 0;
 			int waited = 0;
-			bool left = false;
-			canvas.DragLeave += (s, e) => left = true;
 			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
 			MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
 				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
@@ -143,8 +133,11 @@ namespace MitaTo.Designer.Tests
 			timer.Tick += (s, e) =>
 			{
 				if (path.Count > 0)
+				{
 					Cursor.Position = canvas.PointToScreen(path.Dequeue());
-				else if (x > 0 || left || !designer.Content.Elements.Contains(module) || ++waited == 40)
+					waited = 0;
+				}
+				else if (release() || ++waited == 40)
 				{
 					timer.Stop();
 					postMessage.Invoke(null, new object[] { canvas.Handle, buttonUp, IntPtr.Zero, IntPtr.Zero });
@@ -152,16 +145,42 @@ namespace MitaTo.Designer.Tests
 			};
 			form.Shown += (s, e) =>
 			{
+				drags(form, canvas, path, timer);
+				form.Close();
+			};
+			Application.Run(form);
+		}
+
+		// Queues four steps of the pointer from one device point to another.
+		static void Travel(Queue<System.Drawing.Point> path, System.Drawing.Point from, System.Drawing.Point to)
+		{
+			for (int i = 1; i <= 4; i++)
+				path.Enqueue(new System.Drawing.Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
+		}
+
+		[Fact]
+		public void ElementMovedByMouseSnapsWhereDroppedAndStaysWhenDroppedOutside()
+		{
+			Host host = NewHost(out PictureDesigner designer);
+			Picture module = Module(10, 10);
+			designer.Content.Elements.Add(module);
+			var results = MountOnRail(designer, out MountingArea rail);
+
+			// The module goes from the grab onto the rail, then beyond the window when x is 0; the release
+			// comes beyond the window once the drag has left, or when the module is gone.
+			float x = 0;
+			bool left = false;
+			designer.Surface.Control.DragLeave += (s, e) => left = true;
+			DragOnRealPointer(designer, () => x > 0 || left || !designer.Content.Elements.Contains(module), (form, canvas, path, timer) =>
+			{
 				// Two drops on the rail, then one beyond the window's right edge, which keeps the module.
 				foreach (float target in new[] { 130f, 330f, 0f })
 				{
 					x = target;
-					waited = 0;
 					var toDevice = module.GetParentToDeviceMatrix();
 					System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(module.Location + new Vector(20, 30)));
 					var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector((x > 0 ? x : 500) + 23, 263)));
-					for (int i = 1; i <= 4; i++)
-						path.Enqueue(new System.Drawing.Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
+					Travel(path, from, to);
 					if (x == 0)
 					{
 						path.Enqueue(to + new System.Drawing.Size(10, 0));
@@ -171,9 +190,7 @@ namespace MitaTo.Designer.Tests
 					designer.CurrentState.MouseDownLeft(from);
 					designer.CurrentState.MouseMoveLeft(to);
 				}
-				form.Close();
-			};
-			Application.Run(form);
+			});
 
 			Assert.Same(module, Assert.Single(designer.Content.Elements));
 			Assert.Equal(new Vector(330, 230), module.Location);
@@ -190,45 +207,22 @@ namespace MitaTo.Designer.Tests
 			designer.Content.Elements.AddRange(new Element[] { module, box });
 			MountOnRail(designer, out MountingArea rail);
 			designer.Selector.Replace(new Element[] { box, module });
-			Control canvas = designer.Surface.Control;
-			canvas.Dock = DockStyle.Fill;
-			var form = new Form { ClientSize = new System.Drawing.Size(700, 500) };
-			form.Controls.Add(canvas);
 
-			// As in the test above: the real pointer travels over the rail and beyond the window,
-			// and the release comes once the drag has left (or after two seconds).
-			var path = new Queue<System.Drawing.Point>();
-			int waited = 0;
+			// The pointer travels over the rail and beyond the window; the release comes once the drag
+			// has left.
 			bool left = false;
-			canvas.DragLeave += (s, e) => left = true;
-			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-			MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
-				BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				if (path.Count > 0)
-					Cursor.Position = canvas.PointToScreen(path.Dequeue());
-				else if (left || ++waited == 40)
-				{
-					timer.Stop();
-					postMessage.Invoke(null, new object[] { canvas.Handle, Enum.ToObject(msg, 0x0202), IntPtr.Zero, IntPtr.Zero });
-				}
-			};
-			form.Shown += (s, e) =>
+			designer.Surface.Control.DragLeave += (s, e) => left = true;
+			DragOnRealPointer(designer, () => left, (form, canvas, path, timer) =>
 			{
 				var toDevice = module.GetParentToDeviceMatrix();
 				System.Drawing.Point from = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(30, 40)));
 				var to = System.Drawing.Point.Round(toDevice.TransformPoint(new Vector(200, 263)));
-				for (int i = 1; i <= 4; i++)
-					path.Enqueue(new System.Drawing.Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
+				Travel(path, from, to);
 				path.Enqueue(canvas.PointToClient(new System.Drawing.Point(form.Right + 100, form.Top + 100)));
 				timer.Start();
 				designer.CurrentState.MouseDownLeft(from);
 				designer.CurrentState.MouseMoveLeft(to);
-				form.Close();
-			};
-			Application.Run(form);
+			});
 
 			Assert.Equal(new Vector(10, 10), module.Location);
 			Assert.Equal(new Vector(300, 60), box.Location);
