@@ -13,6 +13,9 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:97; sleep 1
 fi
 mkdir -p bin/test-results
+# Mono's file dialog opens in the folder it showed last, kept in ~/.mono/mwf_config. Where that folder is gone, as after
+# an earlier run in another clone, it falls back to ~/Desktop and stops on a message box, so the tests start without it.
+rm -f "$HOME/.mono/mwf_config"
 rc=0
 for proj in tests/*/*.Tests.csproj; do
   name=$(basename "$proj" .csproj)
