@@ -153,8 +153,9 @@ namespace Configurator.Business
             }
 
             // Reached also when element is null, in which case element.GetProperty throws; inside
-            // CheckCondition that turns into a false result.
-            if (operandName.ToLower().StartsWith("count(\""))
+            // CheckCondition that turns into a false result. Only the property.value form is taken
+            // here; a unit name without a dot is counted further down.
+            if (operandName.ToLower().StartsWith("count(\"") && operandName.Contains("."))
             {
                 // Substring(7) skips `count("`, leaving for example `size.large` from
                 // `count("size.large")`, which must split into exactly property and value.
@@ -186,7 +187,7 @@ namespace Configurator.Business
             // Anzahl der ausgewählten Auswahl
             if (operandName.ToLower().StartsWith("count(\""))
             {
-                string s = operandName.ToLower().Substring(10);
+                string s = operandName.ToLower().Substring(7);
                 s = s.Replace("\")", string.Empty);
                 int count = element.Count(s);
                 return count.ToString();

@@ -59,6 +59,7 @@ namespace Configurator.Business.Tests
             Assert.True(ConditionManager.CheckCondition(Section(1), "countno(\"XFSwitchDisconnectorModule\") = 0"));
             Assert.Equal("800", Value(breaker, "appartent(\"PowerSection\").SectionWidth"));
             Assert.Equal("Ok", Value(Section(0), "count(\"SwitchType.IZM2\")"));
+            Assert.True(ConditionManager.CheckCondition(busbar, "count(\"XFSection\") = 2"));
             Assert.Equal("Ok", Value(Section(0), "counttypetext(\"SwitchType.IZM2\")"));
 
             EngineeringProperty rotation = new EngineeringProperty(project.Session, "rotation");
