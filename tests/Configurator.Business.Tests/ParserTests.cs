@@ -64,8 +64,9 @@ namespace Configurator.Business.Tests
             // Brace mismatch: the parser refuses it and the rule does not apply.
             Assert.False(ConditionManager.CheckCondition(element, "(width = 600"));
             Assert.Throws<ArgumentException>(() => RPNParser.EvaluateConditionExpression(element, "width = 600)"));
-            // A lone operand is no condition.
+            // A lone operand is no condition, nor an operator without its left operand.
             Assert.False(ConditionManager.CheckCondition(element, "width"));
+            Assert.False(ConditionManager.CheckCondition(element, "= 600"));
         }
 
         [Theory]
@@ -94,6 +95,8 @@ namespace Configurator.Business.Tests
         {
             Assert.Equal(1.5f, PartManager.CalculateFloatValue(element, "n/2"));
             Assert.Equal(0f, PartManager.CalculateFloatValue(element, "(n"));
+            // A leading sign, as in an offset to the left.
+            Assert.Equal(-300f, PartManager.CalculateFloatValue(element, "-width/2"));
         }
 
         [Fact]

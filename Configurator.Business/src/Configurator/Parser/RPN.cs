@@ -655,8 +655,10 @@ namespace Configurator.Parser
                             operation2.Value = HTValues[szName];
                     }
                     if (operation2.Value == null) operation2.Value = operation2.Name;
-                    if (tokenStack.Count == 0)
-                        return true;
+                    // A leading sign has no left operand: it counts as 0, so "-width" gives minus
+                    // the width. Any other operator without a left operand fails on the empty stack.
+                    if (tokenStack.Count == 0 && (obj.ToString() == Operators.MINUS || obj.ToString() == Operators.PLUS))
+                        tokenStack.Push(OperandHelper.CreateOperand("0", varType));
                     operation1 = (Operand)tokenStack.Pop();
                     if (operation1.GetType() != typeof(BoolOperand))
                     {
