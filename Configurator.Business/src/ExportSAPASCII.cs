@@ -119,7 +119,7 @@ namespace Configurator.Business
             foreach (IPart part in element.Parts.Values)
                 if (part.PartMaterial != null)
                 {
-                    string text = "P;{0}000{1}{2}S000000000000000000{3};";
+                    string text = "P;{0}000{1}{2}S000000000000000000{3}{4}{5};";
 
                     string no = part.PartMaterial.IdentReference.PadLeft(18, '0').Substring(0, 18);
                     string matno = part.PartMaterial.TypeReference.PadRight(40, ' ').Substring(0, 40);

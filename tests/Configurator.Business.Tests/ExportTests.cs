@@ -54,6 +54,8 @@ namespace Configurator.Business.Tests
             // Only parts with a material are listed: the enclosure of each section and the breaker.
             Assert.Equal(4, Array.FindAll(lines, l => l.StartsWith("P;")).Length);
             Assert.Contains(lines, l => l.StartsWith("P;") && l.Contains("4711S") && l.Contains("PR-EN-800-2200-600"));
+            // After the 40 type characters each part row holds its quantity and its price in cents.
+            Assert.Contains(lines, l => l.StartsWith("P;") && l.EndsWith("PR-EN-800-2200-600".PadRight(40) + "0000000001,000" + "000000000120000;"));
             Assert.False(ExportManager.ExportSAPASCII(null, sap));
 
             CartStructure cart = new CartStructure();
