@@ -426,7 +426,7 @@ namespace Configurator.Business
                     }
                     else { long_axle = r.Width; short_axle = r.Height; }
 
-                    Vector longvector = new Vector(r.Center.X + long_axle / 2, r.Center.Y);
+                    Vector longvector = r.Height > r.Width ? new Vector(r.Center.X, r.Center.Y + long_axle / 2) : new Vector(r.Center.X + long_axle / 2, r.Center.Y);
                     Point3D longpt = GetPoint3D(r.PointElementToPage(longvector));
 
                     Vector shortvector = new Vector(r.Width / 2, 0f);
@@ -472,7 +472,7 @@ namespace Configurator.Business
                         // The third argument is the minor-to-major ratio, which must be greater
                         // than 0 and at most 1. A zero width or height gives a ratio of 0, or a
                         // division by zero for double values that yields NaN.
-                        WW.Cad.Model.Entities.DxfEllipse hatch = new WW.Cad.Model.Entities.DxfEllipse(center, shortVector, (double)short_axle / (double)long_axle);
+                        WW.Cad.Model.Entities.DxfEllipse hatch = new WW.Cad.Model.Entities.DxfEllipse(center, majorAxisVector, (double)short_axle / (double)long_axle);
                         TextAppearance ta = r.GetDisplayedTextAppearance(m_picture);
 
                         if (ta != null)

@@ -114,11 +114,20 @@ namespace Configurator.Business.Tests
                 section.DrawAction = Belvefen.Drawing.ShapeDrawAction.Stroking;
                 picture.Elements.Add(section);
             }
+            // A filled ellipse 40 wide and 100 high.
+            Belvefen.Drawing.Ellipse tall = new Belvefen.Drawing.Ellipse();
+            tall.Bounds = new Belvefen.Drawing.FRectangle(1500, 100, 40, 100);
+            tall.Fill = new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.Red);
+            picture.Elements.Add(tall);
             string dxf = Path.Combine(folder, "board.dxf");
             ExportDXFServices.Export(picture, dxf);
             string text = File.ReadAllText(dxf);
             Assert.Contains("LABEL-TEXT", text);
             Assert.Equal(2, text.Split(new[] { "LWPOLYLINE" }, StringSplitOptions.None).Length - 1);
+            // The outline has the upright major axis, 50 long (down, as the y axis is flipped), and the axis ratio 0.4.
+            string[] lines = File.ReadAllLines(dxf);
+            Func<string, string, string> group = (entity, code) => lines[Array.FindIndex(lines, Array.IndexOf(lines, entity), l => l == code) + 1];
+            Assert.Equal(new[] { "0.0", "-50.0", "0.4" }, new[] { group("ELLIPSE", " 11"), group("ELLIPSE", " 21"), group("ELLIPSE", " 40") });
             // No picture, no file.
             ExportDXFServices.Export(null, Path.Combine(folder, "none.dxf"));
             Assert.False(File.Exists(Path.Combine(folder, "none.dxf")));
