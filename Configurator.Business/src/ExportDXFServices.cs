@@ -450,12 +450,13 @@ namespace Configurator.Business
                             hatch.Color = c;
 
                             WW.Cad.Model.Entities.DxfHatch.BoundaryPath bp = new WW.Cad.Model.Entities.DxfHatch.BoundaryPath();
-                            WW.Cad.Model.Entities.DxfHatch.BoundaryPath.ArcEdge pl = new WW.Cad.Model.Entities.DxfHatch.BoundaryPath.ArcEdge();
+                            WW.Cad.Model.Entities.DxfHatch.BoundaryPath.EllipseEdge pl = new WW.Cad.Model.Entities.DxfHatch.BoundaryPath.EllipseEdge();
 
                             pl.Center = GetPoint2D(center);
-                            pl.Radius =  shortVector.GetLength()  ;
+                            pl.MajorAxisEndPoint = new Vector2D(majorAxisVector.X, majorAxisVector.Y);
+                            pl.MinorToMajorRatio = (double)short_axle / (double)long_axle;
                             pl.StartAngle = 0;
-                            // Hatch arc angles are in radians. This value is about 2π, a full
+                            // Hatch ellipse angles are in radians. This value is about 2π, a full
                             // turn.
                             pl.EndAngle = 360 * 3.1415926535 / 180f;
 

@@ -252,6 +252,52 @@ namespace WW.Cad.Model.Entities
                 }
             }
 
+            /// <summary>An elliptic arc, counter-clockwise from StartAngle to EndAngle (radians), its major axis given from its centre.</summary>
+            public class EllipseEdge : Edge
+            {
+                private Point2D center;
+                private Vector2D majorAxisEndPoint;
+                private double minorToMajorRatio, startAngle, endAngle;
+
+                public Point2D Center
+                {
+                    set { center = value; }
+                }
+
+                public Vector2D MajorAxisEndPoint
+                {
+                    set { majorAxisEndPoint = value; }
+                }
+
+                public double MinorToMajorRatio
+                {
+                    set { minorToMajorRatio = value; }
+                }
+
+                public double StartAngle
+                {
+                    set { startAngle = value; }
+                }
+
+                public double EndAngle
+                {
+                    set { endAngle = value; }
+                }
+
+                internal override void Write(DxfOutput output)
+                {
+                    output.Write(72, 3);
+                    output.Write(10, center.X);
+                    output.Write(20, center.Y);
+                    output.Write(11, majorAxisEndPoint.X);
+                    output.Write(21, majorAxisEndPoint.Y);
+                    output.Write(40, minorToMajorRatio);
+                    output.Write(50, startAngle * 180 / System.Math.PI);
+                    output.Write(51, endAngle * 180 / System.Math.PI);
+                    output.Write(73, 1);
+                }
+            }
+
             public class EdgeCollection
             {
                 internal readonly List<Edge> Items = new List<Edge>();

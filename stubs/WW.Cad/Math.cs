@@ -42,9 +42,20 @@ namespace WW.Math
         }
     }
 
+    public struct Vector2D
+    {
+        internal readonly double X, Y;
+
+        public Vector2D(double x, double y)
+        {
+            X = x;
+            Y = y;
+        }
+    }
+
     public struct Vector3D
     {
-        internal readonly double X, Y, Z;
+        public readonly double X, Y, Z;
 
         public Vector3D(double x, double y, double z)
         {

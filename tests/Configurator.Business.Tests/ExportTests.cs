@@ -124,10 +124,12 @@ namespace Configurator.Business.Tests
             string text = File.ReadAllText(dxf);
             Assert.Contains("LABEL-TEXT", text);
             Assert.Equal(2, text.Split(new[] { "LWPOLYLINE" }, StringSplitOptions.None).Length - 1);
-            // The outline has the upright major axis, 50 long (down, as the y axis is flipped), and the axis ratio 0.4.
+            // Outline and fill have the upright major axis, 50 long (down, as the y axis is flipped), and the axis
+            // ratio 0.4; the fill's boundary is an ellipse edge (type 3).
             string[] lines = File.ReadAllLines(dxf);
             Func<string, string, string> group = (entity, code) => lines[Array.FindIndex(lines, Array.IndexOf(lines, entity), l => l == code) + 1];
             Assert.Equal(new[] { "0.0", "-50.0", "0.4" }, new[] { group("ELLIPSE", " 11"), group("ELLIPSE", " 21"), group("ELLIPSE", " 40") });
+            Assert.Equal(new[] { "3", "0.0", "-50.0", "0.4" }, new[] { group("HATCH", " 72"), group("HATCH", " 11"), group("HATCH", " 21"), group("HATCH", " 40") });
             // No picture, no file.
             ExportDXFServices.Export(null, Path.Combine(folder, "none.dxf"));
             Assert.False(File.Exists(Path.Combine(folder, "none.dxf")));
