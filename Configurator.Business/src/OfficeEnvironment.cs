@@ -285,8 +285,8 @@ namespace Configurator.Business
             }
 
             string firstCell = GetAddress(row1, column1);
-            string lastCell = GetAddress(row2 + 1, column2);
-            string.Format("SUM({0}:{1})", firstCell, lastCell);
+            string lastCell = GetAddress(row2, column2);
+            SetFormula(worksheet, row, column, string.Format("SUM({0}:{1})", firstCell, lastCell));
         }
 
         public void SetSum(int row, int column, int row1, int column1, int row2, int column2)

@@ -91,6 +91,13 @@ namespace Configurator.Business.Tests
             // The text marker of the Excel idiom stays in the GemBox cell.
             Assert.Equal("`PR-EN-800-2200-600", OfficeEnvironment.GetValue(gembox.ExcelWorksheet, 0, 0));
             Assert.Equal(12.5, Convert.ToDouble(OfficeEnvironment.GetValue(gembox.ExcelWorksheet, 0, 1)));
+            // The currency sum of B1:B2 in B3, below them, is written as a formula the saved file computes.
+            gembox.SetCurrencyValue(1, 1, 7.5m);
+            gembox.SetCurrencySum(2, 1, 0, 1, 1, 1);
+            gembox.ExcelFile.SaveXls(Path.Combine(folder, "gembox.xls"));
+            GemBox.Spreadsheet.ExcelFile saved = new GemBox.Spreadsheet.ExcelFile();
+            saved.LoadXls(Path.Combine(folder, "gembox.xls"));
+            Assert.Equal(20.0, Convert.ToDouble(OfficeEnvironment.GetValue(saved.Worksheets[0], 2, 1)));
 
             OfficeEnvironmentExcelApp excel = new OfficeEnvironmentExcelApp();
             excel.DocumentName = "Board";
