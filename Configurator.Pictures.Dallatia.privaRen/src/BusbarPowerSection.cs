@@ -239,7 +239,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             {
                 // With 3 poles the width is split into three slots of SwitchWidth / 3, and each
                 // 40-wide bar is centred in its slot (half a slot minus half a bar). The pitch is
-                // 40 + SwitchWidth / 6. For example, 600 gives Left values of 80, 220 and 360. The
+                // SwitchWidth / 3. For example, 600 gives Left values of 80, 280 and 480. The
                 // "3N" value draws the same as "3", with the PE bar hidden.
                 this.rectangleSize.Width = SwitchWidth ;
 
@@ -247,13 +247,13 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
                 this.rectangleL1.Left = this.rectangleSize.Left + SwitchWidth / 3 / 2 - 20;
 
-                this.rectangleL2.Left = this.rectangleL1.Left + 40 + SwitchWidth / 3 / 2;
+                this.rectangleL2.Left = this.rectangleL1.Left + SwitchWidth / 3;
 
-                this.rectangleL3.Left = this.rectangleL2.Left + 40 + SwitchWidth / 3 / 2;
+                this.rectangleL3.Left = this.rectangleL2.Left + SwitchWidth / 3;
             }
 
             // With 4 poles the PE bar takes the first of four slots. For example, 600 gives a
-            // pitch of 115 and Left values of 55 for PE, then 170, 285 and 400 for L1 to L3.
+            // pitch of 150 and Left values of 55 for PE, then 205, 355 and 505 for L1 to L3.
             if (this.poleofSwitches == "4")
             {
                 this.rectangleSize.Width = SwitchWidth ;
@@ -262,11 +262,11 @@ namespace Configurator.Pictures.Dallatia.privaRen
 
                 this.groupPE.Left = this.rectangleSize.Left + SwitchWidth / 4 / 2 - 20;
 
-                this.rectangleL1.Left = this.groupPE.Left + 40 + SwitchWidth / 4 / 2;
+                this.rectangleL1.Left = this.groupPE.Left + SwitchWidth / 4;
 
-                this.rectangleL2.Left = this.rectangleL1.Left + 40 + SwitchWidth / 4 / 2;
+                this.rectangleL2.Left = this.rectangleL1.Left + SwitchWidth / 4;
 
-                this.rectangleL3.Left = this.rectangleL2.Left + 40 + SwitchWidth / 4 / 2;
+                this.rectangleL3.Left = this.rectangleL2.Left + SwitchWidth / 4;
             }
 
         }

@@ -150,26 +150,27 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 rectangleSize.Width = SwitchWidth;
                 groupPE.Visible = false;
                 // Each pole gets one pitch, the housing width divided by the pole count. The -20
-                // centres a 40-wide bar in the middle of the first pitch. With 600 the pitch is
-                // 200, so L1 is at 80, L2 at 220 and L3 at 360.
+                // centres a 40-wide bar in the middle of the first pitch, and each next bar is one
+                // pitch further. With 600 the pitch is 200, so L1 is at 80, L2 at 280 and L3 at
+                // 480.
                 rectangleL1.Left = rectangleSize.Left + SwitchWidth / 3f /2f - 20;
-                rectangleL2.Left = rectangleL1.Left + 40 + SwitchWidth / 3f / 2f;
-                rectangleL3.Left = rectangleL2.Left + 40 + SwitchWidth / 3f / 2f;
+                rectangleL2.Left = rectangleL1.Left + SwitchWidth / 3f;
+                rectangleL3.Left = rectangleL2.Left + SwitchWidth / 3f;
                 // The arrows are 100 wide, so this centres them in the housing. With 600 the
                 // arrows start at 250.
                 groupArrow.Left = rectangleSize.Left + (rectangleSize.Width - 100) / 2;
             }
             // With four poles the PE group takes the first pitch and L1 to L3 move up one. With
-            // 600 the pitch is 150, so PE is at 55, then 170, 285 and 400. Other pole values leave
+            // 600 the pitch is 150, so PE is at 55, then 205, 355 and 505. Other pole values leave
             // the previous layout as it was.
             if (poleofSwitches == "4")
             {
                 rectangleSize.Width = SwitchWidth;
                 groupPE.Visible = true;
                 groupPE.Left = rectangleSize.Left + SwitchWidth / 4f / 2f - 20;
-                rectangleL1.Left = groupPE.Left + 40 + SwitchWidth / 4f / 2f;
-                rectangleL2.Left = rectangleL1.Left + 40 + SwitchWidth / 4f / 2f;
-                rectangleL3.Left = rectangleL2.Left + 40 + SwitchWidth / 4f / 2f;
+                rectangleL1.Left = groupPE.Left + SwitchWidth / 4f;
+                rectangleL2.Left = rectangleL1.Left + SwitchWidth / 4f;
+                rectangleL3.Left = rectangleL2.Left + SwitchWidth / 4f;
                 groupArrow.Left = rectangleSize.Left + (rectangleSize.Width - 100) / 2;
             }
 

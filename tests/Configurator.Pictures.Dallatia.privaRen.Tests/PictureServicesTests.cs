@@ -160,6 +160,20 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
         }
 
         [Fact]
+        public void PowerSectionBusbarsStandCentredUnderTheSwitch()
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front", "enclosure", "busbars");
+            EngineeringElementPicture picture = PictureServices.GetPicture(Section("PowerSection"));
+            // The droppers and the connection bars of three poles: the middle bar stands in the middle of the switch.
+            foreach (Picture bars in new Picture[] { picture.Elements.OfType<BusbarPowerSection>().Single(), picture.Elements.OfType<BusbarPowerSectionConnectionDirection>().Single() })
+            {
+                Element housing = Part(bars, "rectangleSize"), middle = Part(bars, "rectangleL2");
+                Assert.Equal(housing.Left + housing.Width / 2, middle.Left + middle.Width / 2, 0);
+            }
+        }
+
+        [Fact]
         public void ConnectionAreaBusbarsOnTheRightStayPutWhenRedrawn()
         {
             BusbarConnectionArea area = new BusbarConnectionArea();
