@@ -207,6 +207,16 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.Equal(Part(xp, "polylineSize").Right, Part(xp, "rectangleDoorRight").Right, 0);
         }
 
+        [Fact]
+        public void ClosedPanelKeepsItsRightScrewsInsideItsRightEdge()
+        {
+            // New at the 425 module, then widened to 800.
+            Pictures.FrontPanelXFfieldClosed panel = new Pictures.FrontPanelXFfieldClosed();
+            Assert.Equal(Part(panel, "rectangleSize").Right - 10, Part(panel, "groupScrewsRight").Right, 0);
+            panel.ModuleWidth = 800;
+            Assert.Equal(Part(panel, "rectangleSize").Right - 10, Part(panel, "groupScrewsRight").Right, 0);
+        }
+
         [Theory]
         [InlineData("SSLVSection")]
         [InlineData("SLVSection")]

@@ -241,10 +241,6 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 			// The panel height equals the module height with no margin. The panel width is set
 			// further down from the module width.
 			rectangleSize.Height = ModuleHeight;
-			// Mirrors the left screws, which sit 10 units in from the left edge, against the right
-			// edge using the current rectangleSize.Width. For a width of 500 this gives 490 minus
-			// the group width.
-			groupScrewsRight.Left = rectangleSize.Left + rectangleSize.Width - 10f - groupScrewsRight.Width;
 			// The bottom screws sit 25 units above the bottom edge: 25 plus the 12-unit screw
 			// height gives 37, matching the 25-unit top offset used for tall panels.
 			groupScrewBottomLeft.Top = rectangleSize.Top + rectangleSize.Height - 37f;
@@ -291,6 +287,10 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
 				groupVentilation.Left = rectangleSize.Left + 52.5f;
 				groupVentilation.Top = rectangleSize.Top + 12f;
 			}
+			// Mirrors the left screws, which sit 10 units in from the left edge, against the right
+			// edge using the rectangleSize.Width just set. For a width of 500 this gives 490 minus
+			// the group width.
+			groupScrewsRight.Left = rectangleSize.Left + rectangleSize.Width - 10f - groupScrewsRight.Width;
 			// Low panels get one centred screw per side, and the bottom screws are hidden. For a
 			// height of 100 the screw top is (100 - 12) / 2 = 44.
 			if (ModuleHeight == 50f || ModuleHeight == 100f)
