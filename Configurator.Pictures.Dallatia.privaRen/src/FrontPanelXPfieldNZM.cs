@@ -391,10 +391,6 @@ namespace Configurator.Pictures.Dallatia.privaRen
             this.rectangleRightColumn2.Width = this.polylineRanderColumn2.Width - this.rectangleLeftColumn2.Width - this.rectangleOpenColumn2.Width;
             this.groupScrewsRightColumn2.Left = this.polylineRanderColumn2.Left + this.polylineRanderColumn2.Width - 10F - this.groupScrewsRightColumn2.Width;
             this.rectangleHandleColumn2.Left = this.rectangleOpenColumn2.Left + this.rectangleOpenColumn2.Width;
-            // The handle visibility and opening style of column 2 mirror column 1. They are copied
-            // before the blocks below change column 1, so they follow a change one call later.
-            this.rectangleHandleColumn2.Visible = this.rectangleHandle.Visible;
-            this.rectangleOpenColumn2.Style = this.rectangleOpen.Style;
             // Each block below is matched by exact, case-sensitive string equality and exact float
             // equality. A combination that matches no block keeps the sizes from the previous
             // call. A combination that matches several blocks ends with the last one's values. For
@@ -702,9 +698,10 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 this.groupHinge.Visible = false;
                 this.groupHandle.Visible = false;
             }
-            // The column 2 rails follow column 1's rails, so withdrawable rails show in both
-            // columns or in neither.
+            // The column 2 rails and handle follow column 1's, so withdrawable rails and the handle
+            // show in both columns or in neither.
             this.groupWithdrawableColumn2.Visible = this.groupWithdrawableColumn1.Visible;
+            this.rectangleHandleColumn2.Visible = this.rectangleHandle.Visible;
             // Only "left" and "right" move the hinge and handle. Any other value leaves them where
             // the previous call put them.
             if ((this.DoorHinged == "left"))
@@ -734,8 +731,8 @@ namespace Configurator.Pictures.Dallatia.privaRen
                 this.groupRollerLever.Visible = true;
             }
             // Covers and doors with the "b" suffix draw the opening closed, in the same style as
-            // the panel. All other options draw it with the open style. Column 2 picks up this
-            // style on the next call.
+            // the panel. All other options draw it with the open style. Column 2 takes the same
+            // style.
             if (((this.ComponentAreaDoorOption == "coverb") 
                         || ((this.ComponentAreaDoorOption == "coverb2") 
                         || (this.ComponentAreaDoorOption == "doorb"))))
@@ -746,6 +743,7 @@ namespace Configurator.Pictures.Dallatia.privaRen
             {
                 this.rectangleOpen.Style = "CabinetOpenStyle";
             }
+            this.rectangleOpenColumn2.Style = this.rectangleOpen.Style;
         }
         private void InitializeComponent()
         {

@@ -174,6 +174,20 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
         }
 
         [Fact]
+        public void BothColumnsOfATwoSwitchNZMPanelFollowAChange()
+        {
+            FrontPanelXPfieldNZM panel = new FrontPanelXPfieldNZM();
+            panel.SwitchType = "2NZM3";
+            panel.ModuleWidth = 600;
+            // From fixed to withdrawable: both columns get a handle.
+            panel.MountingType = "withdrawable";
+            Assert.True(Part(panel, "rectangleHandleColumn2").Visible);
+            // A closed cover: both openings are drawn closed.
+            panel.ComponentAreaDoorOption = "coverb";
+            Assert.Equal("CabinetClosedStyle", Part(panel, "rectangleOpenColumn2").Style);
+        }
+
+        [Fact]
         public void ConnectionAreaBusbarsOnTheRightStayPutWhenRedrawn()
         {
             BusbarConnectionArea area = new BusbarConnectionArea();
