@@ -361,6 +361,21 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
             Assert.DoesNotContain(bottomRows.Cast<Color>(), pixel => pixel != cover);
         }
 
+        [Theory]
+        [InlineData(300)]
+        public void InstallationFrontWithTwoRailsAndOneCutOutStacksTheCutOutPanelBelowTheClosedOne(float height)
+        {
+            PictureViewContext.CurrentDirection = PictureViewDirection.Front;
+            ShowLayers("front", "panels");
+            Pictures.XFInstallationUnit unit = (Pictures.XFInstallationUnit)PictureServices.GetPicture(Module("XFInstallationDeviceModule", Section("XFSection")));
+            unit.NumberOfDinRails = 2;
+            unit.NumberOfCutOuts = 1;
+            unit.ModuleHeight = height;
+            unit.UpdatePicture();
+            Element closed = Part(unit, "frontPanelXFfieldClosed1");
+            Assert.Equal(closed.Top + closed.Height, Part(unit, "frontPanelXFfieldFAZ1").Top, 0);
+        }
+
         [Fact]
         public void BottomPEBusbarDrawsItsJointsLevelWithTheBar()
         {

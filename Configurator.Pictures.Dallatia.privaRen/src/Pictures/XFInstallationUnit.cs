@@ -212,12 +212,12 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
                 this.mountingPlateXFfieldEmpty1.ModuleHeight = this.ModuleHeight;
                 this.frontPanelXFfieldFAZ1.Visible = FrontCover && PictureViewContext.IsLayerVisible("panels");
                 this.frontPanelXFfieldFAZ1.ModuleHeight = 150;
-                // Depends on the closed panel's Top and Height from the previous update, since
-                // they are set only further down in this block.
-                this.frontPanelXFfieldFAZ1.Top = this.frontPanelXFfieldClosed1.Top + this.frontPanelXFfieldClosed1.Height;
                 this.frontPanelXFfieldClosed1.Visible = FrontCover && PictureViewContext.IsLayerVisible("panels");
                 this.frontPanelXFfieldClosed1.ModuleHeight = 150;
                 this.frontPanelXFfieldClosed1.Top = this.mountingPlateXFfieldFAZcs1.Top;
+                // Set after the closed panel's new Top and Height, so the FAZ panel sits right
+                // below it.
+                this.frontPanelXFfieldFAZ1.Top = this.frontPanelXFfieldClosed1.Top + this.frontPanelXFfieldClosed1.Height;
             }
             // Same split for height 400 with two 200 panels; other heights with two rails and one
             // cut-out match no case.
