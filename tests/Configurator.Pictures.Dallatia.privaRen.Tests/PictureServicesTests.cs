@@ -363,6 +363,7 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
 
         [Theory]
         [InlineData(300)]
+        [InlineData(400)]
         public void InstallationFrontWithTwoRailsAndOneCutOutStacksTheCutOutPanelBelowTheClosedOne(float height)
         {
             PictureViewContext.CurrentDirection = PictureViewDirection.Front;

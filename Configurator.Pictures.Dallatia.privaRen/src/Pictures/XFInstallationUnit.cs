@@ -227,10 +227,10 @@ namespace Configurator.Pictures.Dallatia.privaRen.Pictures
                 this.mountingPlateXFfieldEmpty1.ModuleHeight = this.ModuleHeight;
                 this.frontPanelXFfieldFAZ1.Visible = FrontCover && PictureViewContext.IsLayerVisible("panels");
                 this.frontPanelXFfieldFAZ1.ModuleHeight = 200;
-                this.frontPanelXFfieldFAZ1.Top = this.frontPanelXFfieldClosed1.Top + this.frontPanelXFfieldClosed1.Height;
                 this.frontPanelXFfieldClosed1.Visible = FrontCover && PictureViewContext.IsLayerVisible("panels");
                 this.frontPanelXFfieldClosed1.ModuleHeight = 200;
                 this.frontPanelXFfieldClosed1.Top = this.mountingPlateXFfieldFAZcs1.Top;
+                this.frontPanelXFfieldFAZ1.Top = this.frontPanelXFfieldClosed1.Top + this.frontPanelXFfieldClosed1.Height;
             }
             if (this.NumberOfDinRails == 2 && this.NumberOfCutOuts == 2)
             {
