@@ -209,12 +209,13 @@ namespace Configurator.Pictures.Dallatia.privaRen
 			/// <summary>Update the Fuse Switch Ab Bvertical elements properties</summary>
 			fuseSwitchABBvertical1.ModuleHeight = ModuleHeight;
 			fuseSwitchABBvertical1.ModuleWidth = ModuleWidth;
-			fuseSwitchJeanMuellervertical1.NHFuse = NHFuse;
+			fuseSwitchABBvertical1.NHFuse = NHFuse;
 			fuseSwitchABBvertical1.PoleofSwitches = PoleofSwitches;
 
             /// <summary>Update the FuseSwitchABBhorizontal elements properties</summary>
             fuseSwitchABBhorizontal1.ModuleHeight = ModuleHeight;
 			fuseSwitchABBhorizontal1.ModuleWidth = ModuleWidth;
+			fuseSwitchABBhorizontal1.NHFuse = NHFuse;
 			fuseSwitchABBhorizontal1.PoleofSwitches = PoleofSwitches;
 
 			/// <summary>Updates the FusSwitchJeanMuellervertical1 element properties</summary>

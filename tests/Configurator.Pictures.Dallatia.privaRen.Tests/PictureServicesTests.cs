@@ -378,6 +378,18 @@ namespace Configurator.Pictures.Dallatia.privaRen.Tests
         }
 
         [Fact]
+        public void BothArrangementsOfTheSASILUnitDrawTheirABBSwitchesForTheChosenFuse()
+        {
+            EngineeringModule module = Module("XRSSLModule", Section("SSLVSection"));
+            Set(module, "NHFuse", "NH1");
+            Set(module, "PoleofSwitches", "3");
+            XRSASILUnitHorizontalVertical unit = new XRSASILUnitHorizontalVertical(module);
+            // An NH1 switch is 99 high, an NH00 one 49.
+            Assert.Equal(99f, Part(unit, "fuseSwitchABBvertical1").Height, 0);
+            Assert.Equal(99f, Part(unit, "fuseSwitchABBhorizontal1").Height, 0);
+        }
+
+        [Fact]
         public void BottomPEBusbarDrawsItsJointsLevelWithTheBar()
         {
             // Set as an XF section sets the bottom PE bar that continues its left neighbour's.
