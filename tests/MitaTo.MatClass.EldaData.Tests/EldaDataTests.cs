@@ -147,6 +147,30 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
 
         [Fact]
+        public void DataNorm40ImportGivesConsecutiveDimensionTextsToTheirOwnArticles()
+        {
+            string catalogue = Path.Combine(Path.GetTempPath(), "eldadata-" + Guid.NewGuid().ToString("N") + ".001");
+            File.WriteAllText(catalogue, string.Join("\r\n",
+                "V 131226" + "Elektro Muster GmbH".PadRight(40) + "Preisliste 2026".PadRight(40) + "".PadRight(35) + "04EUR",
+                "A;N;1001;00;Steckdose AP;grau IP44;1;0;ST;1234;RG1;HWG",
+                "A;N;1002;00;Leitung NYM-J;3x1,5;2;1;M;056;RG2;HWG",
+                "D;N;1001;1;F;;Breite 80 mm",
+                "D;N;1002;1;F;;Länge 3 m") + "\r\n", Encoding.GetEncoding(437));
+            MaterialStore store = new MaterialStore();
+            IEldaData eldaData = new EldaData();
+            eldaData.MaterialDatabase = store;
+
+            using (DialogDriver driver = new DialogDriver(catalogue, (int)DataFormat.DataNorm40))
+            {
+                eldaData.ShowImportDialog();
+                eldaData.DoImport();
+            }
+
+            Assert.Equal("Breite 80 mm" + Environment.NewLine, store.FindMaterial("Artikelnummer", "1001").GetPropertyValue("Dimensionstext", DataFormat.DataNorm40));
+            Assert.Equal("Länge 3 m" + Environment.NewLine, store.FindMaterial("Artikelnummer", "1002").GetPropertyValue("Dimensionstext", DataFormat.DataNorm40));
+        }
+
+        [Fact]
         public void ExportDialogShowsEveryRowWithinItsTable()
         {
             List<string> hidden = null;

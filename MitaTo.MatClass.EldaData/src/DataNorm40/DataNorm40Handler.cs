@@ -184,7 +184,14 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                             rawData = reader.ReadLine().TrimEnd(FieldSeparator);
                             currentRow++;
 
-                            dataRecordSet.Add(CreateDataRecord(rawData));
+                            // A D record of another article ends the set of the article before it.
+                            DataRecord nextRecord = CreateDataRecord(rawData);
+                            if (nextRecord.FieldValues[2] != dataRecordSet[0].FieldValues[2])
+                            {
+                                ProcessRecordsD(dataRecordSet, dataFormat);
+                                dataRecordSet = new List<DataRecord>();
+                            }
+                            dataRecordSet.Add(nextRecord);
                             // Lines read in this inner loop are counted here. The finally block
                             // below counts only the last rawData, which after this loop is the
                             // last D line. The lines in between would otherwise be missing from
