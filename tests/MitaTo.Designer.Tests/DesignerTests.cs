@@ -63,6 +63,26 @@ namespace MitaTo.Designer.Tests
 			Assert.True(designer.Content.Elements.Contains(rectangle));
 		}
 
+		[Fact]
+		public void ClearedUndoHistoryDisposesRemovedElementsOnly()
+		{
+			NewHost(out PictureDesigner designer);
+			var kept = new Rectangle(10, 10, 40, 20);
+			var gone = new Rectangle(60, 10, 40, 20);
+			designer.Recorder.ElementsAdd(kept);
+			designer.Recorder.ElementsAdd(gone);
+			bool goneDisposed = false;
+			gone.Disposed += (s, e) => goneDisposed = true;
+
+			designer.Recorder.NameSet(kept, "Kept");
+			designer.Recorder.PropertySet(gone, "Location", new Vector(70, 20));
+			designer.Recorder.ElementsRemove(gone);
+			designer.Recorder.ClearUndoRedoStacks();
+
+			Assert.Same(designer.Content, kept.Parent);
+			Assert.True(goneDisposed);
+		}
+
 		// Answers the designer's mounting events: the dragged picture at its location, and one rail
 		// at 0,200 (600 x 100) on a 10-unit grid.
 		static List<System.Tuple<Vector, IMountingArea>> MountOnRail(PictureDesigner designer, out MountingArea rail)

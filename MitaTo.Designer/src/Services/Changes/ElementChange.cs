@@ -23,9 +23,13 @@ namespace MitaTo.Designer.Services.Changes
 
 		public override void Dispose()
 		{
-			// Disposing the change also disposes its target element. The cast in ElementTarget
-			// throws if the target is not an Element.
-			if (Target != null)
+			// Disposing the change also disposes its target element once that element has left the
+			// designer's content; an element still in the picture stays live. The cast in
+			// ElementTarget throws if the target is not an Element.
+			Element element = ElementTarget;
+			while (element != null && element != Designer.Content)
+				element = element.Parent;
+			if (Target != null && element == null)
 				ElementTarget.Dispose();
 			base.Dispose();
 		}
