@@ -288,9 +288,13 @@ namespace Belvefen.Designer.Services.Changes
 
         public override void Dispose()
         {
-            // The target is null after a previous Dispose, so disposing twice does not touch the
-            // Element again.
-            if (this.Target != null)
+            // Only a target that has left the designer's content is disposed; an Element still in
+            // the picture stays live. The target is null after a previous Dispose, so disposing
+            // twice does not touch the Element again.
+            Element element = this.ElementTarget;
+            while (element != null && element != this.Designer.Content)
+                element = element.Parent;
+            if (this.Target != null && element == null)
                 this.ElementTarget.Dispose();
             base.Dispose();
         }
