@@ -83,6 +83,21 @@ namespace MitaTo.Designer.Tests
 			Assert.True(goneDisposed);
 		}
 
+		[Fact]
+		public void AddedPictureWhoseChildrenShareANameGetsUniqueNames()
+		{
+			NewHost(out PictureDesigner designer);
+			var module = Module(20, 30);
+			module.Elements[0].Name = "Box";
+			module.Elements.Add(new Rectangle(0, 60, 40, 60) { Name = "Box" });
+
+			designer.Recorder.ElementsAdd(module);
+
+			Assert.Equal("Box", module.Elements[0].Name);
+			Assert.NotEqual("Box", module.Elements[1].Name);
+			Assert.Equal(1, designer.Recorder.UndoStackCount);
+		}
+
 		// Answers the designer's mounting events: the dragged picture at its location, and one rail
 		// at 0,200 (600 x 100) on a 10-unit grid.
 		static List<System.Tuple<Vector, IMountingArea>> MountOnRail(PictureDesigner designer, out MountingArea rail)

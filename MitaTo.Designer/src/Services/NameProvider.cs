@@ -230,13 +230,11 @@ namespace MitaTo.Designer.Services
 			RecursiveElementIterator iter = new RecursiveElementIterator (c.Elements);
 			foreach (Element e1 in iter)
 			{
-				// Children with valid names are not reserved, so two children sharing a name that
-				// is not yet registered are both kept.
+				// Every child's name is reserved as well, so a later child sharing a name that is
+				// not yet registered is renamed.
 				if (!IsValidName (e1.Name))
-				{
 					AssignUniqueName (e1);
-					tempTable.Add (e1.Name, e1);
-				}
+				tempTable.Add (e1.Name, e1);
 			}
 		}
 		
