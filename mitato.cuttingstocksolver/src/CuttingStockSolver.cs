@@ -566,8 +566,8 @@ namespace mitato.cuttingstocksolver
                 foreach (var stock in stockList)
                 {
                     // A subset longer than a stock is never paired with that stock, so waste is
-                    // always zero or more.
-                    if (stock.Length - combination.Length < 0)
+                    // always zero or more. The empty subset cuts nothing and is paired with none.
+                    if (combination.Parts.Count == 0 || stock.Length - combination.Length < 0)
                         continue;
                     returnValue.Add(new PartStockWasteCombination() { Combination = combination, ResultStock = stock, Waste = stock.Length - combination.Length });
                 }

@@ -75,6 +75,15 @@ namespace mitato.cuttingstocksolver.Tests
         }
 
         [Fact]
+        public void MissingPieceThatFitsOnlyTheLongerStockAddsNoEmptyBarOfTheShorter()
+        {
+            var result = Solve(new[] { new[] { 1500.0, 1 } }, new[] { new[] { 3000.0, 30 }, new[] { 1000.0, 10 } });
+
+            Assert.Equal(new[] { 3000.0 }, result.PatternList.Select(p => p.StockLength));
+            Assert.Equal(30, result.Cost);
+        }
+
+        [Fact]
         public void IntegerSearchKeepsCheapestFeasiblePlan()
         {
             // Pattern 1 cuts two of part 2 (needed twice) on 3 bars, pattern 2 one of part 1 on 1 bar:
