@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
@@ -173,7 +174,7 @@ namespace Configurator.Business
 			string typeName = "";
 			byte[] data = new byte[50];
 			MemoryStream ms;
-			BinaryFormatter bWriter = new BinaryFormatter();
+			BinaryFormatter bWriter = new BinaryFormatter() { Binder = new SettingsBinder() };
 			XmlTextReader reader = null;
 
 			try
@@ -291,6 +292,20 @@ namespace Configurator.Business
 			catch (Exception err)
 			{
 				throw err;
+			}
+		}
+
+		/// <summary>
+		/// Binds only the types of the <c>AppSettings</c> properties when loading; any other type in the file is refused.
+		/// </summary>
+		private class SettingsBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				foreach (PropertyInfo fi in typeof(AppSettings).GetProperties())
+					if (fi.PropertyType.FullName == typeName)
+						return fi.PropertyType;
+				throw new SerializationException(typeName);
 			}
 		}
     }

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Xml;
 using System.Windows.Forms;
 using System.Threading;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using MitaTo.TranslateServices;
@@ -139,7 +140,7 @@ namespace MitaTo.MainServices {
         string name = "";
         byte[] sText = new byte[50];
         MemoryStream mem;
-        BinaryFormatter btf = new BinaryFormatter();
+        BinaryFormatter btf = new BinaryFormatter() { Binder = new SettingsBinder() };
         XmlTextReader lpReader = new XmlTextReader(settingsFilename);
         lpReader.XmlResolver = null;
 
@@ -233,5 +234,16 @@ namespace MitaTo.MainServices {
 
     #endregion Methoden
 
+    /// <summary>
+    /// Lässt beim Laden nur die Typen der Eigenschaften von AppSettings zu, andere Typen in der Datei werden abgewiesen
+    /// </summary>
+    class SettingsBinder : SerializationBinder {
+      public override Type BindToType(string assemblyName, string typeName) {
+        foreach (PropertyInfo info in typeof(AppSettings).GetProperties())
+          if (info.PropertyType.FullName == typeName)
+            return info.PropertyType;
+        throw new SerializationException(typeName);
+      }
+    }
   }
 }

@@ -236,6 +236,24 @@ namespace Configurator.Business.Tests
             }
         }
 
+        [Fact]
+        public void SettingsSavedAreLoadedAndATypeThatNoSettingHasIsRefused()
+        {
+            string file = Path.Combine(TestSetup.NewFolder(), "test.settings");
+            Debug.SkipSaveSettings = false;
+            SettingsManager manager = new SettingsManager(file);
+            Debug.SkipSaveSettings = true;
+            Assert.True(manager.LoadSettings());
+
+            MemoryStream stream = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new Version(1, 0));
+            string xml = File.ReadAllText(file);
+            int end = xml.LastIndexOf("</", StringComparison.Ordinal);
+            File.WriteAllText(file, xml.Substring(0, end) + "<OldSetting>" + Convert.ToBase64String(stream.ToArray()) + "</OldSetting>" + xml.Substring(end));
+            Assert.False(manager.LoadSettings());
+            Directory.Delete(Path.GetDirectoryName(file), true);
+        }
+
         private static int Listed(ProjectHistory history, string folder)
         {
             int count = 0;

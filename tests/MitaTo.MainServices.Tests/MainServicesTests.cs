@@ -152,6 +152,20 @@ namespace MitaTo.MainServices.Tests
         }
 
         [Fact]
+        public void Settings_AreRefused_WhenTheFileHoldsATypeThatNoSettingHas()
+        {
+            string file = Path.Combine(folder, "Settings.xml");
+            SettingsManager.CreateSettings(file);
+            var stream = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new Version(1, 0));
+            string xml = File.ReadAllText(file);
+            int end = xml.LastIndexOf("</", StringComparison.Ordinal);
+            File.WriteAllText(file, xml.Substring(0, end) + "<OldSetting>" + Convert.ToBase64String(stream.ToArray()) + "</OldSetting>" + xml.Substring(end));
+
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => SettingsManager.CreateSettings(file));
+        }
+
+        [Fact]
         public void Results_AreListedWithTheirTypeText()
         {
             ResultServices.ClearResultItemList();
