@@ -123,9 +123,10 @@ namespace MitaTo.MatClass.EldaData.Tests
                 "T;N;LT1;1;01;Schuko-Steckdose Aufputz",
                 "T;N;LT1;1;02;IP44 grau",
                 "A;N;1001;Steckdose AP;grau IP44;ST;1;1;1234;RG1;HWG;WG10;STECKDOSE;;;;;;4001234567890;;10;;1;LT1",
+                "A;N;1002;Leitung NYM-J;3x1,5;M;2;1;056;RG2;HWG;WG20",
                 "D;N;1001;01;F;Breite 80 mm",
                 "D;N;1001;02;F;Höhe 75 mm",
-                "A;N;1002;Leitung NYM-J;3x1,5;M;2;1;056;RG2;HWG;WG20",
+                "D;N;1002;01;F;Länge 3 m",
                 "Q;N;1003",
                 "A;N;1003;Kabelkanal;weiß;M;1;1;990;RG3;HWG;WG30",
                 "E;3;Ende");
@@ -187,10 +188,10 @@ namespace MitaTo.MatClass.EldaData.Tests
                 ["1002"] = new Dictionary<string, object> { ["Kurztext 1"] = "Leitung NYM-J", ["Preis"] = 0.56f, ["Kupfer-Kennzahl"] = 2L, ["Kupfer-Gewicht"] = 0.45f, ["Langtext"] = null },
                 ["1003"] = new Dictionary<string, object> { ["Kurztext 2"] = "weiß", ["Preis"] = 9.9f, ["Dimensionstext"] = "Länge 2,5 m", ["Langtext"] = null },
             } };
-            yield return new object[] { DataFormat.DataNorm50, DataNorm50File(), "Artikelnummer", 8, new Dictionary<string, Dictionary<string, object>> {
+            yield return new object[] { DataFormat.DataNorm50, DataNorm50File(), "Artikelnummer", 9, new Dictionary<string, Dictionary<string, object>> {
                 ["1001"] = new Dictionary<string, object> { ["Kurztext 1"] = "Steckdose AP", ["Preis"] = 12.34f, ["Preiskennzeichen"] = 1L, ["Warengruppe"] = "WG10",
                     ["Langtext"] = "Schuko-Steckdose Aufputz\nIP44 grau", ["Dimensionstext"] = dimension, ["EAN-Nummer"] = "4001234567890", ["Mindestverpackungsmenge"] = 10L },
-                ["1002"] = new Dictionary<string, object> { ["Kurztext 2"] = "3x1,5", ["Preis"] = 0.56f, ["Preiskennzeichen"] = 2L, ["Langtext"] = null },
+                ["1002"] = new Dictionary<string, object> { ["Kurztext 2"] = "3x1,5", ["Preis"] = 0.56f, ["Preiskennzeichen"] = 2L, ["Langtext"] = null, ["Dimensionstext"] = "Länge 3 m" },
                 ["1003"] = new Dictionary<string, object> { ["Kurztext 2"] = "weiß", ["Preis"] = 9.9f, ["Mengeneinheit"] = "M" },
             } };
             yield return new object[] { DataFormat.EldaNorm0196, EldaNorm0196File(), "Großhändler-Artikelnummer", 9, new Dictionary<string, Dictionary<string, object>> {

@@ -138,7 +138,14 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
                             {
                                 rawData = reader.ReadLine().TrimEnd(FieldSeparator);
                                 currentRow++;
-                                rawRecordList.Add(CreateDataRecord(rawData));
+                                // A D record of another article ends the set of the article before it.
+                                DataRecord nextRecord = CreateDataRecord(rawData);
+                                if (nextRecord.FieldValues[2] != rawRecordList[0].FieldValues[2])
+                                {
+                                    ProcessRecordsD(rawRecordList, dataFormat);
+                                    rawRecordList = new List<DataRecord>();
+                                }
+                                rawRecordList.Add(nextRecord);
                                 totalEntitiesProcessed += (rawData.Length + 3);
                             }
                             ProcessRecordsD(rawRecordList, dataFormat);
