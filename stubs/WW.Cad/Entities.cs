@@ -214,44 +214,6 @@ namespace WW.Cad.Model.Entities
                 internal abstract void Write(DxfOutput output);
             }
 
-            /// <summary>A circular arc, counter-clockwise from StartAngle to EndAngle (radians).</summary>
-            public class ArcEdge : Edge
-            {
-                private Point2D center;
-                private double radius, startAngle, endAngle;
-
-                public Point2D Center
-                {
-                    set { center = value; }
-                }
-
-                public double Radius
-                {
-                    set { radius = value; }
-                }
-
-                public double StartAngle
-                {
-                    set { startAngle = value; }
-                }
-
-                public double EndAngle
-                {
-                    set { endAngle = value; }
-                }
-
-                internal override void Write(DxfOutput output)
-                {
-                    output.Write(72, 2);
-                    output.Write(10, center.X);
-                    output.Write(20, center.Y);
-                    output.Write(40, radius);
-                    output.Write(50, startAngle * 180 / System.Math.PI);
-                    output.Write(51, endAngle * 180 / System.Math.PI);
-                    output.Write(73, 1);
-                }
-            }
-
             /// <summary>An elliptic arc, counter-clockwise from StartAngle to EndAngle (radians), its major axis given from its centre.</summary>
             public class EllipseEdge : Edge
             {
