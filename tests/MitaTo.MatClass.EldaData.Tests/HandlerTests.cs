@@ -251,6 +251,18 @@ namespace MitaTo.MatClass.EldaData.Tests
             AssertArticles(expected, keyProperty, again, format);
             Assert.Empty(report.ReportItems.Cast<IEldaDataReportItem>().Where(i => i.ItemType != ReportItemType.Info).Select(i => i.Description + " " + i.Details));
         }
+
+        [Fact]
+        public void DataNorm50EndRecordCountsEveryRecordOfTheFile()
+        {
+            DataReport report;
+            string[] lines = Export(DataFormat.DataNorm50, Import(DataFormat.DataNorm50, DataNorm50File(), out report))
+                .Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+
+            // V, two T and an A for 1001 with two D, an A and a D for 1002, an A for 1003, and E.
+            Assert.Equal(10, lines.Length);
+            Assert.StartsWith("E;10;", lines.Last());
+        }
     
         [Fact]
         public void AReportRecordsTheEndOfItsRun()

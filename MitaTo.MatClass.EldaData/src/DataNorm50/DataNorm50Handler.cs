@@ -810,6 +810,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
                 record.SetNumericValue(28, property.ToString());
             }
 
+            recordCounter++;
             string textResult = record.ToString();
             if (exportSettings.ReplaceSpaceCharacter)
             {
@@ -819,7 +820,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
             return textResult;
         }
 
-        string GenerateRecordsD(IEldaDataMaterial material, DataFormat dataFormat, ref long recordCounterl)
+        string GenerateRecordsD(IEldaDataMaterial material, DataFormat dataFormat, ref long recordCounter)
         {
             string dimensionsText = (string)material.GetPropertyValue("Dimensionstext", dataFormat);
             string materialNumber = null;
@@ -843,6 +844,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
                     record.SetAlphaValue(5, dimensionsTextLines[i]);
 
                     builder.Append(record.ToString());
+                    recordCounter++;
                 }
                 if (exportSettings.ReplaceSpaceCharacter)
                 {
@@ -893,6 +895,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
                 record.SetAlphaValue(6, Path.GetExtension(fileName));
                 record.SetAlphaValue(7, "");
                 builder.Append(record.ToString());
+                recordCounter++;
             }
             if (exportSettings.ReplaceSpaceCharacter)
             {
@@ -943,6 +946,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
             record.SetAlphaValue(8, exportSettings.DataCreatorLongName);
             record.SetAlphaValue(9, String.Format("{0}{1}", RM.GetString("DataCreatorILN"), exportSettings.DataCreatorILN));
             record.SetAlphaValue(10, String.Format("{0}{1}", RM.GetString("DataCreatorPhone"), exportSettings.DataCreatorPhone));
+            recordCounter++;
             string textResult = record.ToString();
             if (exportSettings.ReplaceSpaceCharacter)
             {
