@@ -334,5 +334,25 @@ namespace MitaTo.MatClass.EldaData.Tests
                 store.Materials.Select(m => (string)m.GetPropertyValue("Bezeichnung 1", DataFormat.EldaNorm2000)).OrderBy(n => n));
             Assert.Equal(50L, store.FindMaterial("Hersteller-Artikelnummer", "HST-1002").GetPropertyValue("Verpackungsmenge", DataFormat.EldaNorm2000));
         }
+
+        [Theory]
+        [InlineData(DataFormat.EldaNorm0196)]
+        public void ImportWithCreationAndUpdateOffLeavesTheDatabaseAsItIs(DataFormat format)
+        {
+            string file = format == DataFormat.EldaNorm0196 ? EldaNorm0196File() : EldaNorm2000File();
+            ImportSettings neither = new ImportSettings { DataFormat = format, AllowMaterialCreation = false, AllowMaterialUpdate = false };
+            Func<DataReport, IEnumerable<string>> errors = r => r.ReportItems.Cast<IEldaDataReportItem>().Where(i => i.ItemType == ReportItemType.Error).Select(i => i.Description).Distinct();
+            DataReport report;
+            MaterialStore store = new MaterialStore();
+
+            Import(format, file, store, neither, out report);
+            Assert.Empty(store.Materials);
+            Assert.Equal(new[] { "New material creation is not selected" }, errors(report));
+
+            Import(format, file, store, new ImportSettings { DataFormat = format }, out report);
+            Import(format, file, store, neither, out report);
+            Assert.Equal(0, report.MaterialUpdatedCount);
+            Assert.Equal(new[] { "Updating existing materials is not selected" }, errors(report));
+        }
     }
 }

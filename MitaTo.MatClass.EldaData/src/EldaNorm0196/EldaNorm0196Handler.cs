@@ -385,6 +385,13 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                         LogEvent(ReportItemType.Error, exceptionMessage);
                         throw new InvalidOperationException(exceptionMessage);
                     }
+                    else if (!importSettings.AllowMaterialUpdate)
+                    {
+                        // Neither creation nor update is selected: the material is left as it is.
+                        string exceptionMessage = RM.GetString(currentMaterial == null ? "MaterialCreationNotSelected" : "MaterialUpdateNotSelected");
+                        LogEvent(ReportItemType.Error, exceptionMessage, RM.GetString("MaterialNumber") + ": " + materialNumber);
+                        throw new InvalidOperationException(exceptionMessage);
+                    }
                     break;
                 default:
                     string wrongProcessingTypeMessage = RM.GetString("RowNumber", currentRow) + RM.GetString("UnsupportedProcessingType");
