@@ -337,6 +337,7 @@ namespace MitaTo.MatClass.EldaData.Tests
 
         [Theory]
         [InlineData(DataFormat.EldaNorm0196)]
+        [InlineData(DataFormat.EldaNorm2000)]
         public void ImportWithCreationAndUpdateOffLeavesTheDatabaseAsItIs(DataFormat format)
         {
             string file = format == DataFormat.EldaNorm0196 ? EldaNorm0196File() : EldaNorm2000File();

@@ -480,6 +480,13 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 							LogEvent(ReportItemType.Error, sMessage);
 							throw new InvalidOperationException(sMessage);
 						}
+						else if (!importSettings.AllowMaterialUpdate)
+						{
+							// Neither creation nor update is selected: the material is left as it is.
+							string sMessage = RM.GetString(material == null ? "MaterialCreationNotSelected" : "MaterialUpdateNotSelected");
+							LogEvent(ReportItemType.Error, sMessage, RM.GetString("MaterialNumber") + ": " + materialNumber);
+							throw new InvalidOperationException(sMessage);
+						}
 
 						break;
 					default:
