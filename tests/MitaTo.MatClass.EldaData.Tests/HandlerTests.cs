@@ -263,6 +263,18 @@ namespace MitaTo.MatClass.EldaData.Tests
             Assert.Equal(10, lines.Length);
             Assert.StartsWith("E;10;", lines.Last());
         }
+
+        [Theory]
+        [InlineData(DataFormat.EldaNorm0196)]
+        public void CatalogueImportReadsDecimalCommasUnderAnEnglishCulture(DataFormat format)
+        {
+            // English takes the comma for the thousands separator.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            object[] catalogue = Catalogues().Single(c => (DataFormat)c[0] == format);
+            DataReport report;
+
+            AssertArticles((Dictionary<string, Dictionary<string, object>>)catalogue[4], (string)catalogue[2], Import(format, (string)catalogue[1], out report), format);
+        }
     
         [Fact]
         public void AReportRecordsTheEndOfItsRun()

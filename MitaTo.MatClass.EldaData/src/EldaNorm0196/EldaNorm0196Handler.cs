@@ -553,9 +553,9 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
 
                 string convertedValue = ConvertToDecimalValue(record.FieldValues[16], record.FieldInfos[16].DecimalPlaces);
                 float value;
-                // The value uses a comma as its decimal separator. float.TryParse with no provider
-                // reads it with the current culture.
-                if (float.TryParse(convertedValue, out value))
+                // The value uses a comma as its decimal separator, so it is read with the German
+                // culture whatever the current culture is.
+                if (float.TryParse(convertedValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out value))
                 {
                     material.SetPropertyValue(record.FieldInfos[16].Name, value, dataFormat);
                 }
@@ -606,7 +606,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
 
                 string convertedValue = ConvertToDecimalValue(record.FieldValues[20], record.FieldInfos[20].DecimalPlaces);
                 float value;
-                if (float.TryParse(convertedValue, out value))
+                if (float.TryParse(convertedValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out value))
                 {
                     material.SetPropertyValue(record.FieldInfos[20].Name, value, dataFormat);
                 }
@@ -643,7 +643,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
 
                 string convertedValue = ConvertToDecimalValue(record.FieldValues[25], record.FieldInfos[25].DecimalPlaces);
                 float value;
-                if (float.TryParse(convertedValue, out value))
+                if (float.TryParse(convertedValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out value))
                 {
                     material.SetPropertyValue(record.FieldInfos[25].Name, value, dataFormat);
                 }
@@ -686,7 +686,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                 }
 
                 float value;
-                if (float.TryParse(convertedValue, out value))
+                if (float.TryParse(convertedValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out value))
                 {
                     material.SetPropertyValue(record.FieldInfos[27].Name, value, dataFormat);
                 }
@@ -723,7 +723,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                 }
 
                 float value;
-                if (float.TryParse(convertedValue, out value))
+                if (float.TryParse(convertedValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out value))
                 {
                     material.SetPropertyValue(record.FieldInfos[29].Name, value, dataFormat);
                 }
@@ -760,7 +760,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm0196
                 }
 
                 float value;
-                if (float.TryParse(convertedValue, out value))
+                if (float.TryParse(convertedValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out value))
                 {
                     material.SetPropertyValue(record.FieldInfos[31].Name, value, dataFormat);
                 }
