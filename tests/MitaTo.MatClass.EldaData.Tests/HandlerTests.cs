@@ -41,7 +41,7 @@ namespace MitaTo.MatClass.EldaData.Tests
 
         public HandlerTests()
         {
-            // The catalogue handlers read and write decimal commas through the current culture.
+            // The catalogues are read and written under the German culture, as the README starts the program.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
         }
 
@@ -265,7 +265,10 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
 
         [Theory]
+        [InlineData(DataFormat.DataNorm40)]
+        [InlineData(DataFormat.DataNorm50)]
         [InlineData(DataFormat.EldaNorm0196)]
+        [InlineData(DataFormat.EldaNorm2000)]
         public void CatalogueImportReadsDecimalCommasUnderAnEnglishCulture(DataFormat format)
         {
             // English takes the comma for the thousands separator.

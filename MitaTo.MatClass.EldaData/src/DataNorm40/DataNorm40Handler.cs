@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.IO;
 using MitaTo.MainServices;
@@ -465,7 +466,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                         // places "12345" is meant as 123.45.
                         string rawFloatValue = ConvertToDecimalValue(record.FieldValues[9], record.FieldInfos[9].DecimalPlaces);
                         float floatNumberValue;
-                        if (Single.TryParse(rawFloatValue, out floatNumberValue))
+                        if (Single.TryParse(rawFloatValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out floatNumberValue))
                         {
                             material.SetPropertyValue(record.FieldInfos[9].Name, floatNumberValue, dataFormat);
                         }
@@ -554,7 +555,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                     {
                         string rawFloatValue = ConvertToDecimalValue(record.FieldValues[9], record.FieldInfos[9].DecimalPlaces);
                         float floatNumberValue;
-                        if (Single.TryParse(rawFloatValue, out floatNumberValue))
+                        if (Single.TryParse(rawFloatValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out floatNumberValue))
                         {
                             material.SetPropertyValue(record.FieldInfos[9].Name, floatNumberValue, dataFormat);
                         }
@@ -687,7 +688,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                     {
                         string rawFloatValue = ConvertToDecimalValue(record.FieldValues[8], record.FieldInfos[8].DecimalPlaces);
                         float floatValue;
-                        if (Single.TryParse(rawFloatValue, out floatValue))
+                        if (Single.TryParse(rawFloatValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out floatValue))
                         {
                             material.SetPropertyValue(record.FieldInfos[8].Name, floatValue, dataFormat);
                         }
@@ -791,7 +792,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
                     {
                         string rawFloatValue = ConvertToDecimalValue(record.FieldValues[8], record.FieldInfos[8].DecimalPlaces);
                         float floatValue;
-                        if (Single.TryParse(rawFloatValue, out floatValue))
+                        if (Single.TryParse(rawFloatValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out floatValue))
                         {
                             material.SetPropertyValue(record.FieldInfos[8].Name, floatValue, dataFormat);
                         }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Resources;
 using System.Collections.Generic;
+using System.Globalization;
 using MitaTo.MatClass.EldaData;
 
 namespace MitaTo.MatClass.EldaData.DataNorm50
@@ -372,7 +373,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
             {
                 string strValue = ConvertToDecimalValue(record.FieldValues[8], record.FieldInfos[8].DecimalPlaces);
                 float floatValue = 0;
-                if (Single.TryParse(strValue, out floatValue))
+                if (Single.TryParse(strValue, NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out floatValue))
                 {
                     material.SetPropertyValue(record.FieldInfos[8].Name, floatValue, dataFormat);
                 }

@@ -546,8 +546,8 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 			{
 				long vatRate;
 
-				// The float fields turn '.' into ',' before parsing with the current culture. For
-				// example, "19.00" becomes "19,00", which a comma-decimal culture reads as 19.
+				// The float fields turn '.' into ',' before parsing with the German culture. For
+				// example, "19.00" becomes "19,00", which is read as 19.
 				if (Int64.TryParse(record.FieldValues[6], out vatRate))
 				{
 					material.SetPropertyValue(record.FieldInfos[6].Name, vatRate, dataFormat);
@@ -616,7 +616,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 			{
 				float grossWeight;
 
-				if (Single.TryParse(record.FieldValues[10].Replace('.', ','), out grossWeight))
+				if (Single.TryParse(record.FieldValues[10].Replace('.', ','), NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out grossWeight))
 				{
 					material.SetPropertyValue(record.FieldInfos[10].Name, grossWeight, dataFormat);
 				}
@@ -648,7 +648,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 			{
 				float lengthPerUnit;
 
-				if (Single.TryParse(record.FieldValues[12].Replace('.', ','), out lengthPerUnit))
+				if (Single.TryParse(record.FieldValues[12].Replace('.', ','), NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out lengthPerUnit))
 				{
 					material.SetPropertyValue(record.FieldInfos[12].Name, lengthPerUnit, dataFormat);
 				}
@@ -773,7 +773,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 			{
 				float packageUnit;
 
-				if (Single.TryParse(records[0].FieldValues[6].Replace('.', ','), out packageUnit))
+				if (Single.TryParse(records[0].FieldValues[6].Replace('.', ','), NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out packageUnit))
 				{
 					material.SetPropertyValue(records[0].FieldInfos[6].Name, packageUnit, dataFormat);
 				}
@@ -793,7 +793,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 				{
 					float price;
 
-					if (Single.TryParse(records[i].FieldValues[2].Replace('.', ','), out price))
+					if (Single.TryParse(records[i].FieldValues[2].Replace('.', ','), NumberStyles.Float, CultureInfo.GetCultureInfo("de-DE"), out price))
 					{
 						// Each price is stored together with the currency from the same record,
 						// passed as a "Währung" qualifier.
