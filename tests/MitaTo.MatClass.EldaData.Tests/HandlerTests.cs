@@ -278,6 +278,18 @@ namespace MitaTo.MatClass.EldaData.Tests
 
             AssertArticles((Dictionary<string, Dictionary<string, object>>)catalogue[4], (string)catalogue[2], Import(format, (string)catalogue[1], out report), format);
         }
+
+        [Theory]
+        [InlineData(DataFormat.EldaNorm2000)]
+        public void ALineBeginningWithTheSeparatorIsSkippedAndTheImportGoesOn(DataFormat format)
+        {
+            string file = (string)Catalogues().Single(c => (DataFormat)c[0] == format)[1];
+            DataReport report;
+            Import(format, file.Insert(file.IndexOf("\r\n") + 2, ";X\r\n"), out report);
+
+            Assert.Equal(3, report.MaterialCreatedCount);
+            Assert.DoesNotContain(report.ReportItems.Cast<IEldaDataReportItem>(), i => i.ItemType == ReportItemType.Error);
+        }
     
         [Fact]
         public void AReportRecordsTheEndOfItsRun()

@@ -276,7 +276,7 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 						InvalidDataRecordException idr = (InvalidDataRecordException) exception;
 
 						// Skip the end-of-file character.
-						if (idr.RecordType[0] == '\x1A')
+						if (idr.RecordType.Length > 0 && idr.RecordType[0] == '\x1A')
 						{
 							continue;
 						}
