@@ -280,6 +280,8 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
 
         [Theory]
+        [InlineData(DataFormat.DataNorm40)]
+        [InlineData(DataFormat.DataNorm50)]
         [InlineData(DataFormat.EldaNorm2000)]
         public void ALineBeginningWithTheSeparatorIsSkippedAndTheImportGoesOn(DataFormat format)
         {

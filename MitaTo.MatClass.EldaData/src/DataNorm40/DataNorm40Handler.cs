@@ -224,7 +224,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm40
 
                         // 0x1a is the DOS end-of-file character that some files carry as a final
                         // line. Its record type is that single character.
-                        if (rexc.RecordType[0] == (char)0x1a)
+                        if (rexc.RecordType.Length > 0 && rexc.RecordType[0] == (char)0x1a)
                         {
                             // The end of file marker is skipped silently
                             continue;

@@ -169,7 +169,7 @@ namespace MitaTo.MatClass.EldaData.DataNorm50
                         if (ex is InvalidDataRecordException)
                         {
                             InvalidDataRecordException ide = (InvalidDataRecordException)ex;
-                            if (ide.RecordType[0] == '\x1A')
+                            if (ide.RecordType.Length > 0 && ide.RecordType[0] == '\x1A')
                             {
                                 continue;
                             }
