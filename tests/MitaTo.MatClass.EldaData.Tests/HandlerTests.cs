@@ -340,6 +340,20 @@ namespace MitaTo.MatClass.EldaData.Tests
         }
 
         [Fact]
+        public void EldaNorm2000ExportWritesTheTenderAndTheMarketingAttachment()
+        {
+            IEldaDataMaterial material = new MaterialStore().CreateMaterial();
+            material.SetPropertyValue("Großhändler-Artikelnummer", "GH-1", DataFormat.EldaNorm2000);
+            material.SetPropertyValue("Dateiquerverweis", "/daten/ausschreibung.pdf", DataFormat.EldaNorm2000, "Dateiinhalt", "Ausschreibungstext");
+            material.SetPropertyValue("Dateiquerverweis", "/daten/marketing.pdf", DataFormat.EldaNorm2000, "Dateiinhalt", "Marketingtext");
+
+            string exported = Export(DataFormat.EldaNorm2000, new List<IEldaDataMaterial> { material });
+
+            Assert.Equal(new[] { "T;4;ausschreibung.pdf;0;;", "T;5;marketing.pdf;0;;" },
+                exported.Split('\r', '\n').Where(l => l.StartsWith("T;4;") || l.StartsWith("T;5;")));
+        }
+
+        [Fact]
         public void EldaNorm2000UpdateFindsArticlesByEanOrManufacturerNumber()
         {
             DataReport report;

@@ -1365,8 +1365,8 @@ namespace MitaTo.MatClass.EldaData.EldaNorm2000
 				allRecordsRaw.Append(record.ToString());
 			}
 
-			// Record 5 - use the tender file reference.
-			value = (string)material.GetPropertyValue("Dateiquerverweis", dataFormat, new object[] { "Dateiinhalt", "Ausschreibungstext" });
+			// Record 5 - use the marketing file reference.
+			value = (string)material.GetPropertyValue("Dateiquerverweis", dataFormat, new object[] { "Dateiinhalt", "Marketingtext" });
 
 			if (!String.IsNullOrEmpty(value as string))
 			{
