@@ -171,8 +171,10 @@ namespace MatClass.Material
             // read string
             MemoryStream memory = new MemoryStream(byteArray);
             System.IO.Compression.DeflateStream sr = new System.IO.Compression.DeflateStream(memory, System.IO.Compression.CompressionMode.Decompress);
-            byteArray = new byte[byteArray.Length * 40];
-            int decompressedByteLength = sr.Read(byteArray, 0, byteArray.Length);
+            MemoryStream output = new MemoryStream();
+            sr.CopyTo(output);
+            byteArray = output.ToArray();
+            int decompressedByteLength = byteArray.Length;
             StringBuilder builder = new StringBuilder(decompressedByteLength);
             for (int i = 0; i < decompressedByteLength; i++)
             {

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using Xunit;
 
@@ -32,6 +34,17 @@ namespace MatClass.Material.Tests
             Assert.Equal("A-1", copyOfA.IdentReference);
             Assert.Equal("ACME", copyOfA.Manufacturer);
             Assert.Equal(2, source.Materials.Count);
+        }
+
+        [Fact]
+        public void UnZip_ReturnsTheWholeText_AlsoWhenItIsMoreThanFortyTimesTheZippedBytes()
+        {
+            string text = new string('a', 5000) + "Ende";
+            MemoryStream zipped = new MemoryStream();
+            using (DeflateStream deflate = new DeflateStream(zipped, CompressionMode.Compress))
+                deflate.Write(System.Text.Encoding.ASCII.GetBytes(text), 0, text.Length);
+
+            Assert.Equal(text, Material.UnZip(zipped.ToArray()));
         }
     }
 }
