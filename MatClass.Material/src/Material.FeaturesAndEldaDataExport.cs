@@ -119,7 +119,7 @@ namespace MatClass.Material
             this.HasSupplierSpecificPrices = material.HasSupplierSpecificPrices;
 
             // If saving fails, Reload restores the stored state. The copied values are then
-            // discarded and the exception does not reach the caller.
+            // discarded and the exception is passed on to the caller.
             try
             {
                 this.Save();
@@ -127,6 +127,7 @@ namespace MatClass.Material
             catch (Exception)
             {
                 this.Reload();
+                throw;
             }
         }
 

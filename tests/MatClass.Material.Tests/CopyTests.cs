@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -47,6 +49,24 @@ namespace MatClass.Material.Tests
             Assert.Equal(new[] { "A-1", "A-1 (2)" }, destination.Materials.Cast<Material>().Select(m => m.IdentReference).OrderBy(s => s));
             Assert.Equal("Alt", destination.GetMaterial("IdentReference", "A-1").Manufacturer);
             Assert.True(ApplicationServices.ShowDataConflictOptionsForm);
+        }
+
+        [Fact]
+        public void UpdateWith_OnAListWhoseFileIsReadOnly_ReportsTheFailedSave_AndKeepsTheStoredValues()
+        {
+            MaterialList master = NewList("Quelle");
+            Material source = master.Add("A-1");
+            source.Manufacturer = "Neu";
+            source.Save();
+            MaterialList list = NewList("Ziel");
+            list.Add("A-1").Save();
+            string file = list.Filename;
+            MaterialManager.CloseMaterialList(list);
+            File.SetAttributes(file, FileAttributes.ReadOnly);
+            Material material = MaterialManager.GetMaterialListByFilename(file).GetMaterial("IdentReference", "A-1");
+
+            Assert.Throws<InvalidOperationException>(() => material.UpdateWith(source));
+            Assert.Null(material.Manufacturer);
         }
     }
 }
