@@ -563,14 +563,15 @@ namespace Configurator.Business
                        switch (ta.VerticalAlignment)
                         {
                         case System.Drawing.StringAlignment.Near :
-                            text.VerticalAlignment = WW.Cad.Model.Entities.TextVerticalAlignment.Baseline;
+                            text.VerticalAlignment = WW.Cad.Model.Entities.TextVerticalAlignment.Top;
+                            text.AlignmentPoint2 = text.AlignmentPoint1;
                             break;
                         case System.Drawing.StringAlignment.Center:
                             text.VerticalAlignment = WW.Cad.Model.Entities.TextVerticalAlignment.Middle;
                             text.AlignmentPoint2 = text.AlignmentPoint1;
                             break;
                         case System.Drawing.StringAlignment .Far:
-                            text.VerticalAlignment = WW.Cad.Model.Entities.TextVerticalAlignment.Top;
+                            text.VerticalAlignment = WW.Cad.Model.Entities.TextVerticalAlignment.Bottom;
                             text.AlignmentPoint2 = text.AlignmentPoint1;
                             break;
                         }

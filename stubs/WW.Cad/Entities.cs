@@ -20,6 +20,7 @@ namespace WW.Cad.Model.Entities
     public enum TextVerticalAlignment
     {
         Baseline,
+        Bottom,
         Middle,
         Top
     }
@@ -366,7 +367,7 @@ namespace WW.Cad.Model.Entities
             output.Write(51, obliqueAngle * 180 / System.Math.PI);
             output.Write(7, style == null ? "Standard" : style.Name);
             int h = horizontal == TextHorizontalAlignment.Right ? 2 : horizontal == TextHorizontalAlignment.Middle ? 1 : 0;
-            int v = vertical == TextVerticalAlignment.Top ? 3 : vertical == TextVerticalAlignment.Middle ? 2 : 0;
+            int v = vertical == TextVerticalAlignment.Top ? 3 : vertical == TextVerticalAlignment.Middle ? 2 : vertical == TextVerticalAlignment.Bottom ? 1 : 0;
             output.Write(72, h);
             if (h != 0 || v != 0)
             {

@@ -126,6 +126,9 @@ namespace Configurator.Business.Tests
             tall.Bounds = new Belvefen.Drawing.FRectangle(1500, 100, 40, 100);
             tall.Fill = new Belvefen.Drawing.Styles.SolidFill(System.Drawing.Color.Red);
             picture.Elements.Add(tall);
+            // A label drawn down from its point (near) and one drawn up to it (far), in Arial.
+            foreach (System.Drawing.StringAlignment vertical in new[] { System.Drawing.StringAlignment.Near, System.Drawing.StringAlignment.Far })
+                picture.Elements.Add(new Belvefen.Drawing.PointText { Text = "Q1", TextAppearance = new Belvefen.Drawing.Styles.TextAppearance { FaceName = "Arial", VerticalAlignment = vertical } });
             string dxf = Path.Combine(folder, "board.dxf");
             ExportDXFServices.Export(picture, dxf);
             string text = File.ReadAllText(dxf);
@@ -137,6 +140,9 @@ namespace Configurator.Business.Tests
             Func<string, string, string> group = (entity, code) => lines[Array.FindIndex(lines, Array.IndexOf(lines, entity), l => l == code) + 1];
             Assert.Equal(new[] { "0.0", "-50.0", "0.4" }, new[] { group("ELLIPSE", " 11"), group("ELLIPSE", " 21"), group("ELLIPSE", " 40") });
             Assert.Equal(new[] { "3", "0.0", "-50.0", "0.4" }, new[] { group("HATCH", " 72"), group("HATCH", " 11"), group("HATCH", " 21"), group("HATCH", " 40") });
+            // The near label hangs from its point (top, 3), the far one stands on it (bottom, 1).
+            int near = Array.IndexOf(lines, "TEXT"), far = Array.IndexOf(lines, "TEXT", near + 1);
+            Assert.Equal(new[] { "3", "1" }, new[] { lines[Array.IndexOf(lines, " 73", near) + 1], lines[Array.IndexOf(lines, " 73", far) + 1] });
             // No picture, no file.
             ExportDXFServices.Export(null, Path.Combine(folder, "none.dxf"));
             Assert.False(File.Exists(Path.Combine(folder, "none.dxf")));
