@@ -527,7 +527,7 @@ namespace Configurator.Business
                             // m_model.TextStyles would duplicate the table entry.
                             if (!m_text_styles.ContainsKey(ta.FaceName))
                             {
-                                te = new WW.Cad.Model.Tables.DxfTextStyle(ta.FaceName, ta.FaceName + ".tff");
+                                te = new WW.Cad.Model.Tables.DxfTextStyle(ta.FaceName, ta.FaceName + ".ttf");
                                 m_model.TextStyles.Add(te);
                                 m_text_styles.Add(ta.FaceName, te);
                             }

@@ -143,6 +143,8 @@ namespace Configurator.Business.Tests
             // The near label hangs from its point (top, 3), the far one stands on it (bottom, 1).
             int near = Array.IndexOf(lines, "TEXT"), far = Array.IndexOf(lines, "TEXT", near + 1);
             Assert.Equal(new[] { "3", "1" }, new[] { lines[Array.IndexOf(lines, " 73", near) + 1], lines[Array.IndexOf(lines, " 73", far) + 1] });
+            // Their style names Arial's TrueType font file.
+            Assert.Contains("Arial.ttf", lines);
             // No picture, no file.
             ExportDXFServices.Export(null, Path.Combine(folder, "none.dxf"));
             Assert.False(File.Exists(Path.Combine(folder, "none.dxf")));
