@@ -513,7 +513,7 @@ namespace Configurator.Business
                 PointText r = (PointText)s;
                 if (r != null)
                 {
-                    Point3D start = GetPoint3D(r.PointElementToDevice(r.Location));
+                    Point3D start = GetPoint3D(r.PointElementToPage(r.Location));
                     WW.Cad.Model.Entities.DxfText text = new WW.Cad.Model.Entities.DxfText(r.Text, start);
                     
                     TextAppearance ta = r.GetDisplayedTextAppearance(m_picture);
