@@ -344,7 +344,7 @@ namespace Configurator.Business
         {
             string firstCell = GetAddress(row1, column1);
             string lastCell = GetAddress(row2, column2);
-            string roundUp = string.Format("ROUNDUP({0}:{1})", firstCell, lastCell);
+            string roundUp = string.Format("ROUNDUP({0}/{1},0)", firstCell, lastCell);
 
             SetFormula(worksheet, row, column, roundUp);
         }
