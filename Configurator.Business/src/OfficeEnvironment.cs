@@ -353,7 +353,7 @@ namespace Configurator.Business
         {
             string firstCell = GetAddress(row1, column1);
             string lastCell = GetAddress(row2, column2);
-            string roundUp = string.Format("ROUNDUP({0}:{1})", firstCell, lastCell);
+            string roundUp = string.Format("ROUNDUP({0}/{1},0)", firstCell, lastCell);
             // The false branch is the literal "", so the cell shows empty text when the condition
             // fails. The firstCell argument has no placeholder and is ignored.
             string nullString = string.Format("\"\"", firstCell);

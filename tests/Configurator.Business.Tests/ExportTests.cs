@@ -94,13 +94,15 @@ namespace Configurator.Business.Tests
             // The currency sum of B1:B2 in B3, below them, is written as a formula the saved file computes.
             gembox.SetCurrencyValue(1, 1, 7.5m);
             gembox.SetCurrencySum(2, 1, 0, 1, 1, 1);
-            // B1/B2 rounded up in B4.
+            // B1/B2 rounded up, plainly and while B2 is positive, in B4 and C4.
             OfficeEnvironment.SetRoundUp(gembox.ExcelWorksheet, 3, 1, 0, 1, 1, 1);
+            gembox.SetRoundUpWithCondition(3, 2, "B2>0", 0, 1, 1, 1);
             gembox.ExcelFile.SaveXls(Path.Combine(folder, "gembox.xls"));
             GemBox.Spreadsheet.ExcelFile saved = new GemBox.Spreadsheet.ExcelFile();
             saved.LoadXls(Path.Combine(folder, "gembox.xls"));
             Assert.Equal(20.0, Convert.ToDouble(OfficeEnvironment.GetValue(saved.Worksheets[0], 2, 1)));
             Assert.Equal(2.0, Convert.ToDouble(OfficeEnvironment.GetValue(saved.Worksheets[0], 3, 1)));
+            Assert.Equal(2.0, Convert.ToDouble(OfficeEnvironment.GetValue(saved.Worksheets[0], 3, 2)));
 
             OfficeEnvironmentExcelApp excel = new OfficeEnvironmentExcelApp();
             excel.DocumentName = "Board";
