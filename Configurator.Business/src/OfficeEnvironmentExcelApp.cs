@@ -834,7 +834,8 @@ namespace Configurator.Business
         /// <summary>
         /// Returns -1 when there is no worksheet. Otherwise a colour seen for the first time is
         /// written into the active workbook palette at the next free index. Example: red gives 45,
-        /// then blue gives 46, and red again gives 45 without touching the palette.
+        /// then blue gives 46, and red again gives 45 without touching the palette. Past index 56,
+        /// the last of the palette, the table is reset and the next new colour takes 45 again.
         /// </summary>
         public int GetExcelColorIndex(Color color)
         {
@@ -842,6 +843,8 @@ namespace Configurator.Business
                 return -1;
             if (excelColorTable[color] == null)
             {
+                if (excelColorIndex > 56)
+                    ResetColorTable();
                 excelColorTable[color] = excelColorIndex;
                 ExcelWorksheet.Application.ActiveWorkbook.set_Colors(excelColorIndex, ColorTranslator.ToOle(color));
                 excelColorIndex++;

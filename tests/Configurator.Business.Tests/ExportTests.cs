@@ -109,6 +109,10 @@ namespace Configurator.Business.Tests
             excel.CreateWorksheet("Parts");
             OfficeEnvironmentExcelApp.SetValue(excel.ExcelWorksheet, 1, 1, "PR-CB-IZM2-1600-3");
             excel.SetWeightValue(1, 2, 5.5f);
+            // Thirteen colours: the palette has room for twelve from index 45, so the thirteenth starts again at 45.
+            for (int i = 1; i <= 13; i++)
+                excel.SetColor(i, 3, System.Drawing.Color.FromArgb(i, 0, 0));
+            Assert.Equal(45, Convert.ToInt32(excel.GetCellColor(13, 3)));
             string file = excel.ExcelDocumentSave(Path.Combine(folder, "board.xls"));
             Assert.Equal(Path.Combine(folder, "board.xls"), file);
             Assert.True(new FileInfo(file).Length > 0);
