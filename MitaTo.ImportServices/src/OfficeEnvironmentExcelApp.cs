@@ -977,10 +977,13 @@ namespace MitaTo.ImportServices
       if (ExcelWorksheet == null) return -1;
 
       // Each distinct colour gets one palette slot, starting at 45 and counting up. The palette
-      // has 56 entries, so slots 45 to 56 hold twelve distinct colours per ResetColorTable. A
-      // colour seen before reuses its slot and does not change the palette again.
+      // has 56 entries, so slots 45 to 56 hold twelve distinct colours per ResetColorTable; past
+      // 56 the table is reset, and the next new colour takes 45 again. A colour in the table
+      // reuses its slot and does not change the palette again.
       if (excelColorTable[color] == null)
 			{
+        if (excelColorIndex > 56)
+          ResetColorTable();
         excelColorTable[color] = excelColorIndex;
 
         // This overwrites the active workbook's palette entry, so every cell already using this

@@ -101,6 +101,16 @@ namespace MitaTo.ImportServices.Tests
         }
 
         [Fact]
+        public void ExcelExport_TakesMoreThanTwelveColours()
+        {
+            OfficeEnvironmentExcelApp excel = new OfficeEnvironmentExcelApp();
+            // The palette has room for twelve colours from index 45, so the thirteenth starts again at 45.
+            for (int i = 1; i <= 13; i++)
+                excel.SetColor(i, 1, System.Drawing.Color.FromArgb(i, 0, 0));
+            Assert.Equal(45, Convert.ToInt32(excel.GetCellColor(13, 1)));
+        }
+
+        [Fact]
         public void BMEcatFile_IsReadInTheEncodingItDeclares()
         {
             string file = Path.Combine(folder, "catalog.xml");
